@@ -1,0 +1,181 @@
+using System;
+using System.Collections;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using Teigha.DatabaseServices;
+using Teigha.Runtime;
+
+namespace LanlaZa.EditorInput
+{
+	public class PromptEntityOptions : PromptEditorOptions
+	{
+		private ArrayList m_allowedClasses;
+
+		private bool m_allowObjectOnLockedLayer;
+
+		private string m_rejectMessage;
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (!disposing)
+			{
+				base.Dispose(false);
+				return;
+			}
+			try
+			{
+				this.DisposeManaged();
+			}
+			finally
+			{
+				base.Dispose(true);
+			}
+		}
+
+		public PromptEntityOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords)
+		{
+			bool flag = false;
+			try
+			{
+				this.m_allowObjectOnLockedLayer = false;
+				this.m_allowedClasses = null;
+				this.m_rejectMessage = null;
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		public PromptEntityOptions(string message) : base(message)
+		{
+			bool flag = false;
+			try
+			{
+				this.m_allowObjectOnLockedLayer = false;
+				this.m_allowedClasses = null;
+				this.m_rejectMessage = null;
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		internal PromptEntityOptions(string promptString, int initGetFlags, string keywords, [MarshalAs(UnmanagedType.U1)] bool allowObjectOnLockedLayer) : base(promptString, initGetFlags, keywords)
+		{
+			bool flag = false;
+			try
+			{
+				this.m_allowObjectOnLockedLayer = allowObjectOnLockedLayer;
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		public void AddAllowedClass(Type type, [MarshalAs(UnmanagedType.U1)] bool exactMatch)
+		{
+			base.throwIfReadOnly();
+			if (this.m_rejectMessage == null)
+			{
+				throw new InvalidOperationException("Use SetRejectMessage first.");
+			}
+			RXClass rxclass;
+			if ((rxclass = RXObject.GetClass(type)) == null && type == typeof(Table))
+			{
+				Table table = new Table();
+				try
+				{
+					rxclass = table.GetRXClass();
+				}
+				finally
+				{
+					if (table != null)
+					{
+						((IDisposable)table).Dispose();
+					}
+				}
+			}
+			if (this.m_allowedClasses == null)
+			{
+				this.m_allowedClasses = new ArrayList();
+			}
+			int count = this.m_allowedClasses.Count;
+			for (int i = 0; i < count; i++)
+			{
+				AllowedClass allowedClass = (AllowedClass)this.m_allowedClasses[i];
+				if (allowedClass.ClassToMatch.UnmanagedObject == rxclass.UnmanagedObject)
+				{
+					allowedClass.ExactMatch = exactMatch;
+					return;
+				}
+			}
+			AllowedClass value = new AllowedClass(rxclass, exactMatch);
+			this.m_allowedClasses.Add(value);
+		}
+
+		public void RemoveAllowedClass(Type type)
+		{
+			base.throwIfReadOnly();
+			ArrayList arrayList = this.m_allowedClasses;
+			if (arrayList != null)
+			{
+				arrayList.Clear();
+			}
+		}
+
+		public void SetRejectMessage(string message)
+		{
+			base.throwIfReadOnly();
+			this.m_rejectMessage = message;
+		}
+
+		public bool AllowNone
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return base.AllowNone;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				base.AllowNone = value;
+			}
+		}
+
+		public bool AllowObjectOnLockedLayer
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return this.m_allowObjectOnLockedLayer;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				base.throwIfReadOnly();
+				this.m_allowObjectOnLockedLayer = value;
+			}
+		}
+
+		private void DisposeManaged()
+		{
+		}
+	}
+}

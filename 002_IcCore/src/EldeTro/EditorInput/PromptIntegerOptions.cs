@@ -1,0 +1,128 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace LanlaZa.EditorInput
+{
+	public sealed class PromptIntegerOptions : PromptNumericalOptions
+	{
+		private int m_lowerLimit;
+
+		private int m_upperLimit;
+
+		[HandleProcessCorruptedStateExceptions]
+		protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (!disposing)
+			{
+				base.Dispose(false);
+				return;
+			}
+			try
+			{
+				this.DisposeManaged();
+			}
+			finally
+			{
+				base.Dispose(true);
+			}
+		}
+
+		public PromptIntegerOptions(string messageAndKeywords, string globalKeywords, int lowerLimit, int upperLimit) : base(messageAndKeywords, globalKeywords)
+		{
+			bool flag = false;
+			try
+			{
+				this.m_lowerLimit = lowerLimit;
+				this.m_upperLimit = upperLimit;
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		public PromptIntegerOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords)
+		{
+			bool flag = false;
+			try
+			{
+				this.m_lowerLimit = -2147483648;
+				this.m_upperLimit = 2147483647;
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		public PromptIntegerOptions(string message) : base(message)
+		{
+			bool flag = false;
+			try
+			{
+				this.m_lowerLimit = -2147483648;
+				this.m_upperLimit = 2147483647;
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		internal PromptIntegerOptions(int defVal, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords, defVal)
+		{
+		}
+
+		public int DefaultValue
+		{
+			get
+			{
+				return (int)base.DefaultValueWorker;
+			}
+			set
+			{
+				base.DefaultValueWorker = value;
+			}
+		}
+
+		public int LowerLimit
+		{
+			get
+			{
+				return this.m_lowerLimit;
+			}
+			set
+			{
+				this.m_lowerLimit = value;
+			}
+		}
+
+		public int UpperLimit
+		{
+			get
+			{
+				return this.m_upperLimit;
+			}
+			set
+			{
+				this.m_upperLimit = value;
+			}
+		}
+
+		private void DisposeManaged()
+		{
+		}
+	}
+}

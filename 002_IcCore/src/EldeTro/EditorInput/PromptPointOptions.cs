@@ -1,0 +1,65 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using Teigha.Geometry;
+
+namespace LanlaZa.EditorInput
+{
+	public sealed class PromptPointOptions : PromptCornerOptions
+	{
+		private bool m_useBasePoint;
+
+		[HandleProcessCorruptedStateExceptions]
+		protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (!disposing)
+			{
+				base.Dispose(false);
+				return;
+			}
+			try
+			{
+				this.DisposeManaged();
+			}
+			finally
+			{
+				base.Dispose(true);
+			}
+		}
+
+		internal PromptPointOptions(Point3d pointIn, [MarshalAs(UnmanagedType.U1)] bool useBasePoint, string promptString, int initGetFlags, string keywords) : base(pointIn, promptString, initGetFlags, keywords)
+		{
+			bool flag = false;
+			try
+			{
+				this.m_useBasePoint = useBasePoint;
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		public bool UseBasePoint
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return this.m_useBasePoint;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				base.throwIfReadOnly();
+				this.m_useBasePoint = value;
+			}
+		}
+
+		private void DisposeManaged()
+		{
+		}
+	}
+}

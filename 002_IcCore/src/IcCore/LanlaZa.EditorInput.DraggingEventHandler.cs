@@ -1,0 +1,8 @@
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+using Teigha.DatabaseServices;
+
+namespace LanlaZa.EditorInput
+{
+    public delegate void DraggingEventHandler(object sender, DraggingEventArgs e);
+}

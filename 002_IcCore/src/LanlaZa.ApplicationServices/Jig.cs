@@ -1,0 +1,62 @@
+using System;
+using System.Runtime.InteropServices;
+using Teigha.DatabaseServices;
+
+namespace LanlaZa.EditorInput
+{
+    public abstract class Jig : IDisposable
+    {
+        private void Cleanup()
+        {
+        }
+
+        protected unsafe Jig()
+        {
+            this.m_pImp = null;
+            this.m_prompt = null;
+        }
+        protected virtual DynamicDimensionDataCollection GetDynamicDimensionData(double dimScale)
+        {
+            return null;
+        }
+
+        internal unsafe IcEdJig* GetImpObj()
+        {
+            return this.m_pImp;
+        }
+
+        internal JigPrompts Prompts
+        {
+            get
+            {
+                if (this.m_prompt == null)
+                {
+                    this.m_prompt = new JigPrompts(this);
+                }
+                return this.m_prompt;
+            }
+        }
+
+        protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                this.Cleanup();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected internal abstract SamplerStatus Sampler(JigPrompts prompts);
+
+        protected abstract unsafe IcEdJig* CreateImpJig();
+
+        private unsafe IcEdJig* m_pImp;
+
+        private JigPrompts m_prompt;
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.CompilerServices;
+
+namespace LanlaZa.EditorInput
+{
+    public enum SamplerStatus
+    {
+        OK,
+        NoChange,
+        Cancel
+    }
+}

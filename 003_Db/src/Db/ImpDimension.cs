@@ -1,0 +1,11 @@
+namespace Teigha.DatabaseServices;
+
+using System;
+
+internal sealed class ImpDimension : Dimension
+{
+    protected internal ImpDimension(nint unmanagedObjPtr, bool autoDelete)
+        : base(unmanagedObjPtr, autoDelete)
+    {
+    }
+}

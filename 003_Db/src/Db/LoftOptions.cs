@@ -1,0 +1,49 @@
+namespace Teigha.DatabaseServices;
+
+using System;
+using Runtime;
+
+[Wrapper("OdDbLoftOptions")]
+public class LoftOptions : DisposableWrapper, ICloneable
+{
+    internal unsafe OdDbLoftOptions* GetImpObj() => (OdDbLoftOptions*)UnmanagedObject.ToPointer();
+
+    protected internal LoftOptions(IntPtr unmanagedPointer, bool autoDelete)
+        : base(unmanagedPointer, autoDelete)
+    {
+    }
+
+    public unsafe void CheckPathCurve(Entity pathCurve, bool displayErrorMessages)
+    {
+        OdResult result = OdResult.eOk;
+        result = OdDbLoftOptions.OdDbLoftOptions_checkPathCurve(GetImpObj(), pathCurve.GetImpObj(), displayErrorMessages);
+        if (result != 0)
+            throw new Runtime.Exception((Runtime.ErrorStatus)result);
+        GC.KeepAlive(this);
+    }
+
+    public LoftOptionsCheckCurvesOut CheckCrossSectionCurves(Entity[] crossSectionCurves, bool displayErrorMessages) =>
+        new LoftOptionsCheckCurvesOut(this, crossSectionCurves, displayErrorMessages);
+
+    public LoftOptionsCheckCurvesOut CheckLoftCurves(Entity[] crossSectionCurves, Entity[] guideCurves, Entity pPathCurve, bool displayErrorMessages) =>
+        new LoftOptionsCheckCurvesOut(this, crossSectionCurves, guideCurves, pPathCurve, displayErrorMessages);
+
+    public unsafe object Clone()
+    {
+        IntPtr p = new IntPtr((void*)OdDbLoftOptions.createObject(GetImpObj()));
+        LoftOptions ret = new LoftOptions(p, true);
+        GC.KeepAlive(this);
+        return ret;
+    }
+
+    protected sealed override unsafe void DeleteUnmanagedObject()
+    {
+        OdDbLoftOptions* pThis = GetImpObj();
+        if (pThis != null)
+        {
+            OdDbLoftOptions.uninitialize(pThis);
+            OdDbLoftOptions.__delete(pThis);
+        }
+        GC.KeepAlive(this);
+    }
+}

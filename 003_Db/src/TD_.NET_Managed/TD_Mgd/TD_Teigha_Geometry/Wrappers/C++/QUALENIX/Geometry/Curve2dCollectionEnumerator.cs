@@ -1,0 +1,49 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Teigha.Geometry
+{
+  internal class Curve2dCollectionEnumerator : IEnumerator
+  {
+    protected internal Curve2dCollectionEnumerator(Curve2dCollection collection)
+        {
+            m_col = collection;
+            m_i = -1;
+        }
+
+        public virtual bool MoveNext()
+        {
+            m_i++;
+            return m_i < m_col.Count;
+        }
+        public virtual void Reset()
+        {
+            m_i = -1;
+        }
+        unsafe public virtual object Current
+        {
+            get
+            {
+                if(m_i >= 0 && m_i < m_col.Count)
+                {
+                  IntPtr p;
+                  unsafe
+                  {
+                    OdGeCurve2d** obj = Module1.aaxy(m_col.GetImpObj(), (uint)m_i);
+                    p = new IntPtr(*(long*)obj);
+                  }
+                  var result = Curve2d.Create(p, false);
+                  GC.KeepAlive(this);
+                  return result;
+                }
+                else
+                    throw new InvalidOperationException();
+            }
+        }
+
+        private Curve2dCollection m_col;
+        private int m_i;
+    }
+}

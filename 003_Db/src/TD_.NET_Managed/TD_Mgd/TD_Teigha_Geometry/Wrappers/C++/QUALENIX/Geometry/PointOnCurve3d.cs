@@ -1,0 +1,59 @@
+using System;
+
+namespace Teigha.Geometry
+{
+  [Teigha.Runtime.Wrapper("OdGePointOnCurve3d")]
+  public sealed partial class PointOnCurve3d : PointEntity3d
+  {
+    #region Constructors
+    /// Not intended to be used directly (internal).
+    internal PointOnCurve3d(IntPtr unmanagedPointer, bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
+    {
+    }
+
+    internal unsafe OdGePointOnCurve3d* GetImpObj()
+    {
+        return (OdGePointOnCurve3d*)UnmanagedObject.ToPointer();
+    }
+
+    public static PointOnCurve3d Create(IntPtr unmanagedPointer, bool autoDelete)
+    {
+      return new PointOnCurve3d(unmanagedPointer, autoDelete);
+    }
+
+    #endregion
+
+    #region Methods
+
+    public bool IsSingular()
+    {
+      Tolerance tol = Tolerance.Global;
+      return IsSingular(tol);
+    }
+    #endregion
+
+    #region Properties
+    public unsafe Curve3d Curve
+    {
+        get 
+        {
+          var result = Curve3d.Create(Module1.albq(GetImpObj()));
+          GC.KeepAlive(this);
+          return result;
+        }
+    }
+
+    public unsafe double Parameter
+    {
+        get 
+        {
+          var result = Module1.albr(GetImpObj());
+          GC.KeepAlive(this);
+          return result;
+        }
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,28 @@
+using Teigha.Runtime;
+using System;
+
+
+namespace Teigha.Geometry
+{
+/// <summary>
+/// 2D PolylineCurve class.
+/// </summary>
+[Wrapper("OdGePolyline2d")]
+public sealed class PolylineCurve2d : SplineEntity2d
+{
+      unsafe internal OdGePolyline2d* GetImpObj()
+      {
+          IntPtr ptr = UnmanagedObject;
+          return (OdGePolyline2d*)ptr.ToPointer();
+      }
+
+      internal PolylineCurve2d(IntPtr unmanagedPointer, bool autoDelete)
+          : base(unmanagedPointer, autoDelete)
+      {
+      }
+      static public PolylineCurve2d Create(IntPtr unmanagedPointer, bool autoDelete)
+      {
+          return new PolylineCurve2d(unmanagedPointer, autoDelete);
+      }
+}
+}

@@ -1,0 +1,48 @@
+using Teigha.Runtime;
+using IntArray = System.Collections.Generic.List<int>;
+using System;
+
+
+namespace Teigha.Geometry
+{
+/// <summary>
+/// Sphere class
+/// </summary>
+[Wrapper("OdGeSphere")]
+public sealed class Sphere : Surface
+{
+  unsafe internal OdGeSphere* GetImpObj()
+    {
+      IntPtr ptr = UnmanagedObject;
+      return (OdGeSphere*)ptr.ToPointer();
+    }
+    private Sphere(IntPtr unmanagedPointer, bool autoDelete)
+		:base(unmanagedPointer, autoDelete)
+    {
+    }
+		static public Sphere Create(IntPtr unmanagedPointer, bool autoDelete)
+		{
+			return new Sphere(unmanagedPointer, autoDelete);
+		}
+    /// <summary>
+    /// Returns intersection points of this sphere and linear entity using global tolerance.
+    /// </summary>
+    /// <param name="linearEntity">Linear entity for intersection.</param>
+    /// <returns>Array of intersection points.</returns>
+    public Point3d[] IntersectWith(LinearEntity3d linearEntity)
+    {
+        Tolerance tol = Tolerance.Global;
+        return IntersectWith(linearEntity, tol);
+    }
+
+    /// <summary>
+    /// Is this surface closed.
+    /// </summary>
+    /// <returns>True does surface closed and false otherwise.</returns>
+    public bool IsClosed()
+    {
+        Tolerance tol = Tolerance.Global;
+        return IsClosed(tol);
+    }
+}
+}

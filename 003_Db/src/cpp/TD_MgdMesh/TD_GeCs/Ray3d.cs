@@ -1,0 +1,28 @@
+using Teigha.Runtime;
+using System;
+
+
+namespace Teigha.Geometry
+{
+/// <summary>
+/// 3D Ray class.
+/// </summary>
+[Wrapper("OdGeRay3d")]
+public sealed class Ray3d : LinearEntity3d
+{
+  unsafe internal OdGeRay3d* GetImpObj()
+      {
+          IntPtr ptr = UnmanagedObject;
+          return (OdGeRay3d*)ptr.ToPointer();
+      }
+
+      internal Ray3d(IntPtr unmanagedPointer, bool autoDelete)
+          : base(unmanagedPointer, autoDelete)
+      {
+      }
+      static public Ray3d Create(IntPtr unmanagedPointer, bool autoDelete)
+      {
+          return new Ray3d(unmanagedPointer, autoDelete);
+      }
+}
+}
