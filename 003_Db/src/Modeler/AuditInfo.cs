@@ -1,7 +1,7 @@
 using System.Runtime;
 using System.Security;
 using Teigha.Runtime;
-using Teigha.Runtime.Interop;
+using static Teigha.Runtime.Interop;
 namespace Teigha.DatabaseServices
 {
   /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Runtime;
 using System.Runtime.InteropServices;
 using Teigha.Runtime;
-using Teigha.Runtime.Interop;
+using static Teigha.Runtime.Interop;
 using Teigha.GraphicsInterface;
 namespace Teigha.GraphicsInterface
 {

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.GraphicsInterface;
-using Teigha.Runtime.Interop;
+using static Teigha.Runtime.Interop;
 
 namespace Teigha.DatabaseServices
 {

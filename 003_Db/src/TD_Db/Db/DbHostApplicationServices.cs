@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime;
 using Teigha.Runtime;
-using Teigha.Runtime.Interop;
+using static Teigha.Runtime.Interop;
 
 namespace Teigha.DatabaseServices
 {

@@ -1,0 +1,47 @@
+// Stand-in for the DWG engine's database objects (not rebuilt): the entities of a drawing.
+namespace Host;
+
+public class DbObject : RxObject
+{
+    public DbObject(string className)
+        : base(className)
+    {
+    }
+}
+
+public class DbEntity : DbObject
+{
+    public DbEntity(string className)
+        : base(className)
+    {
+    }
+
+    public string Layer { get; set; } = "0";
+}
+
+public abstract class DbCurve : DbEntity
+{
+    protected DbCurve(string className)
+        : base(className)
+    {
+    }
+
+    public abstract Point3 StartPoint { get; }
+    public abstract Point3 EndPoint { get; }
+}
+
+public class DbLine : DbCurve
+{
+    public DbLine(Point3 start, Point3 end)
+        : base("AcDbLine")
+    {
+        Start = start;
+        End = end;
+    }
+
+    public Point3 Start { get; set; }
+    public Point3 End { get; set; }
+
+    public override Point3 StartPoint => Start;
+    public override Point3 EndPoint => End;
+}

@@ -1,0 +1,82 @@
+// Stand-in for the DWG engine's runtime classes (not rebuilt): every engine object knows its class by name;
+// classes form the engine's hierarchy, and each object or class is handed out as one pointer.
+namespace Host;
+
+using System;
+using System.Collections.Generic;
+
+public class RxObject
+{
+    private IntPtr m_pointer;
+
+    public RxObject(string className)
+    {
+        ClassName = className;
+    }
+
+    public string ClassName { get; }
+
+    public RxClass Class => RxClass.Get(ClassName);
+
+    /// <summary>The one pointer under which the engine hands this object out.</summary>
+    public IntPtr Pointer
+    {
+        get
+        {
+            if (m_pointer == IntPtr.Zero)
+                m_pointer = Objects.Wrap(this);
+            return m_pointer;
+        }
+    }
+
+    /// <summary>Frees the pointer (the engine object is deleted).</summary>
+    public void Release()
+    {
+        Objects.Release(m_pointer);
+        m_pointer = IntPtr.Zero;
+    }
+}
+
+public sealed class RxClass : RxObject
+{
+    private static readonly Dictionary<string, string> s_parents = new Dictionary<string, string>
+    {
+        ["AcRxClass"] = "AcRxObject",
+        ["AcDbObject"] = "AcRxObject",
+        ["AcDbEntity"] = "AcDbObject",
+        ["AcDbCurve"] = "AcDbEntity",
+        ["AcDbLine"] = "AcDbCurve",
+        ["AcDbPolyline"] = "AcDbCurve",
+        ["AcDbDimension"] = "AcDbEntity",
+        ["AcDbBlockReference"] = "AcDbEntity",
+        ["AcDbTable"] = "AcDbBlockReference",
+    };
+    private static readonly Dictionary<string, RxClass> s_classes = new Dictionary<string, RxClass>();
+
+    private RxClass(string name)
+        : base("AcRxClass")
+    {
+        Name = name;
+    }
+
+    public string Name { get; }
+
+    public RxClass Parent => s_parents.TryGetValue(Name, out string parent) ? Get(parent) : null;
+
+    public static RxClass Get(string name)
+    {
+        if (!s_classes.TryGetValue(name, out RxClass cls))
+            s_classes[name] = cls = new RxClass(name);
+        return cls;
+    }
+
+    public bool IsDerivedFrom(RxClass other)
+    {
+        for (RxClass c = this; c != null; c = c.Parent)
+        {
+            if (c == other)
+                return true;
+        }
+        return false;
+    }
+}
