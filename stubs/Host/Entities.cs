@@ -3,10 +3,26 @@ namespace Host;
 
 public class DbObject : RxObject
 {
+    private DbStub m_id;
+
     public DbObject(string className)
         : base(className)
     {
     }
+
+    /// <summary>The object's id: its stub, handed out as one pointer.</summary>
+    public DbStub Id => m_id ??= new DbStub(this);
+}
+
+public sealed class DbStub : RxObject
+{
+    public DbStub(DbObject obj)
+        : base("OdDbStub")
+    {
+        Object = obj;
+    }
+
+    public DbObject Object { get; }
 }
 
 public class DbEntity : DbObject

@@ -29,9 +29,16 @@ public class RxObject
         }
     }
 
-    /// <summary>Frees the pointer (the engine object is deleted).</summary>
+    /// <summary>The engine's reference count: one for the creator, one more for each holder that adds a reference.</summary>
+    public int RefCount { get; private set; } = 1;
+
+    public void AddRef() => RefCount++;
+
+    /// <summary>Drops one reference; the last one frees the pointer (the engine object is deleted).</summary>
     public void Release()
     {
+        if (--RefCount > 0)
+            return;
         Objects.Release(m_pointer);
         m_pointer = IntPtr.Zero;
     }

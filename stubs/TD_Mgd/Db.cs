@@ -27,3 +27,8 @@ internal enum OdResult
     eNotImplementedYet = 3,
     eInvalidInput = 5,
 }
+
+internal unsafe partial struct OdDbObject
+{
+    internal static OdDbStub* objectId(OdDbObject* pThis) => (OdDbStub*)Objects.Get<DbObject>(pThis).Id.Pointer;
+}

@@ -14,15 +14,15 @@ internal unsafe partial struct OdCmEntityColor
 {
     internal enum ColorMethod
     {
-        kByLayer,
-        kByBlock,
-        kByColor,
-        kByACI,
-        kByPen,
-        kForeground,
-        kLayerOff,
-        kLayerFrozen,
-        kNone,
+        kByLayer = 0xC0,
+        kByBlock = 0xC1,
+        kByColor = 0xC2,
+        kByACI = 0xC3,
+        kByPen = 0xC4,
+        kForeground = 0xC5,
+        kLayerOff = 0xC6,
+        kLayerFrozen = 0xC7,
+        kNone = 0xC8,
     }
 }
 
@@ -1081,4 +1081,43 @@ namespace std
 [NativeCppClass]
 internal unsafe partial struct OdDbEntity
 {
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct OdTimeStamp
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct OdError
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct OdRefCounter
+{
+}
+
+namespace std
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct avr
+    {
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct avy
+    {
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct awb
+    {
+    }
 }

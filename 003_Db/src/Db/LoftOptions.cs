@@ -8,6 +8,11 @@ public class LoftOptions : DisposableWrapper, ICloneable
 {
     internal unsafe OdDbLoftOptions* GetImpObj() => (OdDbLoftOptions*)UnmanagedObject.ToPointer();
 
+    public unsafe LoftOptions()
+        : this(new IntPtr(OdDbLoftOptions.createObject()), true)
+    {
+    }
+
     protected internal LoftOptions(IntPtr unmanagedPointer, bool autoDelete)
         : base(unmanagedPointer, autoDelete)
     {

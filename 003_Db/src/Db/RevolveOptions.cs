@@ -9,6 +9,11 @@ public class RevolveOptions : DisposableWrapper, ICloneable
 {
     internal unsafe OdDbRevolveOptions* GetImpObj() => (OdDbRevolveOptions*)UnmanagedObject.ToPointer();
 
+    public unsafe RevolveOptions()
+        : this(new IntPtr(OdDbRevolveOptions.createObject()), true)
+    {
+    }
+
     protected internal RevolveOptions(IntPtr unmanagedPointer, bool autoDelete)
         : base(unmanagedPointer, autoDelete)
     {

@@ -17,4 +17,6 @@ public abstract class Curve2d : Entity2d
   private protected Curve2d(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
   {
   }
+
+  public static Curve2d Create(IntPtr unmanagedPointer, bool autoDelete) => (Curve2d)RXObject.Create(unmanagedPointer, autoDelete);
 }

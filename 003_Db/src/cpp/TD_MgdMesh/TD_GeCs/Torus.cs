@@ -36,5 +36,7 @@ public sealed class Torus : Surface
           Tolerance tol = Tolerance.Global;
           return IntersectWith(linearEntity, tol);
       }
+
+      public Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
 }
 }

@@ -44,5 +44,9 @@ public sealed class Sphere : Surface
         Tolerance tol = Tolerance.Global;
         return IsClosed(tol);
     }
+
+    public Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+
+    public bool IsClosed(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
 }
 }

@@ -1,0 +1,4 @@
+namespace LanlaZa.Windows
+{
+	public delegate void PaletteSetBeginCloseEventHandler(object sender, PaletteSetBeginCloseEventArgs e);
+}

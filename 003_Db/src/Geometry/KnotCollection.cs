@@ -1,0 +1,23 @@
+namespace Teigha.Geometry;
+
+using System;
+using System.Collections;
+using Runtime;
+
+/// <summary>
+/// The knots of a spline, over the engine's OdGeKnotVector.
+/// </summary>
+[Wrapper("OdGeKnotVector")]
+public sealed class KnotCollection : DisposableWrapper, IEnumerable
+{
+    internal KnotCollection(IntPtr unmanagedPointer, bool autoDelete)
+        : base(unmanagedPointer, autoDelete)
+    {
+    }
+
+    internal unsafe OdGeKnotVector* GetImpObj() => (OdGeKnotVector*)UnmanagedObject.ToPointer();
+
+    public int Count => throw new NotImplementedException("Geometry collections");
+
+    public IEnumerator GetEnumerator() => new KnotCollectionEnumerator(this);
+}

@@ -1,0 +1,11 @@
+namespace Teigha.Geometry;
+
+using System;
+
+/// <summary>
+/// The LineSegment2d queries that take an explicit tolerance; the engine computes them.
+/// </summary>
+public sealed partial class LineSegment2d
+{
+    public double GetSegmentLength(double fromParameter, double toParameter, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+}

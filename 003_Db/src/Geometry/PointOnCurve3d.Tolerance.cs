@@ -1,0 +1,11 @@
+namespace Teigha.Geometry;
+
+using System;
+
+/// <summary>
+/// The PointOnCurve3d queries that take an explicit tolerance; the engine computes them.
+/// </summary>
+public sealed partial class PointOnCurve3d
+{
+    public bool IsSingular(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+}

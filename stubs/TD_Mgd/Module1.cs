@@ -1,0 +1,212 @@
+// Stand-in for the DWG engine's and the C++ runtime's functions that TD_Mgd's native half calls (not rebuilt):
+// each forwards to stubs/Host.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Host;
+
+internal unsafe partial class Module1
+{
+    // C++ runtime: heap, memmove, exception_ptr (a slot holding a GCHandle to the exception).
+    internal static void* @new(ulong size) => Memory.Alloc(size);
+
+    internal static void @delete(void* p, ulong size) => Memory.Free(p);
+
+    internal static void odrxFree(void* p) => Memory.Free(p);
+
+    internal static void memmove(void* dest, void* src, ulong count) => Buffer.MemoryCopy(src, dest, count, count);
+
+    internal static void __ExceptionPtrCopy(void* dest, void* src)
+    {
+        IntPtr handle = *(IntPtr*)src;
+        *(IntPtr*)dest = handle == IntPtr.Zero ? IntPtr.Zero : GCHandle.ToIntPtr(GCHandle.Alloc(GCHandle.FromIntPtr(handle).Target));
+    }
+
+    internal static void __ExceptionPtrDestroy(void* p)
+    {
+        if (*(IntPtr*)p != IntPtr.Zero)
+            GCHandle.FromIntPtr(*(IntPtr*)p).Free();
+        *(IntPtr*)p = IntPtr.Zero;
+    }
+
+    // Reference counts (OdRefCounter is the int at the start of an OdArray header).
+    internal static void AddRef(OdRefCounter* counter) => (*(int*)counter)++;
+
+    internal static void ahrs(OdRefCounter* counter) => AddRef(counter);
+
+    internal static int NumRefs(OdRefCounter* counter) => *(int*)counter;
+
+    internal static int ahsv(OdRefCounter* counter) => NumRefs(counter);
+
+    internal static void ReleaseBufferA(OdRefCounter* header) => Arrays.Release((int*)header);
+
+    internal static void ReleaseBufferB(OdRefCounter* header) => Arrays.Release((int*)header);
+
+    internal static void ReleaseBufferC(OdRefCounter* header) => Arrays.Release((int*)header);
+
+    internal static void ReleaseBufferD(OdRefCounter* header) => Arrays.Release((int*)header);
+
+    // Engine objects: release, delete, smart-pointer assignment.
+    internal static void ahsy(OdRxObject* pObj) => DestroyRxObject(pObj);
+
+    internal static void DestroyGeEntity(OdGeEntity3d* pEnt) => DestroyRxObject((OdRxObject*)pEnt);
+
+    internal static void ahuj(OdGiRasterImageDesc* pDesc) => DestroyRxObject((OdRxObject*)pDesc);
+
+    private static void Attach(void* slot, void* pObj)
+    {
+        *(void**)slot = pObj;
+        if (pObj != null)
+            Objects.Get<RxObject>(pObj).AddRef();
+    }
+
+    private static void Assign(void* slot, void* pObj)
+    {
+        void* old = *(void**)slot;
+        Attach(slot, pObj);
+        if (old != null)
+            DestroyRxObject((OdRxObject*)old);
+    }
+
+    internal static void AttachFaceStyle(NativeClip* slot, OdGiFaceStyle* pObj) => Attach(slot, pObj);
+    internal static void AttachBackgroundTraits(NativeSampler* slot, OdGiGradientBackgroundTraits* pObj) => Attach(slot, pObj);
+    internal static void AttachGroundPlaneTraits(NativeBone* slot, OdGiGroundPlaneBackgroundTraits* pObj) => Attach(slot, pObj);
+    internal static void AttachImageBackgroundTraits(NativeRig* slot, OdGiImageBackgroundTraits* pObj) => Attach(slot, pObj);
+    internal static void AttachImageFileTexture(NativeSkin* slot, OdGiImageFileTexture* pObj) => Attach(slot, pObj);
+    internal static void AttachPolyline(NativeRecord058* slot, OdDbPolyline* pObj) => Attach(slot, pObj);
+    internal static void AttachStandardLightTraits(NativeShutter* slot, OdGiStandardLightTraits* pObj) => Attach(slot, pObj);
+    internal static void AttachTextStyleTable(NativeRecord113* slot, OdDbTextStyleTable* pObj) => Attach(slot, pObj);
+    internal static void AttachVariant(NativeBough* slot, OdGiVariant* pObj) => Attach(slot, pObj);
+    internal static void wos(NativeReel* slot, OdGiRasterImage* pObj) => Assign(slot, pObj);
+    internal static void wqj(OdRxObjectPtr* slot, OdRxObject* pObj) => Assign(slot, pObj);
+
+    // OdArray buffers.
+    internal static void CheckColorElementIndex(ColorElementArray* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckColorIndex(ColorArray* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckEdgeStyleIndex(NativeAxle* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckIntIndex(NativeRatchet* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckUIntIndex(NativePiston2* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void wks(NativePipe2* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CopyColorElementsIfShared(ColorElementArray* arr) => Arrays.CopyIfShared(arr, 4);
+    internal static void CopyColorsIfShared(ColorArray* arr) => Arrays.CopyIfShared(arr, 4);
+    internal static void CopyIntsIfShared(NativeRatchet* arr) => Arrays.CopyIfShared(arr, 4);
+    internal static void CopyUIntsIfShared(NativePiston2* arr) => Arrays.CopyIfShared(arr, 4);
+    internal static void wkt(NativePipe2* arr) => Arrays.CopyIfShared(arr, 8);
+    internal static void DestroyEdgeStyleArray(NativeAxle* arr) => Arrays.Release(Arrays.Header(arr));
+
+    internal static OdGiEdgeStyle.LineType* EdgeStyleDataBegin(NativeAxle* arr)
+    {
+        Arrays.CopyIfShared(arr, 4);
+        return *(OdGiEdgeStyle.LineType**)arr;
+    }
+
+    internal static OdGiEdgeStyle.LineType* EdgeStyleDataEnd(NativeAxle* arr) => EdgeStyleDataBegin(arr) + Arrays.Length(arr);
+
+    /// <summary>Reverses the elements from first up to last (std::reverse over the array's range).</summary>
+    internal static void ProcessEdgeStyleRange(NativeAxle* arr, OdGiEdgeStyle.LineType* last, OdGiEdgeStyle.LineType* first)
+    {
+        for (OdGiEdgeStyle.LineType* a = first, b = last - 1; a < b; a++, b--)
+        {
+            OdGiEdgeStyle.LineType t = *a;
+            *a = *b;
+            *b = t;
+        }
+    }
+
+    /// <summary>Releases an OdArray&lt;OdString&gt; buffer (given by its header), freeing the strings with the last reference.</summary>
+    internal static void wkr(NativePipe2.Buffer* header)
+    {
+        int* h = (int*)header;
+        if (h[0] == 1)
+        {
+            for (int i = 0; i < h[3]; i++)
+                Strings.Free((byte*)header + 16 + i * 8);
+        }
+        Arrays.Release(h);
+    }
+
+    // OdString.
+    internal static void ahru(OdString* s) => Strings.Free(s);
+    internal static void ahrv(OdString* s) => Strings.Free(s);
+    internal static char* wge(OdString* s) => Strings.Chars(s);
+    internal static char whh(OdString* s, int index) => Strings.Get(s)[index];
+    internal static void wgd(OdString* dest, OdString* src) => Strings.Set(dest, Strings.Get(src));
+    internal static int wqf(OdString* s, char* other) => string.CompareOrdinal(Strings.Get(s), new string(other));
+
+    internal static int whj(OdString* s, int index, char* insert)
+    {
+        Strings.Set(s, Strings.Get(s).Insert(index, new string(insert)));
+        return Strings.Get(s).Length;
+    }
+
+    // OdTimeStamp: {int julianDay; int millisecondsOfDay}.
+    private const int JulianDayOfDateTimeZero = 1721426;
+
+    internal static void ahrz(OdTimeStamp* time, short month, short day, short year) =>
+        *(int*)time = (int)(new DateTime(year, month, day).Ticks / TimeSpan.TicksPerDay) + JulianDayOfDateTimeZero;
+
+    internal static void ahsa(OdTimeStamp* time, short hour, short minute, short second, short millisecond) =>
+        ((int*)time)[1] = ((hour * 60 + minute) * 60 + second) * 1000 + millisecond;
+
+    internal static int ahsf(OdTimeStamp* time) => *(int*)time;
+
+    internal static int ahsg(OdTimeStamp* time) => ((int*)time)[1];
+
+    // OdError: a slot holding a GCHandle to the error, as exception_ptr.
+    internal static void ahrx(OdError* dest, OdError* src) => __ExceptionPtrCopy(dest, src);
+
+    internal static void ahtz(OdError* error) => __ExceptionPtrDestroy(error);
+
+    // OdCmEntityColor: the color method in the top byte of the RGBM word.
+    internal static void wrl(uint* rgbm, OdCmEntityColor.ColorMethod method) => *rgbm = (*rgbm & 0x00FFFFFFu) | ((uint)method << 24);
+
+    internal static void SetColorMethod(uint* rgbm, OdCmEntityColor.ColorMethod method) => wrl(rgbm, method);
+
+    internal static void SetColorIndex(uint* rgbm, short colorIndex) =>
+        *rgbm = ((uint)OdCmEntityColor.ColorMethod.kByACI << 24) | (ushort)colorIndex;
+
+    internal static short GetColorIndex(uint* rgbm)
+    {
+        switch ((OdCmEntityColor.ColorMethod)(*rgbm >> 24))
+        {
+            case OdCmEntityColor.ColorMethod.kByLayer: return 256;
+            case OdCmEntityColor.ColorMethod.kByBlock: return 0;
+            case OdCmEntityColor.ColorMethod.kByACI: return (short)(*rgbm & 0xFFFF);
+            case OdCmEntityColor.ColorMethod.kForeground: return 7;
+            case OdCmEntityColor.ColorMethod.kNone: return 257;
+            default: throw new NotSupportedException("the stand-in engine has no nearest color index for a true color");
+        }
+    }
+
+    // OdArray<...> buffer release given its header; destructors of engine internals no job reaches.
+    internal static void yjd(NativeCell2.Buffer* header) => Arrays.Release((int*)header);
+
+    internal static void yas(zx* self) => throw new NotSupportedException("engine internals: zx destructor");
+
+    internal static void xzx(NativeTensor* self) => throw new NotSupportedException("engine internals: NativeTensor destructor");
+
+    internal static void xyk(NativeLattice* self) => throw new NotSupportedException("engine internals: NativeLattice destructor");
+
+    internal static void yqf(std.avr* self) => throw new NotSupportedException("engine internals: module list destructor");
+
+    internal static void ytm(std.avy* self, std.awb* other) => throw new NotSupportedException("engine internals: vector copy");
+
+    // The class of each DWG object type number.
+    private static readonly Dictionary<int, string> s_dwgClasses = new Dictionary<int, string>
+    {
+        [1] = "AcDbText", [7] = "AcDbBlockReference", [10] = "AcDb2dVertex", [15] = "AcDb2dPolyline", [17] = "AcDbArc",
+        [18] = "AcDbCircle", [19] = "AcDbLine", [20] = "AcDbOrdinateDimension", [21] = "AcDbRotatedDimension",
+        [22] = "AcDbAlignedDimension", [23] = "AcDb3PointAngularDimension", [24] = "AcDb2LineAngularDimension",
+        [25] = "AcDbRadialDimension", [26] = "AcDbDiametricDimension", [27] = "AcDbPoint", [31] = "AcDbSolid",
+        [33] = "AcDbShape", [35] = "AcDbEllipse", [36] = "AcDbSpline", [37] = "AcDbRegion", [38] = "AcDb3dSolid",
+        [39] = "AcDbBody", [40] = "AcDbRay", [42] = "AcDbDictionary", [44] = "AcDbMText", [48] = "AcDbBlockTable",
+        [49] = "AcDbBlockTableRecord", [50] = "AcDbLayerTable", [51] = "AcDbLayerTableRecord", [52] = "AcDbTextStyleTable",
+        [53] = "AcDbTextStyleTableRecord", [56] = "AcDbLinetypeTable", [57] = "AcDbLinetypeTableRecord",
+        [60] = "AcDbViewTable", [61] = "AcDbViewTableRecord", [62] = "AcDbUCSTable", [63] = "AcDbUCSTableRecord",
+        [64] = "AcDbViewportTable", [65] = "AcDbViewportTableRecord", [66] = "AcDbRegAppTable",
+        [67] = "AcDbRegAppTableRecord", [68] = "AcDbDimStyleTable", [69] = "AcDbDimStyleTableRecord",
+        [77] = "AcDbPolyline", [82] = "AcDbLayout",
+    };
+
+    internal static OdRxClass* oddbDwgClassMapDesc(int dwgType) => OdRxClass.desc(s_dwgClasses[dwgType]);
+}
