@@ -1056,3 +1056,15 @@ namespace dn
     {
     }
 }
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct WindowHandle
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct DeviceContextHandle
+{
+}

@@ -14,6 +14,8 @@ public class Database : DisposableWrapper
         : base(unmanagedObjPtr, autoDelete)
     {
     }
+
+    public TransactionManager TransactionManager => throw new NotImplementedException("Documents");
 }
 
 /// <summary>

@@ -50,3 +50,13 @@ public enum VariantType
     String = 5,
     Table = 6,
 }
+
+/// <summary>The drawing context of a drawable's viewport-independent graphics.</summary>
+public abstract class WorldDraw : CommonDraw
+{
+}
+
+/// <summary>The drawing context of a drawable's graphics in one viewport.</summary>
+public abstract class ViewportDraw : CommonDraw
+{
+}
