@@ -1068,3 +1068,49 @@ internal unsafe partial struct WindowHandle
 internal unsafe partial struct DeviceContextHandle
 {
 }
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct OdDbViewTableRecord
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct OdDbPlotSettings
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct IcEdObjectsListDrawable
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 40)]
+[NativeCppClass]
+internal unsafe partial struct _RTL_CRITICAL_SECTION
+{
+}
+
+internal unsafe partial struct IcPlPlotConfigInfo
+{
+    internal enum DeviceType
+    {
+        kUninitialized = -1,
+        kSystemPrinter = 0,
+        kPC3File = 1,
+        kOneOffConfig = 2,
+    }
+}
+
+internal unsafe partial struct IcPlPlotInfoValidator
+{
+    internal enum MatchingPolicy
+    {
+        kMatchDisabled = 1,
+        kMatchEnabled = 2,
+        kMatchEnabledCustom = 3,
+        kMatchEnabledTmpCustom = 4,
+    }
+}

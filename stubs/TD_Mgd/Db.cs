@@ -32,3 +32,8 @@ internal unsafe partial struct OdDbObject
 {
     internal static OdDbStub* objectId(OdDbObject* pThis) => (OdDbStub*)Objects.Get<DbObject>(pThis).Id.Pointer;
 }
+
+internal unsafe partial struct OdDbTable
+{
+    internal static OdDbTable* createObject() => (OdDbTable*)new DbEntity("AcDbTable").Pointer;
+}

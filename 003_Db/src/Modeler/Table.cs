@@ -73,6 +73,7 @@ namespace Teigha.DatabaseServices
     private RowsCollection m_rows;
 
     #region Constructor
+    public unsafe Table() : this(new IntPtr(OdDbTable.createObject()), true) { }
     protected internal Table(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete) { }
     #endregion
 

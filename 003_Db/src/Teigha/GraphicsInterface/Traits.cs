@@ -16,8 +16,12 @@ public abstract class NonEntityTraits : RXObject
 }
 
 /// <summary>The drawing context handed to a drawable.</summary>
-public abstract class CommonDraw
+public abstract class CommonDraw : RXObject
 {
+    protected internal CommonDraw(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+        : base(unmanagedPointer, autoDelete)
+    {
+    }
 }
 
 /// <summary>The geometry a drawable draws through.</summary>
@@ -54,9 +58,17 @@ public enum VariantType
 /// <summary>The drawing context of a drawable's viewport-independent graphics.</summary>
 public abstract class WorldDraw : CommonDraw
 {
+    protected internal WorldDraw(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+        : base(unmanagedPointer, autoDelete)
+    {
+    }
 }
 
 /// <summary>The drawing context of a drawable's graphics in one viewport.</summary>
 public abstract class ViewportDraw : CommonDraw
 {
+    protected internal ViewportDraw(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+        : base(unmanagedPointer, autoDelete)
+    {
+    }
 }
