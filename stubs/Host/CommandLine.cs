@@ -12,8 +12,6 @@ public static class CommandLine
 
     public static TextWriter Output { get; set; } = Console.Out;
 
-    private static int s_drawings;
-
     public static void WriteMessage(string message) => Output.Write(message);
 
     /// <summary>Reads one typed line after writing the prompt; null at end of input.</summary>
@@ -82,7 +80,7 @@ public static class CommandLine
                 Line();
                 break;
             case "NEW":
-                HostDocument doc = HostApplication.Open("Drawing" + (++s_drawings) + ".dwg");
+                HostDocument doc = HostApplication.Open();
                 Output.WriteLine("Opened " + doc.Name + ".");
                 break;
             case "CLOSE":

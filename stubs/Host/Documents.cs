@@ -45,9 +45,13 @@ public static class HostApplication
         ["FILEDIA"] = (short)0,
     };
 
-    public static HostDocument Open(string name)
+    private static int s_opened;
+
+    /// <summary>Opens a drawing; a new one gets the next DrawingN.dwg name.</summary>
+    public static HostDocument Open(string name = null)
     {
-        var doc = new HostDocument(name);
+        var doc = new HostDocument(name ?? "Drawing" + (s_opened + 1) + ".dwg");
+        s_opened++;
         Documents.Add(doc);
         Current = doc;
         return doc;

@@ -76,6 +76,11 @@ namespace LanlaZa.EditorInput
 			else base.Dispose(disposing);
 		}
 
+		internal PromptResult DoIt()
+		{
+			throw new NotImplementedException("Drag and jigs");
+		}
+
 		unsafe private delegate int DragSamplerType(double* pt, DragSampleInfo* mt);
 		unsafe internal static DragCallback callback = null;
 	}

@@ -66,6 +66,11 @@ namespace LanlaZa.EditorInput
 			set { throw new NotSupportedException(); }
 		}
 
+		internal PromptFileNameResult DoIt()
+		{
+			throw new NotImplementedException("File-name prompts");
+		}
+
 		private string GetCommandLinePrompt() { return m_message; }
 		
 		private string GetDescriptions()

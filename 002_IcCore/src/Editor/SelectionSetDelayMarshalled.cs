@@ -72,6 +72,11 @@ namespace LanlaZa.EditorInput
 			finally { if(!okay) Dispose(true); }
 		}
 
+		unsafe internal SelectionSetDelayMarshalled(bool allowDuplicates, bool allowSubSelections, bool forceSubSelections, bool optionalDetails, IcDwgSelectionSetResultInterface* result)
+		{
+			throw new NotImplementedException("Selection");
+		}
+
 		internal sealed override AdsName GetAdsName()
 		{
 			AdsName adsname = m_adsName;

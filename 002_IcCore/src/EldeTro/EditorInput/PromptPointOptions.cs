@@ -26,6 +26,14 @@ namespace LanlaZa.EditorInput
 			}
 		}
 
+		public PromptPointOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords, Point3d.Origin)
+		{
+		}
+
+		public PromptPointOptions(string message) : base(message, Point3d.Origin)
+		{
+		}
+
 		internal PromptPointOptions(Point3d pointIn, [MarshalAs(UnmanagedType.U1)] bool useBasePoint, string promptString, int initGetFlags, string keywords) : base(pointIn, promptString, initGetFlags, keywords)
 		{
 			bool flag = false;

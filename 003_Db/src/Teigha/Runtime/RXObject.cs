@@ -60,18 +60,19 @@ public abstract class RXObject : DisposableWrapper
         {
             if (s_wrappers == null)
             {
-                s_wrappers = new Dictionary<string, Type>();
-                AppDomain.CurrentDomain.AssemblyLoad += (sender, args) => AddWrappers(args.LoadedAssembly);
+                var wrappers = new Dictionary<string, Type>();
+                AppDomain.CurrentDomain.AssemblyLoad += (sender, args) => AddWrappers(s_wrappers, args.LoadedAssembly);
                 foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                    AddWrappers(assembly);
+                    AddWrappers(wrappers, assembly);
+                s_wrappers = wrappers;
             }
             return s_wrappers;
         }
     }
 
-    private static void AddWrappers(Assembly assembly)
+    private static void AddWrappers(Dictionary<string, Type> wrappers, Assembly assembly)
     {
-        if (assembly.IsDynamic)
+        if (wrappers == null || assembly.IsDynamic)
             return;
         Type[] types;
         try
@@ -82,15 +83,23 @@ public abstract class RXObject : DisposableWrapper
         {
             types = e.Types;
         }
-        lock (s_wrappers)
+        lock (wrappers)
         {
             foreach (Type type in types)
             {
-                if (type == null || type.IsAbstract || !typeof(DisposableWrapper).IsAssignableFrom(type))
-                    continue;
-                WrapperAttribute wrapper = type.GetCustomAttribute<WrapperAttribute>(false);
-                if (wrapper != null && !s_wrappers.ContainsKey(wrapper.WrappedClass))
-                    s_wrappers[wrapper.WrappedClass] = type;
+                WrapperAttribute wrapper;
+                try
+                {
+                    if (type == null || type.IsAbstract || !typeof(DisposableWrapper).IsAssignableFrom(type))
+                        continue;
+                    wrapper = type.GetCustomAttribute<WrapperAttribute>(false);
+                }
+                catch (TypeLoadException)
+                {
+                    continue; // a type whose framework is missing here (WPF under Mono) wraps nothing that can be made
+                }
+                if (wrapper != null && !wrappers.ContainsKey(wrapper.WrappedClass))
+                    wrappers[wrapper.WrappedClass] = type;
             }
         }
     }

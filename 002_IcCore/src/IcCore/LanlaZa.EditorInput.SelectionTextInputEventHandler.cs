@@ -1,0 +1,6 @@
+using System.Runtime.CompilerServices;
+
+namespace LanlaZa.EditorInput
+{
+    public delegate void SelectionTextInputEventHandler(object sender, SelectionTextInputEventArgs e);
+}
