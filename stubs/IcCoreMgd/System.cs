@@ -8,16 +8,3 @@ internal static unsafe partial class Module1
     internal static object icedGetVar(string name) =>
         HostApplication.SystemVariables.TryGetValue(name.ToUpperInvariant(), out object value) ? value : null;
 }
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
-internal struct CPoint
-{
-    internal int x;
-    internal int y;
-
-    internal CPoint(int x, int y)
-    {
-        this.x = x;
-        this.y = y;
-    }
-}

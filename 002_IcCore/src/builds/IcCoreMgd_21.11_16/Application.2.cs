@@ -16,7 +16,7 @@ namespace LanlaZa.ApplicationServices.Core
             return value;
         }
 
-        internal static CPoint ConvertToPixelCoords(Point point)
+        internal static POINT ConvertToPixelCoords(Point point)
         {
             throw new NotImplementedException("WPF windows");
         }
