@@ -25,10 +25,28 @@ namespace LanlaZa.Windows
 					Monitor.Exit(this);
 				}
 			}
+			[HandleProcessCorruptedStateExceptions]
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				throw new NotImplementedException("Palette sets");
+				Monitor.Enter(this);
+				try
+				{
+					if (value && !Visible)
+					{
+						m_bWindowStarted = true;
+						ApplyName();
+						ApplyAutoRollUp();
+						ApplyDock();
+						ApplyOpacity();
+					}
+					NativeMethods.ShowBar(NativeMethods.GetDialogBarManager(), (ACDialogBar*)GetPalette(), value);
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+				GC.KeepAlive(this);
 			}
 		}
 

@@ -1,8 +1,10 @@
-// Stand-in for the CAD program's tool-palette frame and dialog-bar manager (not rebuilt): plain objects holding a palette set's state, no window yet.
+// Stand-in for the CAD program's tool-palette frame and dialog-bar manager (not rebuilt): a WinForms tool window with one tab page per palette.
 namespace Host;
 
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 
 /// <summary>The host's one dialog-bar manager; each bar (PaletteFrame) keeps its own dock, roll-up and opacity state.</summary>
 public sealed class PaletteBarManager
@@ -17,39 +19,103 @@ public interface IPaletteReactor
     void Close();
 }
 
-/// <summary>One tool-palette frame (a dialog bar) with its pages.</summary>
-public sealed class PaletteFrame
+/// <summary>One tool-palette frame (a dialog bar): a tool window with a tab page per palette.</summary>
+public sealed class PaletteFrame : Form
 {
-    public string Name = string.Empty;
     public int Style;
-    public int DockState;
     public bool AutoRollUp;
-    public int Opacity = 100;
+    public int BarOpacity = 100;
     public int ActiveOpacity = 100;
-    public bool Visible;
+    private int dockState;
+    private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
     public readonly List<PalettePage> Pages = new List<PalettePage>();
     public readonly List<IPaletteReactor> Reactors = new List<IPaletteReactor>();
 
-    /// <summary>Adds a page holding content (a WinForms Control or a WPF Visual) and returns its engine pointer.</summary>
+    public PaletteFrame(string name)
+    {
+        Text = name;
+        FormBorderStyle = FormBorderStyle.SizableToolWindow;
+        ShowInTaskbar = false;
+        StartPosition = FormStartPosition.Manual;
+        Bounds = new Rectangle(40, 40, 300, 400);
+        Controls.Add(tabs);
+    }
+
+    /// <summary>ACDB_STATE: 0 floating, 1 left, 2 top, 3 right, 4 bottom; a docked bar lies along that edge of the screen.</summary>
+    public int DockState
+    {
+        get => dockState;
+        set
+        {
+            dockState = value;
+            Rectangle area = Screen.PrimaryScreen.WorkingArea;
+            if (value == 1) Bounds = new Rectangle(area.Left, area.Top, Width, area.Height);
+            else if (value == 2) Bounds = new Rectangle(area.Left, area.Top, area.Width, Height);
+            else if (value == 3) Bounds = new Rectangle(area.Right - Width, area.Top, Width, area.Height);
+            else if (value == 4) Bounds = new Rectangle(area.Left, area.Bottom - Height, area.Width, Height);
+        }
+    }
+
+    /// <summary>Opacity in percent: the active (rolled-over) value while the frame is active, the other otherwise.</summary>
+    public void SetOpacity(int opacity, int activeOpacity)
+    {
+        BarOpacity = opacity;
+        ActiveOpacity = activeOpacity;
+        Opacity = (ActiveForm == this ? activeOpacity : opacity) / 100.0;
+    }
+
+    protected override void OnActivated(EventArgs e)
+    {
+        base.OnActivated(e);
+        Opacity = ActiveOpacity / 100.0;
+    }
+
+    protected override void OnDeactivate(EventArgs e)
+    {
+        base.OnDeactivate(e);
+        Opacity = BarOpacity / 100.0;
+    }
+
+    /// <summary>Closing asks each reactor first; a veto keeps the frame open, otherwise it hides and the reactors hear Close.</summary>
+    protected override void OnFormClosing(FormClosingEventArgs e)
+    {
+        base.OnFormClosing(e);
+        e.Cancel = true;
+        bool go = true;
+        foreach (IPaletteReactor reactor in Reactors.ToArray())
+            go &= reactor.BeginClose();
+        if (!go)
+            return;
+        Hide();
+        foreach (IPaletteReactor reactor in Reactors.ToArray())
+            reactor.Close();
+    }
+
+    /// <summary>Adds a page holding content (a WinForms Control is shown on it; a WPF Visual is kept) and returns its engine pointer.</summary>
     public IntPtr AddPage(string name, object content)
     {
-        PalettePage page = new PalettePage { Name = name, Content = content };
-        page.Handle = Objects.Wrap(page);
+        PalettePage page = new PalettePage { Text = name, Content = content };
+        if (content is Control control)
+        {
+            control.Dock = DockStyle.Fill;
+            page.Controls.Add(control);
+        }
+        page.Pointer = Objects.Wrap(page);
         Pages.Add(page);
-        return page.Handle;
+        tabs.TabPages.Add(page);
+        return page.Pointer;
     }
 
     public void ReleasePages()
     {
         foreach (PalettePage page in Pages)
-            Objects.Release(page.Handle);
+            Objects.Release(page.Pointer);
         Pages.Clear();
     }
 }
 
-public sealed class PalettePage
+public sealed class PalettePage : TabPage
 {
-    public string Name = string.Empty;
     public object Content;
-    public IntPtr Handle;
+    public IntPtr Pointer;
 }

@@ -1,4 +1,4 @@
-// Stand-in for the CAD program's tool-palette frame and dialog-bar manager calls (not rebuilt): each forwards to Host.PaletteFrame.
+// Stand-in for the CAD program's tool-palette frame, dialog-bar manager and file-dialog calls (not rebuilt): each forwards to Host.PaletteFrame or Host.FileDialog.
 using System;
 using Host;
 
@@ -37,29 +37,31 @@ namespace LanlaZa.Windows
 
         internal static void SetOpacity(ACDialogBarMngr* mgr, ACDialogBar* bar, int opacity, int activeOpacity)
         {
-            Bar(bar).Opacity = opacity;
-            Bar(bar).ActiveOpacity = activeOpacity;
+            Bar(bar).SetOpacity(opacity, activeOpacity);
         }
 
         internal static void GetOpacity(ACDialogBarMngr* mgr, ACDialogBar* bar, int* opacity, int* activeOpacity)
         {
-            *opacity = Bar(bar).Opacity;
+            *opacity = Bar(bar).BarOpacity;
             *activeOpacity = Bar(bar).ActiveOpacity;
         }
 
         internal static bool IsBarVisible(ACDialogBarMngr* mgr, ACDialogBar* bar) => Bar(bar).Visible;
 
-        internal static CMgdIcadToolPalette* CreatePalette(string name) => (CMgdIcadToolPalette*)Objects.Wrap(new PaletteFrame { Name = name });
+        internal static void ShowBar(ACDialogBarMngr* mgr, ACDialogBar* bar, bool show) => Bar(bar).Visible = show;
+
+        internal static CMgdIcadToolPalette* CreatePalette(string name) => (CMgdIcadToolPalette*)Objects.Wrap(new PaletteFrame(name));
 
         internal static void DestroyPalette(CMgdIcadToolPalette* palette)
         {
             Bar(palette).ReleasePages();
+            Bar(palette).Dispose();
             Objects.Release((IntPtr)palette);
         }
 
-        internal static string GetPaletteName(CMgdIcadToolPalette* palette) => Bar(palette).Name;
+        internal static string GetPaletteName(CMgdIcadToolPalette* palette) => Bar(palette).Text;
 
-        internal static void SetPaletteName(CMgdIcadToolPalette* palette, string name) => Bar(palette).Name = name;
+        internal static void SetPaletteName(CMgdIcadToolPalette* palette, string name) => Bar(palette).Text = name;
 
         internal static CMgdIcadToolPalette.MgdIcadToolPaletteStyle GetPaletteStyle(CMgdIcadToolPalette* palette) => (CMgdIcadToolPalette.MgdIcadToolPaletteStyle)Bar(palette).Style;
 
@@ -67,8 +69,10 @@ namespace LanlaZa.Windows
 
         internal static CMgdIcadToolPalettePage* AddPage(CMgdIcadToolPalette* palette, string name, object content) => (CMgdIcadToolPalettePage*)Bar(palette).AddPage(name, content);
 
-        internal static string GetPageName(CMgdIcadToolPalettePage* page) => Objects.Get<PalettePage>(page).Name;
+        internal static string GetPageName(CMgdIcadToolPalettePage* page) => Objects.Get<PalettePage>(page).Text;
 
-        internal static void SetPageName(CMgdIcadToolPalettePage* page, string name) => Objects.Get<PalettePage>(page).Name = name;
+        internal static void SetPageName(CMgdIcadToolPalettePage* page, string name) => Objects.Get<PalettePage>(page).Text = name;
+
+        internal static string ShowSaveFileDialog(string title, string defaultName, string extension, string dialogName, int flags) => FileDialog.GetSaveFileName(title, defaultName, extension, flags);
     }
 }

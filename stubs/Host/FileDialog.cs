@@ -1,0 +1,36 @@
+// Stand-in for the CAD program's file-navigation dialog (not rebuilt): the file name is typed at the command line, as when FILEDIA is 0.
+namespace Host;
+
+using System.IO;
+
+public static class FileDialog
+{
+    public const int AllowAnyExtension = 0x4;
+    public const int DefaultIsFolder = 0x10;
+    public const int DoNotWarnIfFileExist = 0x20;
+
+    /// <summary>
+    /// Asks for a file name to save to; null on an empty answer, at end of input, or when an existing file is not to
+    /// be replaced. The default extension is added to another or none unless AllowAnyExtension; a name without a folder goes into the default
+    /// folder when DefaultIsFolder.
+    /// </summary>
+    public static string GetSaveFileName(string title, string defaultName, string extension, int flags)
+    {
+        string line = CommandLine.ReadLine((title.Length > 0 ? title : "Save file") + ": ");
+        if (string.IsNullOrWhiteSpace(line))
+            return null;
+        string file = line.Trim().Trim('"');
+        if ((flags & DefaultIsFolder) != 0 && defaultName.Length > 0 && Path.GetFileName(file) == file)
+            file = Path.Combine(defaultName, file);
+        if ((flags & AllowAnyExtension) == 0 && extension.Length > 0
+            && !string.Equals(Path.GetExtension(file), "." + extension.TrimStart('.'), System.StringComparison.OrdinalIgnoreCase))
+            file += "." + extension.TrimStart('.');
+        if ((flags & DoNotWarnIfFileExist) == 0 && File.Exists(file))
+        {
+            string answer = CommandLine.ReadLine(file + " already exists. Replace it? [Yes/No] <No>: ");
+            if (answer == null || !answer.Trim().StartsWith("Y", System.StringComparison.OrdinalIgnoreCase))
+                return null;
+        }
+        return file;
+    }
+}
