@@ -169,7 +169,10 @@ internal partial class Module1
     // PlotEngineWrapper: releases the IcPlPlotEngine it wraps.
     internal unsafe static void gai(po* self)
     {
-        throw new System.NotImplementedException("Plotting");
+        IcPlPlotEngine* engine = GetPlotEngine(self);
+        *(long*)self = 0L;
+        if (engine != null)
+            ics((OdRxObject*)engine);
     }
 
     // Destructor of a decompiler-named holder no code here creates.

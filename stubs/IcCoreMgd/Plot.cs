@@ -1,86 +1,159 @@
 // Stand-in for the CAD program's plotting natives (IcPlPlotEngine, IcPlPlotInfo, IcPlPlotPageInfo, IcPlPlotInfoValidator,
-// IcPlPlotConfigInfo) that IcCoreMgd calls (not rebuilt): the stand-in has no plotting yet.
-using System;
+// IcPlPlotConfigInfo) that IcCoreMgd calls (not rebuilt): each forwards to the Host's plot device.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Host;
 
 internal static unsafe partial class Module1
 {
     // IcPlPlotEngine: beginGenerateGraphics, beginPage, destroy, endDocument, endGenerateGraphics, endPage, endPlot, isBackgroundPackaging.
-    internal static void iec(IcPlPlotEngine* engine, object parameters) => throw new NotImplementedException("Plotting");
+    internal static void iec(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).BeginGenerateGraphics();
 
     internal static void ieb(IcPlPlotEngine* engine, IcPlPlotPageInfo* pageInfo, IcPlPlotInfo* plotInfo, bool lastPage, object parameters) =>
-        throw new NotImplementedException("Plotting");
+        Objects.Get<PlotEngine>(engine).BeginPage(Objects.Get<PlotPageInfo>(pageInfo), Objects.Get<PlotInfo>(plotInfo), lastPage);
 
-    internal static void idz(IcPlPlotEngine* engine) => throw new NotImplementedException("Plotting");
+    internal static void idz(IcPlPlotEngine* engine) => Objects.Get<PlotEngine>(engine).Destroy();
 
-    internal static void idy(IcPlPlotEngine* engine, object parameters) => throw new NotImplementedException("Plotting");
+    internal static void idy(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndDocument();
 
-    internal static void idx(IcPlPlotEngine* engine, object parameters) => throw new NotImplementedException("Plotting");
+    internal static void idx(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndGenerateGraphics();
 
-    internal static void idw(IcPlPlotEngine* engine, void* parameters) => throw new NotImplementedException("Plotting");
+    internal static void idw(IcPlPlotEngine* engine, void* parameters) => Objects.Get<PlotEngine>(engine).EndPage();
 
-    internal static void idv(IcPlPlotEngine* engine, object parameters) => throw new NotImplementedException("Plotting");
+    internal static void idv(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndPlot();
 
-    internal static bool idu(IcPlPlotEngine* engine) => throw new NotImplementedException("Plotting");
+    internal static bool idu(IcPlPlotEngine* engine) => Objects.Get<PlotEngine>(engine).IsBackgroundPackaging;
 
     // IcPlPlotInfo: isCompatibleDocument, setDeviceOverride, isValidated, mergeStatus, setOverrideSettings.
-    internal static bool ieu(IcPlPlotInfo* info, IcPlPlotInfo* other) => throw new NotImplementedException("Plotting");
+    internal static bool ieu(IcPlPlotInfo* info, IcPlPlotInfo* other) => Objects.Get<PlotInfo>(info).IsCompatible(Objects.Get<PlotInfo>(other));
 
-    internal static void ies(IcPlPlotInfo* info, IcPlPlotConfig* config) => throw new NotImplementedException("Plotting");
+    internal static void ies(IcPlPlotInfo* info, IcPlPlotConfig* config) => Objects.Get<PlotInfo>(info).DeviceOverride = Objects.Get<RxObject>(config);
 
-    internal static bool ier(IcPlPlotInfo* info) => throw new NotImplementedException("Plotting");
+    internal static bool ier(IcPlPlotInfo* info) => Objects.Get<PlotInfo>(info).Validated;
 
-    internal static uint ien(IcPlPlotInfo* info) => throw new NotImplementedException("Plotting");
+    internal static uint ien(IcPlPlotInfo* info) => Objects.Get<PlotInfo>(info).MergeStatus;
 
-    internal static void iel(IcPlPlotInfo* info, OdDbPlotSettings* settings) => throw new NotImplementedException("Plotting");
+    internal static void iel(IcPlPlotInfo* info, OdDbPlotSettings* settings) => Objects.Get<PlotInfo>(info).OverrideSettings = Objects.Get<RxObject>(settings);
 
     // IcPlPlotPageInfo: entityCount, gradientCount, oleObjectCount, rasterCount, shadedViewportType; and its destructor.
-    internal static int ifr(IcPlPlotPageInfo* info) => throw new NotImplementedException("Plotting");
+    internal static int ifr(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Entities.Count;
 
-    internal static int ifq(IcPlPlotPageInfo* info) => throw new NotImplementedException("Plotting");
+    internal static int ifq(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbHatch");
 
-    internal static int ifp(IcPlPlotPageInfo* info) => throw new NotImplementedException("Plotting");
+    internal static int ifp(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbOle2Frame");
 
-    internal static int ifo(IcPlPlotPageInfo* info) => throw new NotImplementedException("Plotting");
+    internal static int ifo(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbRasterImage");
 
-    internal static int ifn(IcPlPlotPageInfo* info) => throw new NotImplementedException("Plotting");
+    internal static int ifn(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).ShadedViewportType;
 
-    internal static void ifs(IcPlPlotPageInfo* info) => throw new NotImplementedException("Plotting");
+    internal static void ifs(IcPlPlotPageInfo* info) => ics((OdRxObject*)info);
 
     // IcPlPlotInfoValidator: the weights, the matching threshold and the media matching policy (get/set pairs).
-    internal static uint ifl(IcPlPlotInfoValidator* validator) => throw new NotImplementedException("Plotting");
+    internal static uint ifl(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).DimensionalWeight;
 
-    internal static void ifk(IcPlPlotInfoValidator* validator, uint value) => throw new NotImplementedException("Plotting");
+    internal static void ifk(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).DimensionalWeight = value;
 
-    internal static uint ifj(IcPlPlotInfoValidator* validator) => throw new NotImplementedException("Plotting");
+    internal static uint ifj(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaBoundsWeight;
 
-    internal static void ifi(IcPlPlotInfoValidator* validator, uint value) => throw new NotImplementedException("Plotting");
+    internal static void ifi(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaBoundsWeight = value;
 
-    internal static uint ifh(IcPlPlotInfoValidator* validator) => throw new NotImplementedException("Plotting");
+    internal static uint ifh(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaGroupWeight;
 
-    internal static void ifg(IcPlPlotInfoValidator* validator, uint value) => throw new NotImplementedException("Plotting");
+    internal static void ifg(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaGroupWeight = value;
 
-    internal static IcPlPlotInfoValidator.MatchingPolicy iff(IcPlPlotInfoValidator* validator) => throw new NotImplementedException("Plotting");
+    internal static IcPlPlotInfoValidator.MatchingPolicy iff(IcPlPlotInfoValidator* validator) => (IcPlPlotInfoValidator.MatchingPolicy)Objects.Get<PlotInfoValidator>(validator).MediaMatchingPolicy;
 
-    internal static void ife(IcPlPlotInfoValidator* validator, IcPlPlotInfoValidator.MatchingPolicy policy) => throw new NotImplementedException("Plotting");
+    internal static void ife(IcPlPlotInfoValidator* validator, IcPlPlotInfoValidator.MatchingPolicy policy) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingPolicy = (int)policy;
 
-    internal static uint ifd(IcPlPlotInfoValidator* validator) => throw new NotImplementedException("Plotting");
+    internal static uint ifd(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingThreshold;
 
-    internal static void ifc(IcPlPlotInfoValidator* validator, uint value) => throw new NotImplementedException("Plotting");
+    internal static void ifc(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingThreshold = value;
 
-    internal static uint ifb(IcPlPlotInfoValidator* validator) => throw new NotImplementedException("Plotting");
+    internal static uint ifb(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).PrintableBoundsWeight;
 
-    internal static void ifa(IcPlPlotInfoValidator* validator, uint value) => throw new NotImplementedException("Plotting");
+    internal static void ifa(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).PrintableBoundsWeight = value;
 
-    internal static uint iez(IcPlPlotInfoValidator* validator) => throw new NotImplementedException("Plotting");
+    internal static uint iez(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).SheetDimensionalWeight;
 
-    internal static void iey(IcPlPlotInfoValidator* validator, uint value) => throw new NotImplementedException("Plotting");
+    internal static void iey(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).SheetDimensionalWeight = value;
 
-    internal static uint iex(IcPlPlotInfoValidator* validator) => throw new NotImplementedException("Plotting");
+    internal static uint iex(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).SheetMediaGroupWeight;
 
-    internal static void iew(IcPlPlotInfoValidator* validator, uint value) => throw new NotImplementedException("Plotting");
+    internal static void iew(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).SheetMediaGroupWeight = value;
 
     // IcPlPlotConfigInfo: deviceType / setDeviceType.
-    internal static IcPlPlotConfigInfo.DeviceType img(IcPlPlotConfigInfo* info) => throw new NotImplementedException("Plotting");
+    internal static IcPlPlotConfigInfo.DeviceType img(IcPlPlotConfigInfo* info) => (IcPlPlotConfigInfo.DeviceType)Objects.Get<PlotConfigInfo>(info).DeviceType;
 
-    internal static void imf(IcPlPlotConfigInfo* info, IcPlPlotConfigInfo.DeviceType type) => throw new NotImplementedException("Plotting");
+    internal static void imf(IcPlPlotConfigInfo* info, IcPlPlotConfigInfo.DeviceType type) => Objects.Get<PlotConfigInfo>(info).DeviceType = (int)type;
+}
+
+// IcPlPlotFactory: the process plot state (0 not plotting, 2 in the foreground) and the objects it makes, each for the current drawing.
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+[NativeCppClass]
+internal unsafe partial struct IcPlPlotFactory
+{
+    internal static int processPlotState() => PlotDevice.State;
+
+    internal static IcPlPlotEngine* createPublishEngine() => (IcPlPlotEngine*)new PlotEngine().Pointer;
+
+    internal static IcPlPlotInfo* createPlotInfo() => (IcPlPlotInfo*)new PlotInfo(PlotDevice.LayoutOf(HostApplication.Current)).Pointer;
+
+    internal static IcPlPlotPageInfo* createPlotPageInfo() => (IcPlPlotPageInfo*)new PlotPageInfo().Pointer;
+
+    internal static IcPlPlotProgressDialog* createPlotProgressDialog(bool isPreview, int numberOfSheets, bool showCancelSheetButton) =>
+        (IcPlPlotProgressDialog*)new PlotProgressDialog(isPreview, numberOfSheets, showCancelSheetButton).Pointer;
+
+    internal static IcPlPlotInfoValidator* createPlotInfoValidator() => (IcPlPlotInfoValidator*)new PlotInfoValidator().Pointer;
+}
+
+internal unsafe partial struct IcPlPlotEngine
+{
+    internal static void beginPlot(IcPlPlotEngine* engine, IcPlPlotProgress* progress) =>
+        Objects.Get<PlotEngine>(engine).BeginPlot(Objects.Get<PlotProgressDialog>(progress));
+
+    internal static void beginDocument(IcPlPlotEngine* engine, IcPlPlotInfo* info, string documentName, int copies, bool plotToFile, string fileName) =>
+        Objects.Get<PlotEngine>(engine).BeginDocument(Objects.Get<PlotInfo>(info), documentName, copies, plotToFile, fileName);
+}
+
+internal unsafe partial struct IcPlPlotInfoValidator
+{
+    internal static void validate(IcPlPlotInfoValidator* validator, IcPlPlotInfo* info) => Objects.Get<PlotInfoValidator>(validator).Validate(Objects.Get<PlotInfo>(info));
+}
+
+// IcPlPlotProgress: the ranges and positions of the plot and of the sheet.
+internal unsafe partial struct IcPlPlotProgress
+{
+    internal static void getPlotProgressRange(IcPlPlotProgress* progress, int* lower, int* upper)
+    {
+        int[] range = Objects.Get<PlotProgressDialog>(progress).PlotRange;
+        *lower = range[0];
+        *upper = range[1];
+    }
+
+    internal static void setPlotProgressRange(IcPlPlotProgress* progress, int lower, int upper) => Objects.Get<PlotProgressDialog>(progress).SetPlotRange(lower, upper);
+
+    internal static int plotProgressPos(IcPlPlotProgress* progress) => Objects.Get<PlotProgressDialog>(progress).PlotPos;
+
+    internal static void setPlotProgressPos(IcPlPlotProgress* progress, int pos) => Objects.Get<PlotProgressDialog>(progress).SetPlotPos(pos);
+
+    internal static void getSheetProgressRange(IcPlPlotProgress* progress, int* lower, int* upper)
+    {
+        int[] range = Objects.Get<PlotProgressDialog>(progress).SheetRange;
+        *lower = range[0];
+        *upper = range[1];
+    }
+
+    internal static void setSheetProgressRange(IcPlPlotProgress* progress, int lower, int upper) => Objects.Get<PlotProgressDialog>(progress).SetSheetRange(lower, upper);
+
+    internal static int sheetProgressPos(IcPlPlotProgress* progress) => Objects.Get<PlotProgressDialog>(progress).SheetPos;
+
+    internal static void setSheetProgressPos(IcPlPlotProgress* progress, int pos) => Objects.Get<PlotProgressDialog>(progress).SetSheetPos(pos);
+}
+
+// IcPlPlotProgressDialog: the message strings by PlotMSGIndex; setting one at an index out of range gives false.
+internal unsafe partial struct IcPlPlotProgressDialog
+{
+    internal static string getPlotMsgString(IcPlPlotProgressDialog* dialog, int index) => Objects.Get<PlotProgressDialog>(dialog).Messages[index];
+
+    internal static bool setPlotMsgString(IcPlPlotProgressDialog* dialog, int index, string message) => Objects.Get<PlotProgressDialog>(dialog).SetMessage(index, message);
 }

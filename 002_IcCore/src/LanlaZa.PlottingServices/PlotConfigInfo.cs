@@ -84,7 +84,7 @@ namespace LanlaZa.PlottingServices
 		/// <param name="index">Zero-based index of the array at which copying begins.</param>
 		public void CopyTo(Array items, int index)
 		{
-			((ICollection)this).CopyTo(items, index);
+			for (int i = 0; i < Count; i++) items.SetValue(this[i], index + i);
 		}
 
 		/// <summary>

@@ -39,6 +39,40 @@ namespace LanlaZa.PlottingServices
 			return (IcPlPlotEngine*)pThis.ToPointer();
 		}
 
+		protected sealed override unsafe void DeleteUnmanagedObject()
+		{
+			Module1.DestroyPlotEngineWrapper(mPlotEngine, 1u);
+			mPlotEngine = null;
+		}
+
+		/// <summary>
+		/// <para>Start a plot, reporting its progress to the given PlotProgress.</para>
+		/// </summary>
+		/// <param name="plotProgress">The PlotProgress (dialog) of the plot.</param>
+		/// <param name="parameters">
+		/// <para>Reserved for future use.</para>
+		/// </param>
+		public unsafe void BeginPlot(PlotProgress plotProgress, object parameters)
+		{
+			IcPlPlotProgress* pProgress = plotProgress != null ? plotProgress.GetImpObj() : null; IcPlPlotEngine.beginPlot(GetImpObj(), pProgress); GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// <para>Start a document of the plot; its pages go to the named file.</para>
+		/// </summary>
+		/// <param name="plotInfo">The validated PlotInfo of the document.</param>
+		/// <param name="documentName">Name of the document.</param>
+		/// <param name="parameters">
+		/// <para>Reserved for future use.</para>
+		/// </param>
+		/// <param name="copies">Number of copies.</param>
+		/// <param name="plotToFile">True to plot to the file named by fileName.</param>
+		/// <param name="fileName">Name of the output file.</param>
+		public unsafe void BeginDocument(PlotInfo plotInfo, string documentName, object parameters, int copies, [MarshalAs(UnmanagedType.U1)] bool plotToFile, string fileName)
+		{
+			IcPlPlotEngine.beginDocument(GetImpObj(), plotInfo.GetImpObj(), documentName, copies, plotToFile, fileName); GC.KeepAlive(this);
+		}
+
 		/// <summary>
 		/// <para>Start printing the drawing thumbnail.</para>
 		/// </summary>

@@ -39,6 +39,16 @@ namespace LanlaZa.PlottingServices
         }
 
         /// <summary>
+        /// <para>Validates the PlotInfo: finds the device media for its layout's paper, by name or by the matching policy.</para>
+        /// </summary>
+        /// <param name="info">The PlotInfo to validate.</param>
+        public unsafe void Validate(PlotInfo info)
+        {
+            IcPlPlotInfoValidator.validate(GetImpObj(), info.GetImpObj());
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
         /// <para>Unit plotting: Dimensional weight score.</para>
         /// </summary>
         /// <value>

@@ -4,14 +4,16 @@ namespace LanlaZa.PlottingServices
 {
 	public sealed partial class PlotProgressDialog
 	{
-		private string getPlotMsgString(PlotMessageIndex index)
+		private unsafe string getPlotMsgString(PlotMessageIndex index)
 		{
-			throw new NotImplementedException("Plotting");
+			string retval = IcPlPlotProgressDialog.getPlotMsgString(GetImpObj(), (int)index); GC.KeepAlive(this); return retval;
 		}
 
-		private void setPlotMsgString(PlotMessageIndex index, string message)
+		private unsafe void setPlotMsgString(PlotMessageIndex index, string message)
 		{
-			throw new NotImplementedException("Plotting");
+			if (!IcPlPlotProgressDialog.setPlotMsgString(GetImpObj(), (int)index, message))
+				throw new InvalidOperationException("Cannot set value to an invalid index");
+			GC.KeepAlive(this);
 		}
 	}
 }
