@@ -68,7 +68,7 @@ public static class CommandLine
                 continue;
             if (command == "QUIT")
                 return;
-            Execute(command);
+            CommandStack.Execute(command, () => Execute(command));
         }
     }
 

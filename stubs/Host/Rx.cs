@@ -39,8 +39,14 @@ public class RxObject
     {
         if (--RefCount > 0)
             return;
+        OnDeleting();
         Objects.Release(m_pointer);
         m_pointer = IntPtr.Zero;
+    }
+
+    /// <summary>Called as the last reference goes, before the object is deleted.</summary>
+    protected virtual void OnDeleting()
+    {
     }
 }
 
@@ -57,6 +63,27 @@ public sealed class RxClass : RxObject
         ["AcDbDimension"] = "AcDbEntity",
         ["AcDbBlockReference"] = "AcDbEntity",
         ["AcDbTable"] = "AcDbBlockReference",
+        ["AcDb2LineAngularDimension"] = "AcDbDimension",
+        ["AcDb3PointAngularDimension"] = "AcDbDimension",
+        ["AcDbAlignedDimension"] = "AcDbDimension",
+        ["AcDbArcDimension"] = "AcDbDimension",
+        ["AcDbDiametricDimension"] = "AcDbDimension",
+        ["AcDbOrdinateDimension"] = "AcDbDimension",
+        ["AcDbRadialDimension"] = "AcDbDimension",
+        ["AcDbRotatedDimension"] = "AcDbDimension",
+        ["AcDbBody"] = "AcDbEntity",
+        ["AcDbMText"] = "AcDbEntity",
+        ["AcDbSurface"] = "AcDbEntity",
+        ["AcDbExtrudedSurface"] = "AcDbSurface",
+        ["AcDbLoftedSurface"] = "AcDbSurface",
+        ["AcDbPlaneSurface"] = "AcDbSurface",
+        ["AcDbRevolvedSurface"] = "AcDbSurface",
+        ["AcDbField"] = "AcDbObject",
+        ["AcDbTableStyle"] = "AcDbObject",
+        ["AcDbRenderSettings"] = "AcDbObject",
+        ["AcDbMentalRayRenderSettings"] = "AcDbRenderSettings",
+        ["AcDbHostApplicationServices"] = "AcRxObject",
+        ["AcDbObjectReactor"] = "AcRxObject",
     };
     private static readonly Dictionary<string, RxClass> s_classes = new Dictionary<string, RxClass>();
 

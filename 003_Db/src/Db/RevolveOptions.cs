@@ -34,7 +34,6 @@ public class RevolveOptions : DisposableWrapper, ICloneable
         }
         catch
         {
-            OdDbRevolveOptions.__delete(pObj);
             Api.Free((IntPtr)pObj);
             throw;
         }

@@ -276,6 +276,7 @@ namespace Teigha.UserIO
     public Editor()
     {
       commandDefaultParameters = new CommandDefaultParameters();
+      commandStack = new CommandStack(this);
     }
 
     private static Editor _Current;

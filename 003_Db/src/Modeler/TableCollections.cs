@@ -38,7 +38,15 @@ public sealed class RowsCollection
         m_table = table;
     }
 
-    public int Count => throw new NotImplementedException("Tables");
+    public unsafe int Count
+    {
+        get
+        {
+            int ret = OdDbTable.numRows(m_table.GetImpObj());
+            GC.KeepAlive(m_table);
+            return ret;
+        }
+    }
 }
 
 /// <summary>
@@ -53,5 +61,13 @@ public sealed class ColumnsCollection
         m_table = table;
     }
 
-    public int Count => throw new NotImplementedException("Tables");
+    public unsafe int Count
+    {
+        get
+        {
+            int ret = OdDbTable.numColumns(m_table.GetImpObj());
+            GC.KeepAlive(m_table);
+            return ret;
+        }
+    }
 }

@@ -14,7 +14,7 @@ namespace Teigha.DatabaseServices
   /// ObjectDBX application.
   /// </summary>
   [Wrapper("AcDbHostApplicationServices")]
-  public abstract class HostApplicationServices : RXObject
+  public abstract partial class HostApplicationServices : RXObject
   {
     /// <summary>
     /// The FindFile() method is called by other ObjectDBX technology-based software 

@@ -19,11 +19,34 @@ public abstract partial class DBObject
         }
     }
 
-    public ObjectId GetField(string propertyName) => throw new NotImplementedException("DBObject fields");
+    public unsafe ObjectId GetField(string propertyName)
+    {
+        ObjectId id = new ObjectId((IntPtr)OdDbObject.getField(GetImpObj(), propertyName));
+        GC.KeepAlive(this);
+        return id;
+    }
 
-    public ObjectId RemoveField(string propertyName) => throw new NotImplementedException("DBObject fields");
+    public unsafe ObjectId RemoveField(string propertyName)
+    {
+        ObjectId id = new ObjectId((IntPtr)OdDbObject.removeField(GetImpObj(), propertyName));
+        GC.KeepAlive(this);
+        return id;
+    }
 
-    public ObjectId SetField(string propertyName, Field field) => throw new NotImplementedException("DBObject fields");
+    public unsafe ObjectId SetField(string propertyName, Field field)
+    {
+        ObjectId id = new ObjectId((IntPtr)OdDbObject.setField(GetImpObj(), propertyName, (OdDbField*)field.UnmanagedObject.ToPointer()));
+        GC.KeepAlive(this);
+        GC.KeepAlive(field);
+        return id;
+    }
 
-    public List<RXObject> GetTransientReactors() => throw new NotImplementedException("DBObject reactors");
+    public unsafe List<RXObject> GetTransientReactors()
+    {
+        List<RXObject> ret = new List<RXObject>();
+        foreach (IntPtr reactor in OdDbObject.getTransientReactors(GetImpObj()))
+            ret.Add((RXObject)RXObject.Create(reactor, false));
+        GC.KeepAlive(this);
+        return ret;
+    }
 }

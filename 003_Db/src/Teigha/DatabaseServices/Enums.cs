@@ -50,3 +50,10 @@ public enum TableHitTestType
     None = 0,
     Cell = 1,
 }
+
+public enum Planarity
+{
+    NonPlanar = 0,
+    Planar = 1,
+    Linear = 2,
+}

@@ -397,7 +397,7 @@ namespace Teigha.DatabaseServices
           // Called from Finalizer, do cleanup of unmanaged resources only
           String className = GetType().ToString();
           String msg = String.Format(CultureInfo.InvariantCulture, "Forgot to call Dispose? ({0})", className);
-          Debug.WriteLine("DisposableWrapper", msg);
+          Debug.WriteLine(msg, "DisposableWrapper");
         } 
         finally 
         {

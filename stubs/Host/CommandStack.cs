@@ -1,0 +1,49 @@
+// Stand-in for the CAD program's command stack (not rebuilt): the commands it knows, and the reactors it tells as a
+// typed command starts, ends, fails or is unknown.
+namespace Host;
+
+using System;
+using System.Collections.Generic;
+
+public interface ICommandStackReactor
+{
+    void CommandWillStart(string name);
+    void CommandEnded(string name);
+    void CommandFailed(string name);
+    void UnknownCommand(string name);
+}
+
+public static class CommandStack
+{
+    public static List<string> Commands { get; } = new List<string> { "LINE", "NEW", "CLOSE" };
+
+    public static List<ICommandStackReactor> Reactors { get; } = new List<ICommandStackReactor>();
+
+    private static void Notify(Action<ICommandStackReactor> call)
+    {
+        foreach (ICommandStackReactor reactor in Reactors.ToArray())
+            call(reactor);
+    }
+
+    /// <summary>Runs a typed command, telling the reactors around it.</summary>
+    public static void Execute(string name, Action run)
+    {
+        if (!Commands.Contains(name))
+        {
+            Notify(r => r.UnknownCommand(name));
+            run();
+            return;
+        }
+        Notify(r => r.CommandWillStart(name));
+        try
+        {
+            run();
+        }
+        catch
+        {
+            Notify(r => r.CommandFailed(name));
+            throw;
+        }
+        Notify(r => r.CommandEnded(name));
+    }
+}
