@@ -108,6 +108,23 @@ namespace LanlaZa.EditorInput
 			}
 			return Convert.ToString(value, CultureInfo.InvariantCulture);
 		}
+
+		/// <summary>
+		/// The prompt as shown: the message as given when it shows its keywords itself; otherwise the message, the visible
+		/// keywords, the default value between angle brackets and ": ".
+		/// </summary>
+		internal string FormatPrompt()
+		{
+			if (!m_appendKeywordsToMessage)
+				return m_message;
+			string prompt = TrimTrailingCharacters(m_message) ?? "";
+			string keywords = Keywords.GetDisplayString(PromptDefault != null);
+			if (keywords.Length != 0)
+				prompt += " " + keywords;
+			if (PromptDefault != null)
+				prompt += " <" + GetDefaultValueString() + ">";
+			return prompt + ": ";
+		}
 		#endregion
 
 		#region Properties
@@ -183,6 +200,14 @@ namespace LanlaZa.EditorInput
 				m_defaultValue = value;
 				m_useDefaultValue = value != null;
 			}
+		}
+
+		/// <summary>
+		/// The default value an empty input gives; null if there is none.
+		/// </summary>
+		internal object PromptDefault
+		{
+			get { return m_useDefaultValue ? m_defaultValue : null; }
 		}
 
 		/// <summary>

@@ -159,6 +159,22 @@ namespace LanlaZa.EditorInput
 		}
 
 		/// <summary>
+		/// The keywords as an initget-style list for the host's prompt: the local names, then the global names in the
+		/// same order with the first prefixed by '_' ("Yes No _Oui Non"); empty when there are none.
+		/// </summary>
+		internal string GetKeywordList()
+		{
+			StringBuilder locals = new StringBuilder();
+			StringBuilder globals = new StringBuilder();
+			for (int i = 0; i < m_keywords.Count; i++)
+			{
+				locals.Append(m_keywords[i].LocalName).Append(' ');
+				globals.Append(i == 0 ? "_" : " ").Append(m_keywords[i].GlobalName);
+			}
+			return (locals.ToString() + globals.ToString()).Trim();
+		}
+
+		/// <summary>
 		/// Gets an enumerator over the Keyword items.
 		/// </summary>
 		public IEnumerator GetEnumerator()

@@ -33,8 +33,10 @@ namespace LanlaZa.Runtime
 			if (precision < CurrentPrecision)
 				throw new ArgumentOutOfRangeException("precision");
 			// the drawing's current format and precision: its LUNITS and LUPREC system variables
-			if (format == DistanceUnitFormat.Current || precision == CurrentPrecision)
-				throw new NotImplementedException("Editor prompts");
+			if (format == DistanceUnitFormat.Current)
+				format = (DistanceUnitFormat)Convert.ToInt32(Module1.icedGetVar("LUNITS"), CultureInfo.InvariantCulture);
+			if (precision == CurrentPrecision)
+				precision = Convert.ToInt32(Module1.icedGetVar("LUPREC"), CultureInfo.InvariantCulture);
 			switch (format)
 			{
 				case DistanceUnitFormat.Scientific:
@@ -66,8 +68,10 @@ namespace LanlaZa.Runtime
 			if (precision < CurrentPrecision)
 				throw new ArgumentOutOfRangeException("precision");
 			// the drawing's current format and precision: its AUNITS and AUPREC system variables
-			if (format == AngularUnitFormat.Current || precision == CurrentPrecision)
-				throw new NotImplementedException("Editor prompts");
+			if (format == AngularUnitFormat.Current)
+				format = (AngularUnitFormat)Convert.ToInt32(Module1.icedGetVar("AUNITS"), CultureInfo.InvariantCulture);
+			if (precision == CurrentPrecision)
+				precision = Convert.ToInt32(Module1.icedGetVar("AUPREC"), CultureInfo.InvariantCulture);
 			double radians = value % (2.0 * Math.PI);
 			if (radians < 0.0)
 				radians += 2.0 * Math.PI;

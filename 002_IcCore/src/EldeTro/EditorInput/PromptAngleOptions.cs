@@ -121,5 +121,16 @@ namespace LanlaZa.EditorInput
 			double num = (double)defaultValueWorker;
 			return Converter.AngleToString(num, AngularUnitFormat.Current, -1);
 		}
+
+		/// <summary>
+		/// Asks the host for the angle, in radians: typed in degrees, or toward a typed point from the base point when UseBasePoint is set.
+		/// </summary>
+		internal PromptDoubleResult DoIt()
+		{
+			double value;
+			string result;
+			int status = Module1.icedGetAngle(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, this.m_useBasePoint ? (Point3d?)this.m_basePoint : null, (double?)base.PromptDefault, out value, out result);
+			return new PromptDoubleResult(status, result, value);
+		}
 	}
 }

@@ -153,5 +153,17 @@ namespace LanlaZa.EditorInput
 				this.m_basePoint = value;
 			}
 		}
+
+		/// <summary>
+		/// Asks the host for the point (a corner and a point are asked alike; the base point and the dashed rubber band
+		/// only draw); the result holds the point, or the keyword's global name.
+		/// </summary>
+		internal PromptPointResult DoIt()
+		{
+			Point3d value;
+			string result;
+			int status = Module1.icedGetPoint(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, out value, out result);
+			return new PromptPointResult(status, result, value);
+		}
 	}
 }

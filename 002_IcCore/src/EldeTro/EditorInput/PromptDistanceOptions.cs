@@ -138,5 +138,16 @@ namespace LanlaZa.EditorInput
 				base.DefaultValueWorker = value;
 			}
 		}
+
+		/// <summary>
+		/// Asks the host for the distance: typed, or from the base point to a typed point when UseBasePoint is set.
+		/// </summary>
+		internal PromptDoubleResult DoIt()
+		{
+			double value;
+			string result;
+			int status = Module1.icedGetDist(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, this.m_useBasePoint ? (Point3d?)this.m_basePoint : null, (double?)base.PromptDefault, out value, out result);
+			return new PromptDoubleResult(status, result, value);
+		}
 	}
 }

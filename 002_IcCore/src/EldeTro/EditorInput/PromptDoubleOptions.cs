@@ -58,5 +58,16 @@ namespace LanlaZa.EditorInput
 			double num = (double)base.DefaultValueWorker;
 			return Converter.DistanceToString(num, DistanceUnitFormat.Decimal, -1);
 		}
+
+		/// <summary>
+		/// Asks the host for the number.
+		/// </summary>
+		internal PromptDoubleResult DoIt()
+		{
+			double value;
+			string result;
+			int status = Module1.icedGetReal(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, (double?)base.PromptDefault, out value, out result);
+			return new PromptDoubleResult(status, result, value);
+		}
 	}
 }

@@ -39,6 +39,14 @@ namespace LanlaZa.EditorInput
 		}
 
 		/// <summary>
+		/// The initget-style flags the host's prompt takes from these options (the bits the internal constructor reads).
+		/// </summary>
+		internal virtual int GetInitGetFlags()
+		{
+			return (this.m_allowNone ? 0 : 1) | (this.m_limitsChecked ? 0 : 8) | (this.m_useDashedLine ? 32 : 0) | (this.m_allowArbitraryInput ? 128 : 0);
+		}
+
+		/// <summary>
 		/// Indicates whether input other than the prompt's value and keywords is accepted and given back as a string.
 		/// </summary>
 		protected internal bool AllowArbitraryInput

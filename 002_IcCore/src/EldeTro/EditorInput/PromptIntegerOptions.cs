@@ -124,5 +124,16 @@ namespace LanlaZa.EditorInput
 		private void DisposeManaged()
 		{
 		}
+
+		/// <summary>
+		/// Asks the host for the integer; the host asks again for one outside LowerLimit..UpperLimit.
+		/// </summary>
+		internal PromptIntegerResult DoIt()
+		{
+			int value;
+			string result;
+			int status = Module1.icedGetInt(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, this.m_lowerLimit, this.m_upperLimit, (int?)base.PromptDefault, out value, out result);
+			return new PromptIntegerResult(status, result, value);
+		}
 	}
 }

@@ -66,5 +66,15 @@ namespace LanlaZa.EditorInput
 		private void DisposeManaged()
 		{
 		}
+
+		/// <summary>
+		/// Asks the host for one of the keywords; the result is OK with the keyword's global name.
+		/// </summary>
+		internal PromptResult DoIt()
+		{
+			string result;
+			int status = Module1.icedGetKword(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, out result);
+			return new PromptResult(status, result);
+		}
 	}
 }

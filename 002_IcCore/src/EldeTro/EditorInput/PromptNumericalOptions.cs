@@ -39,6 +39,11 @@ namespace LanlaZa.EditorInput
 			this.m_only2d = (initGetFlags & 64) != 0;
 		}
 
+		internal override int GetInitGetFlags()
+		{
+			return base.GetInitGetFlags() | (this.m_allowZero ? 0 : 2) | (this.m_allowNegative ? 0 : 4) | (this.m_only2d ? 64 : 0);
+		}
+
 		/// <summary>
 		/// Indicates whether an empty input is accepted (status None).
 		/// </summary>

@@ -78,5 +78,15 @@ namespace LanlaZa.EditorInput
 		private void DisposeManaged()
 		{
 		}
+
+		/// <summary>
+		/// Asks the host for the string.
+		/// </summary>
+		internal PromptResult DoIt()
+		{
+			string result;
+			int status = Module1.icedGetString(base.FormatPrompt(), base.GetInitGetFlags(), this.m_allowSpaces, (string)base.PromptDefault, out result);
+			return new PromptResult(status, result);
+		}
 	}
 }

@@ -12,35 +12,50 @@ namespace LanlaZa.EditorInput {
 		//------------------------------
 
 		private PromptDoubleResult DoPrompt(PromptAngleOptions options) {
-			throw new NotImplementedException("Editor prompts");
+			return DoPrompt(() => FirePromptingForAngle(new PromptAngleOptionsEventArgs(options)), options.DoIt, r => FirePromptedForAngle(new PromptDoubleResultEventArgs(r)));
 		}
 
 		private PromptPointResult DoPrompt(PromptCornerOptions options) {
-			throw new NotImplementedException("Editor prompts");
+			return DoPrompt(() => FirePromptingForCorner(new PromptPointOptionsEventArgs(options as PromptPointOptions ?? new PromptPointOptions(options.BasePoint, true, options.FormatPrompt(), options.GetInitGetFlags(), options.Keywords.GetKeywordList()))), options.DoIt, r => FirePromptedForCorner(new PromptPointResultEventArgs(r)));
 		}
 
 		private PromptDoubleResult DoPrompt(PromptDistanceOptions options) {
-			throw new NotImplementedException("Editor prompts");
+			return DoPrompt(() => FirePromptingForDistance(new PromptDistanceOptionsEventArgs(options)), options.DoIt, r => FirePromptedForDistance(new PromptDoubleResultEventArgs(r)));
 		}
 
 		private PromptDoubleResult DoPrompt(PromptDoubleOptions options) {
-			throw new NotImplementedException("Editor prompts");
+			return DoPrompt(() => FirePromptingForDouble(new PromptDoubleOptionsEventArgs(options)), options.DoIt, r => FirePromptedForDouble(new PromptDoubleResultEventArgs(r)));
 		}
 
 		private PromptIntegerResult DoPrompt(PromptIntegerOptions options) {
-			throw new NotImplementedException("Editor prompts");
+			return DoPrompt(() => FirePromptingForInteger(new PromptIntegerOptionsEventArgs(options)), options.DoIt, r => FirePromptedForInteger(new PromptIntegerResultEventArgs(r)));
 		}
 
 		private PromptResult DoPrompt(PromptKeywordOptions options) {
-			throw new NotImplementedException("Editor prompts");
+			return DoPrompt(() => FirePromptingForKeyword(new PromptKeywordOptionsEventArgs(options)), options.DoIt, r => FirePromptedForKeyword(new PromptStringResultEventArgs(r)));
 		}
 
 		private PromptPointResult DoPrompt(PromptPointOptions options) {
-			throw new NotImplementedException("Editor prompts");
+			return DoPrompt(() => FirePromptingForPoint(new PromptPointOptionsEventArgs(options)), options.DoIt, r => FirePromptedForPoint(new PromptPointResultEventArgs(r)));
 		}
 
 		private PromptResult DoPrompt(PromptStringOptions options) {
-			throw new NotImplementedException("Editor prompts");
+			return DoPrompt(() => FirePromptingForString(new PromptStringOptionsEventArgs(options)), options.DoIt, r => FirePromptedForString(new PromptStringResultEventArgs(r)));
+		}
+
+		// With this editor current: raises the Prompting event, asks through the options, raises the Prompted event with the result.
+		private unsafe TResult DoPrompt<TResult>(Action prompting, Func<TResult> doIt, Action<TResult> prompted) {
+			MakeSafeCurrentEditor guard;
+			Module1.SetCurrentEditorSafe(&guard, this);
+			try {
+				prompting();
+				TResult result = doIt();
+				prompted(result);
+				return result;
+			}
+			finally {
+				Module1.RestoreCurrentEditor(&guard);
+			}
 		}
 
 		//------------------------------
