@@ -33,4 +33,29 @@ public static class FileDialog
         }
         return file;
     }
+
+    /// <summary>
+    /// Asks for a file name to open until an existing file is named; null on an empty answer or at end of input.
+    /// A name without a folder is looked for in the initial folder.
+    /// </summary>
+    public static string GetOpenFileName(string title, string initialFolder, string initialName)
+    {
+        string prompt = (title.Length > 0 ? title : "Open file") + (initialName.Length > 0 ? " <" + initialName + ">" : "") + ": ";
+        while (true)
+        {
+            string line = CommandLine.ReadLine(prompt);
+            if (line == null)
+                return null;
+            string file = line.Trim().Trim('"');
+            if (file.Length == 0)
+                file = initialName;
+            if (file.Length == 0)
+                return null;
+            if (initialFolder.Length > 0 && Path.GetFileName(file) == file)
+                file = Path.Combine(initialFolder, file);
+            if (File.Exists(file))
+                return file;
+            CommandLine.Output.WriteLine("Can't find file \"" + file + "\".");
+        }
+    }
 }

@@ -68,7 +68,12 @@ namespace LanlaZa.EditorInput
 
 		internal PromptFileNameResult DoIt()
 		{
-			throw new NotImplementedException("File-name prompts");
+			string extensions = GetExtensions();
+			string extension = extensions == null ? "" : extensions.Split(',')[0].Split('|')[1].Split(';')[0];
+			string file = Module1.icedGetFileD(GetCommandLinePrompt() ?? "", m_initialDirectory ?? "", m_initialFileName ?? "", extension, m_flags);
+			return file == null
+				? new PromptFileNameResult(PromptStatus.Cancel, null, false)
+				: new PromptFileNameResult(PromptStatus.OK, file, false);
 		}
 
 		private string GetCommandLinePrompt() { return m_message; }
