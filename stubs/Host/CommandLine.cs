@@ -1,5 +1,6 @@
 // Stand-in for the CAD program's command line (not rebuilt): reads typed lines from an input, writes prompts and
-// messages to an output, and knows a few commands of its own (LINE, NEW, CLOSE, QUIT).
+// messages to an output, knows a few commands of its own (LINE, NEW, CLOSE, QUIT, SETVAR) and tells the reactors
+// of the commands, of typed Lisp expressions and of waiting for input.
 namespace Host;
 
 using System;
@@ -55,62 +56,158 @@ public static class CommandLine
         }
     }
 
-    /// <summary>Runs commands until QUIT or the end of input.</summary>
+    /// <summary>Runs commands and Lisp expressions until QUIT (unless a drawing vetoes closing) or the end of input.</summary>
     public static void Run()
     {
         while (true)
         {
+            HostApplication.Idle();
             string line = ReadLine("Command: ");
             if (line == null)
                 return;
             string command = line.Trim().ToUpperInvariant();
             if (command.Length == 0)
                 continue;
-            if (command == "QUIT")
+            if (command.StartsWith("("))
+                Lisp(line.Trim());
+            else if (!Execute(command))
                 return;
-            Execute(command);
         }
     }
 
-    private static void Execute(string command)
+    /// <summary>Runs a command, telling the current drawing's editor reactors; false when the program quits.</summary>
+    private static bool Execute(string command)
     {
-        switch (command)
+        HostDocument doc = HostApplication.Current;
+        if (command != "LINE" && command != "NEW" && command != "CLOSE" && command != "QUIT" && command != "SETVAR")
         {
-            case "LINE":
-                Line();
+            if (doc != null)
+                Reactor.Raise(doc.EditorReactors, r => r.UnknownCommand(command));
+            Output.WriteLine("Unknown command \"" + command + "\".  Press F1 for help.");
+            return true;
+        }
+        if (doc != null)
+            Reactor.Raise(doc.EditorReactors, r => r.CommandWillStart(command));
+        bool completed = true, failed = false, quit = false;
+        HostDocument closing = null;
+        try
+        {
+            switch (command)
+            {
+                case "LINE":
+                    completed = Line();
+                    break;
+                case "NEW":
+                    HostDocument opened = HostApplication.Open();
+                    Output.WriteLine("Opened " + opened.Name + ".");
+                    break;
+                case "CLOSE":
+                    if (doc != null && HostApplication.BeginClose(doc))
+                        closing = doc;
+                    break;
+                case "QUIT":
+                    quit = HostApplication.Quit();
+                    break;
+                case "SETVAR":
+                    completed = SetVar();
+                    break;
+            }
+        }
+        catch (Exception e)
+        {
+            Output.WriteLine("Command " + command + " failed: " + e.Message);
+            failed = true;
+        }
+        if (doc != null)
+        {
+            if (failed)
+                Reactor.Raise(doc.EditorReactors, r => r.CommandFailed(command));
+            else if (completed)
+                Reactor.Raise(doc.EditorReactors, r => r.CommandEnded(command));
+            else
+                Reactor.Raise(doc.EditorReactors, r => r.CommandCancelled(command));
+        }
+        // A drawing closes once its CLOSE command has ended.
+        if (closing != null)
+        {
+            Output.WriteLine("Closed " + closing.Name + ".");
+            HostApplication.Close(closing);
+        }
+        return !quit;
+    }
+
+    /// <summary>A typed Lisp expression: the stand-in has no Lisp evaluator, it only checks the parentheses.</summary>
+    private static void Lisp(string line)
+    {
+        HostDocument doc = HostApplication.Current;
+        if (doc != null)
+            Reactor.Raise(doc.EditorReactors, r => r.LispWillStart(line));
+        int depth = 0;
+        foreach (char c in line)
+        {
+            depth += c == '(' ? 1 : c == ')' ? -1 : 0;
+            if (depth < 0)
                 break;
-            case "NEW":
-                HostDocument doc = HostApplication.Open();
-                Output.WriteLine("Opened " + doc.Name + ".");
-                break;
-            case "CLOSE":
-                if (HostApplication.Current != null)
-                {
-                    Output.WriteLine("Closed " + HostApplication.Current.Name + ".");
-                    HostApplication.Close(HostApplication.Current);
-                }
-                break;
-            default:
-                Output.WriteLine("Unknown command \"" + command + "\".  Press F1 for help.");
-                break;
+        }
+        if (depth != 0)
+            Output.WriteLine("; error: malformed list on input");
+        if (doc != null)
+        {
+            if (depth == 0)
+                Reactor.Raise(doc.EditorReactors, r => r.LispEnded());
+            else
+                Reactor.Raise(doc.EditorReactors, r => r.LispCancelled());
         }
     }
 
-    private static void Line()
+    /// <summary>The LINE command; false when it was cancelled.</summary>
+    private static bool Line()
     {
         if (HostApplication.Current == null)
         {
             Output.WriteLine("No drawing is open.");
-            return;
+            return true;
         }
         Point3? start = GetPoint("Specify first point: ");
         if (start == null)
-            return;
+            return false;
         Point3? end = GetPoint("Specify next point: ");
         if (end == null)
-            return;
+            return false;
         var line = new DbLine(start.Value, end.Value);
         HostApplication.Current.Database.Entities.Add(line);
         Output.WriteLine("Line from " + start.Value + " to " + end.Value + " added to " + HostApplication.Current.Name + ".");
+        return true;
+    }
+
+    /// <summary>The SETVAR command: a value of the variable's type; false when it was cancelled.</summary>
+    private static bool SetVar()
+    {
+        string name = ReadLine("Enter variable name: ");
+        if (string.IsNullOrWhiteSpace(name))
+            return false;
+        name = name.Trim().ToUpperInvariant();
+        if (!HostApplication.SystemVariables.TryGetValue(name, out object old))
+        {
+            Output.WriteLine("Unknown variable name.");
+            return true;
+        }
+        string text = ReadLine("Enter new value for " + name + " <" + old + ">: ");
+        if (text == null)
+            return false;
+        if (text.Trim().Length == 0)
+            return true;
+        object value;
+        try
+        {
+            value = Convert.ChangeType(text.Trim(), old.GetType(), CultureInfo.InvariantCulture);
+        }
+        catch (Exception e) when (e is FormatException || e is OverflowException)
+        {
+            Output.WriteLine("Invalid value.");
+            return true;
+        }
+        HostApplication.SetSystemVariable(name, value);
+        return true;
     }
 }
