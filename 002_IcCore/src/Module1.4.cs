@@ -19,75 +19,164 @@ internal partial class Module1
     // Document-manager reactors: the holder DocumentCollection keeps, the reactor it owns.
     internal unsafe static LanlaZa.ApplicationServices.DocManagerReactorsHolder* gvu(LanlaZa.ApplicationServices.DocManagerReactorsHolder* self, LanlaZa.ApplicationServices.DocumentCollection docs)
     {
-        throw new System.NotImplementedException("Document-manager events");
+        LanlaZa.ApplicationServices.DocManagerReactorsObject reactor = new LanlaZa.ApplicationServices.DocManagerReactorsObject(docs);
+        ConstructDocManagerReactors(((NativeBlock034*) (self)), ((LanlaZa.ApplicationServices.DocManagerReactors*) (reactor.Pointer.ToPointer())), OdRxObjMod.kOdRxObjAttach);
+        Host.HostApplication.DocManagerReactors.Add(reactor);
+        return self;
     }
     internal unsafe static void gvv(LanlaZa.ApplicationServices.DocManagerReactorsHolder* self)
     {
-        throw new System.NotImplementedException("Document-manager events");
+        LanlaZa.ApplicationServices.DocManagerReactors* pReactor = GetDocManagerReactors(((NativeBlock034*) (self)));
+        if (pReactor != null)
+        {
+            LanlaZa.ApplicationServices.DocManagerReactorsObject reactor = Host.Objects.Get<LanlaZa.ApplicationServices.DocManagerReactorsObject>(pReactor);
+            Host.HostApplication.DocManagerReactors.Remove(reactor);
+            FreeDocumentCollection(reactor.m_docs);
+            delete((void*) (reactor.m_docs), ((ulong) (8)));
+            gxi(((NativeBlock034*) (self)), null);
+        }
     }
     internal unsafe static void gxi(NativeBlock034* self, LanlaZa.ApplicationServices.DocManagerReactors* pObject)
     {
-        throw new System.NotImplementedException("Document-manager events");
+        LanlaZa.ApplicationServices.DocManagerReactors* pOld = GetDocManagerReactors(self);
+        if (pOld == pObject)
+            return;
+        if (pObject != null)
+            Host.Objects.Get<Host.RxObject>(pObject).AddRef();
+        *((ulong*) (self)) = ((ulong) (pObject));
+        if (pOld != null)
+            ReleaseDocManagerReactorsRef(((DocManagerReactorsRef*) (pOld)));
     }
     internal unsafe static void gvr(LanlaZa.ApplicationServices.DocManagerReactors* self)
     {
-        throw new System.NotImplementedException("Document-manager events");
+        Host.Objects.Get<Host.RxObject>(self).Release();
+    }
+    // The holder's reactor set to veto the change it is being told of.
+    internal unsafe static void VetoDocManagerReactors(LanlaZa.ApplicationServices.DocManagerReactorsHolder* self)
+    {
+        LanlaZa.ApplicationServices.DocManagerReactors* pReactor = GetDocManagerReactors(((NativeBlock034*) (self)));
+        if (pReactor != null)
+            Host.Objects.Get<Host.Reactor>(pReactor).Vetoed = true;
     }
 
     // Document and editor reactors of a Document: the holders' destructors, the reactors and their slots.
+    // A holder is 16 bytes: the reactor's smart pointer, then the IcApDocument it is registered with.
     internal unsafe static void gtp(LanlaZa.ApplicationServices.DocumentReactorsHolder* self)
     {
-        throw new System.NotImplementedException("Document events");
+        LanlaZa.ApplicationServices.DocumentReactors* pReactor = GetDocumentReactors(((NativeBlock035*) (self)));
+        if (pReactor != null)
+        {
+            LanlaZa.ApplicationServices.DocumentReactorsObject reactor = Host.Objects.Get<LanlaZa.ApplicationServices.DocumentReactorsObject>(pReactor);
+            Host.Objects.Get<Host.HostDocument>(*((IcApDocument**) (((byte*) (self)) + 8))).Reactors.Remove(reactor);
+            FreeDocumentHandle(reactor.m_doc);
+            delete((void*) (reactor.m_doc), ((ulong) (8)));
+            gvd(((NativeBlock035*) (self)), null);
+        }
     }
     internal unsafe static void gtr(LanlaZa.ApplicationServices.EditorReactorsHolder* self)
     {
-        throw new System.NotImplementedException("Document events");
+        LanlaZa.ApplicationServices.EditorReactors* pReactor = GetEditorReactors(((NativeBlock036*) (self)));
+        if (pReactor != null)
+        {
+            LanlaZa.ApplicationServices.EditorReactorsObject reactor = Host.Objects.Get<LanlaZa.ApplicationServices.EditorReactorsObject>(pReactor);
+            Host.Objects.Get<Host.HostDocument>(*((IcApDocument**) (((byte*) (self)) + 8))).EditorReactors.Remove(reactor);
+            FreeDocumentHandle(reactor.m_doc);
+            delete((void*) (reactor.m_doc), ((ulong) (8)));
+            gvg(((NativeBlock036*) (self)), null);
+        }
     }
     internal unsafe static void gvd(NativeBlock035* self, LanlaZa.ApplicationServices.DocumentReactors* pObject)
     {
-        throw new System.NotImplementedException("Document events");
+        LanlaZa.ApplicationServices.DocumentReactors* pOld = GetDocumentReactors(self);
+        if (pOld == pObject)
+            return;
+        if (pObject != null)
+            Host.Objects.Get<Host.RxObject>(pObject).AddRef();
+        *((ulong*) (self)) = ((ulong) (pObject));
+        if (pOld != null)
+            ReleaseDocumentReactorsRef(((DocumentReactorsRef*) (pOld)));
     }
     internal unsafe static void gvg(NativeBlock036* self, LanlaZa.ApplicationServices.EditorReactors* pObject)
     {
-        throw new System.NotImplementedException("Document events");
+        LanlaZa.ApplicationServices.EditorReactors* pOld = GetEditorReactors(self);
+        if (pOld == pObject)
+            return;
+        if (pObject != null)
+            Host.Objects.Get<Host.RxObject>(pObject).AddRef();
+        *((ulong*) (self)) = ((ulong) (pObject));
+        if (pOld != null)
+            ReleaseEditorReactorsRef(((EditorReactorsRef*) (pOld)));
     }
     internal unsafe static void gtk(LanlaZa.ApplicationServices.DocumentReactors* self)
     {
-        throw new System.NotImplementedException("Document events");
+        Host.Objects.Get<Host.RxObject>(self).Release();
     }
     internal unsafe static void gso(LanlaZa.ApplicationServices.EditorReactors* self)
     {
-        throw new System.NotImplementedException("Document events");
+        Host.Objects.Get<Host.RxObject>(self).Release();
     }
 
     // Application reactors: the editor-reactors holder and the activity-type holder Application keeps, their reactors and slots.
     internal unsafe static LanlaZa.ApplicationServices.Core.AppEditorReactorsHolder* gyi(LanlaZa.ApplicationServices.Core.AppEditorReactorsHolder* self)
     {
-        throw new System.NotImplementedException("Application events");
+        LanlaZa.ApplicationServices.Core.AppEditorReactorsObject reactor = new LanlaZa.ApplicationServices.Core.AppEditorReactorsObject();
+        StoreAppEditorReactorsPtr(((NativeBlock033*) (self)), ((LanlaZa.ApplicationServices.Core.AppEditorReactors*) (reactor.Pointer.ToPointer())), OdRxObjMod.kOdRxObjAttach);
+        Host.HostApplication.ApplicationReactors.Add(reactor);
+        return self;
     }
     internal unsafe static void gyj(LanlaZa.ApplicationServices.Core.AppEditorReactorsHolder* self)
     {
-        throw new System.NotImplementedException("Application events");
+        LanlaZa.ApplicationServices.Core.AppEditorReactors* pReactor = ReadAppEditorReactorsPtr(((NativeBlock033*) (self)));
+        if (pReactor != null)
+        {
+            Host.HostApplication.ApplicationReactors.Remove(Host.Objects.Get<Host.ApplicationReactor>(pReactor));
+            hbz(((NativeBlock033*) (self)), null);
+        }
     }
     internal unsafe static LanlaZa.ApplicationServices.Core.AppActivityTypeReactorHolder* gyl(LanlaZa.ApplicationServices.Core.AppActivityTypeReactorHolder* self)
     {
-        throw new System.NotImplementedException("Application events");
+        LanlaZa.ApplicationServices.Core.AppActivityTypeReactorObject reactor = new LanlaZa.ApplicationServices.Core.AppActivityTypeReactorObject();
+        ConstructAppActivityTypeReactor(((NativeBlock032*) (self)), ((LanlaZa.ApplicationServices.Core.AppActivityTypeReactor*) (reactor.Pointer.ToPointer())), OdRxObjMod.kOdRxObjAttach);
+        Host.HostApplication.ActivityReactors.Add(reactor);
+        return self;
     }
     internal unsafe static void gym(LanlaZa.ApplicationServices.Core.AppActivityTypeReactorHolder* self)
     {
-        throw new System.NotImplementedException("Application events");
+        LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* pReactor = GetAppActivityTypeReactor(((NativeBlock032*) (self)));
+        if (pReactor != null)
+        {
+            Host.HostApplication.ActivityReactors.Remove(Host.Objects.Get<Host.ActivityReactor>(pReactor));
+            hbw(((NativeBlock032*) (self)), null);
+        }
     }
     internal unsafe static void gxs(LanlaZa.ApplicationServices.Core.AppEditorReactors* self)
     {
-        throw new System.NotImplementedException("Application events");
+        Host.Objects.Get<Host.RxObject>(self).Release();
     }
     internal unsafe static void hbz(NativeBlock033* self, LanlaZa.ApplicationServices.Core.AppEditorReactors* pObject)
     {
-        throw new System.NotImplementedException("Application events");
+        LanlaZa.ApplicationServices.Core.AppEditorReactors* pOld = GetAppEditorReactors(self);
+        if (pOld == pObject)
+            return;
+        if (pObject != null)
+            Host.Objects.Get<Host.RxObject>(pObject).AddRef();
+        *((ulong*) (self)) = ((ulong) (pObject));
+        if (pOld != null)
+            DeleteEditorReactors(((EditorReactorsRef2*) (pOld)));
     }
     internal unsafe static void hbw(NativeBlock032* self, LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* pObject)
     {
-        throw new System.NotImplementedException("Application events");
+        LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* pOld = GetAppActivityTypeReactor(self);
+        if (pOld == pObject)
+            return;
+        if (pObject != null)
+            Host.Objects.Get<Host.RxObject>(pObject).AddRef();
+        *((ulong*) (self)) = ((ulong) (pObject));
+        if (pOld != null)
+        {
+            DeleteAppActivityTypeReactor(pOld);
+            Host.Objects.Get<Host.RxObject>(pOld).Release();
+        }
     }
 
     // Editor input reactors: the point filter, point monitor and selection filter holders an Editor keeps, their reactors and slots.

@@ -1,5 +1,5 @@
 // Stand-in for the CAD program's document management service (not rebuilt): a position walk over the Host's open
-// drawings, where a position is the 1-based index of a drawing and 0 means the end.
+// drawings, where a position is the 1-based index of a drawing and 0 means the end; documents' lock modes and locking.
 using System;
 using Host;
 
@@ -21,4 +21,22 @@ internal unsafe partial struct IIcadDocMgmtService
 internal unsafe partial struct IcApDocument
 {
     internal static OdDbDatabase* database(IcApDocument* doc) => (OdDbDatabase*)Objects.Get<HostDocument>(doc).Database.Pointer;
+}
+
+internal unsafe partial struct IcApDocument
+{
+    internal static int lockMode(IcApDocument* doc, bool bIncludeMyLocks) => Objects.Get<HostDocument>(doc).LockMode(bIncludeMyLocks);
+}
+
+// The document manager's lock calls: an Acad::ErrorStatus (0 eOk, 219 eVetoed).
+internal unsafe partial struct IcadDocManager
+{
+    internal static int lockDocument(IcApDocument* doc, int mode, string globalCmdName) =>
+        HostApplication.Lock(Objects.Get<HostDocument>(doc), mode, globalCmdName) ? 0 : 219;
+
+    internal static int unlockDocument(IcApDocument* doc)
+    {
+        HostApplication.Unlock(Objects.Get<HostDocument>(doc));
+        return 0;
+    }
 }

@@ -29,9 +29,14 @@ namespace LanlaZa.ApplicationServices
                 array.SetValue(document, index++);
         }
 
-        internal void Veto()
+        /// <summary>
+        /// Refuses the lock-mode change the document-manager reactor is being told of.
+        /// </summary>
+        internal unsafe void Veto()
         {
-            throw new NotImplementedException("Locking");
+            if (mobjDocManagerReactors != null)
+                Module1.VetoDocManagerReactors(mobjDocManagerReactors);
+            GC.KeepAlive(this);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace LanlaZa.ApplicationServices
 	/// <summary>
 	/// <para>Iterator for Document objects.</para>
 	/// </summary>
-	[Wrapper("AcApDocumentIterator")]
+	[Wrapper("IcApDocumentIterator")]
 	internal partial class DocumentIterator : IEnumerator, IDisposable
 	{
 		private bool mblnBeforeFirst;

@@ -4,9 +4,15 @@ namespace LanlaZa.ApplicationServices
 {
 	public sealed partial class DocumentLock
 	{
-		private void ReleaseLock()
+		/// <summary>
+		/// Releases the lock through the host's document manager, once.
+		/// </summary>
+		private unsafe void ReleaseLock()
 		{
-			throw new NotImplementedException("Locking");
+			if (mblnDisposed)
+				return;
+			mblnDisposed = true;
+			IcadDocManager.unlockDocument(mobjDoc.GetImpObj());
 		}
 	}
 }

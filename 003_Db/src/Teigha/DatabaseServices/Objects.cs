@@ -15,7 +15,7 @@ public class Database : DisposableWrapper
     {
     }
 
-    public TransactionManager TransactionManager => throw new NotImplementedException("Documents");
+    public unsafe TransactionManager TransactionManager => (TransactionManager)RXObject.Create((IntPtr)OdDbDatabase.transactionManager((OdDbDatabase*)UnmanagedObject), false);
 }
 
 /// <summary>

@@ -26,27 +26,61 @@ namespace LanlaZa.ApplicationServices
 			}
 		}
 
-		public DocumentLockMode LockMode(bool bIncludeMyLocks)
+		public unsafe DocumentLockMode LockMode(bool bIncludeMyLocks)
 		{
-			throw new NotImplementedException("Locking");
+			DocumentLockMode mode = (DocumentLockMode)IcApDocument.lockMode(GetImpObj(), bIncludeMyLocks);
+			GC.KeepAlive(this);
+			return mode;
 		}
 
-		internal static unsafe DocumentReactorsHolder* icApDocumentReactorsHolder__new() => throw new NotImplementedException("Document events");
+		/// <summary>
+		/// Locks the document for writing until the returned lock is disposed.
+		/// </summary>
+		public unsafe DocumentLock LockDocument()
+		{
+			int es = IcadDocManager.lockDocument(GetImpObj(), (int)DocumentLockMode.Write, "");
+			GC.KeepAlive(this);
+			if (es != 0)
+				throw new Teigha.Runtime.Exception((ErrorStatus)es);
+			return new DocumentLock(this);
+		}
 
-		internal static unsafe DocumentReactorsHolder* icApDocumentReactorsHolder_Create(DocumentReactorsHolder* holder, Document doc) => throw new NotImplementedException("Document events");
+		// The own native holders of the document's reactors (16 bytes: the reactor's smart pointer, then the IcApDocument).
+		internal static unsafe DocumentReactorsHolder* icApDocumentReactorsHolder__new() => (DocumentReactorsHolder*)Module1.@new(16);
 
-		internal static unsafe void icApDocumentReactorsHolder__Finalize(DocumentReactorsHolder* holder) => throw new NotImplementedException("Document events");
+		internal static unsafe DocumentReactorsHolder* icApDocumentReactorsHolder_Create(DocumentReactorsHolder* holder, Document doc)
+		{
+			DocumentReactorsObject reactor = new DocumentReactorsObject(doc);
+			Module1.ConstructDocumentReactors((NativeBlock035*)holder, (DocumentReactors*)reactor.Pointer.ToPointer(), OdRxObjMod.kOdRxObjAttach);
+			*(IcApDocument**)((byte*)holder + 8) = doc.GetImpObj();
+			Host.Objects.Get<Host.HostDocument>(doc.GetImpObj()).Reactors.Add(reactor);
+			return holder;
+		}
 
-		internal static unsafe void icApDocumentReactorsHolder__delete(DocumentReactorsHolder* holder) => throw new NotImplementedException("Document events");
+		internal static unsafe void icApDocumentReactorsHolder__Finalize(DocumentReactorsHolder* holder) => Module1.gtp(holder);
 
-		internal static unsafe EditorReactorsHolder* icEdEditorReactorsHolder__new() => throw new NotImplementedException("Document events");
+		internal static unsafe void icApDocumentReactorsHolder__delete(DocumentReactorsHolder* holder) => Module1.delete(holder, 16);
 
-		internal static unsafe EditorReactorsHolder* icEdEditorReactorsHolder_Create(EditorReactorsHolder* holder, Document doc) => throw new NotImplementedException("Document events");
+		internal static unsafe EditorReactorsHolder* icEdEditorReactorsHolder__new() => (EditorReactorsHolder*)Module1.@new(16);
 
-		internal static unsafe void icEdEditorReactorsHolder_Veto(EditorReactorsHolder* holder) => throw new NotImplementedException("Document events");
+		internal static unsafe EditorReactorsHolder* icEdEditorReactorsHolder_Create(EditorReactorsHolder* holder, Document doc)
+		{
+			EditorReactorsObject reactor = new EditorReactorsObject(doc);
+			Module1.ConstructEditorReactors((NativeBlock036*)holder, (EditorReactors*)reactor.Pointer.ToPointer(), OdRxObjMod.kOdRxObjAttach);
+			*(IcApDocument**)((byte*)holder + 8) = doc.GetImpObj();
+			Host.Objects.Get<Host.HostDocument>(doc.GetImpObj()).EditorReactors.Add(reactor);
+			return holder;
+		}
 
-		internal static unsafe void icEdEditorReactorsHolder__Finalize(EditorReactorsHolder* holder) => throw new NotImplementedException("Document events");
+		internal static unsafe void icEdEditorReactorsHolder_Veto(EditorReactorsHolder* holder)
+		{
+			EditorReactors* reactor = Module1.GetEditorReactors((NativeBlock036*)holder);
+			if (reactor != null)
+				Host.Objects.Get<Host.Reactor>(reactor).Vetoed = true;
+		}
 
-		internal static unsafe void icEdEditorReactorsHolder__delete(EditorReactorsHolder* holder) => throw new NotImplementedException("Document events");
+		internal static unsafe void icEdEditorReactorsHolder__Finalize(EditorReactorsHolder* holder) => Module1.gtr(holder);
+
+		internal static unsafe void icEdEditorReactorsHolder__delete(EditorReactorsHolder* holder) => Module1.delete(holder, 16);
 	}
 }
