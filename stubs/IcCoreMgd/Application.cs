@@ -1,6 +1,7 @@
 // Stand-in for the CAD program's application, editor, view and window functions that IcCoreMgd calls (not rebuilt):
-// each is a job's behaviour the stand-in does not have yet, and says which.
+// each forwards to stubs/Host, or is a job's behaviour the stand-in does not have yet, and says which.
 using System;
+using Host;
 
 internal static unsafe partial class Module1
 {
@@ -15,7 +16,7 @@ internal static unsafe partial class Module1
 
     internal static int icedGetWinNum(int x, int y) => throw new NotImplementedException("View calls");
 
-    internal static void icedUpdateDisplay() => throw new NotImplementedException("Application.UpdateScreen");
+    internal static void icedUpdateDisplay() => HostApplication.UpdateDisplay();
 
     // Selection: the keyword callback of the selection prompt.
     internal static void icedSSSetKwordCallbackPtr(ulong callback) => throw new NotImplementedException("Selection");
@@ -43,10 +44,30 @@ internal static unsafe partial class Module1
     internal static int iip() => throw new NotImplementedException("Drag and jigs");
 
     // The main window (HWND) and Win32 SetForegroundWindow.
-    internal static void* iih() => throw new NotImplementedException("WPF windows");
+    internal static void* iih() => HostWindow.Main.Pointer.ToPointer();
 
-    internal static int SetForegroundWindow(WindowHandle* hWnd) => throw new NotImplementedException("WPF windows");
+    internal static int SetForegroundWindow(WindowHandle* hWnd)
+    {
+        HostWindow.Foreground = Objects.Get<HostWindow>(hWnd);
+        return 1;
+    }
 
-    // The program's registry root (HKEY_CURRENT_USER\...\<product>\<version>) for the user configuration.
-    internal static char* getRegistryICADRootL() => throw new NotImplementedException("User configuration");
+    // Win32 EnableWindow: nonzero when the window was disabled before.
+    internal static int EnableWindow(WindowHandle* hWnd, int bEnable)
+    {
+        HostWindow window = Objects.Get<HostWindow>(hWnd);
+        bool wasDisabled = !window.Enabled;
+        window.Enabled = bEnable != 0;
+        return wasDisabled ? 1 : 0;
+    }
+
+    // The program's registry root (HKEY_CURRENT_USER\...\<product>\<version>) for the user configuration; the buffer
+    // stays the program's until the next call.
+    private static readonly ulong* s_registryRoot = (ulong*)Memory.Alloc(8);
+
+    internal static char* getRegistryICADRootL()
+    {
+        Strings.Set(s_registryRoot, HostApplication.RegistryRoot);
+        return Strings.Chars(s_registryRoot);
+    }
 }

@@ -1,6 +1,7 @@
-// Stand-in for the Win32 and MFC window calls of the CAD program (not rebuilt): the host has no native windows,
-// so a window handle is not a CWnd the stand-in can move or measure.
+// Stand-in for the Win32 and MFC window calls of the CAD program (not rebuilt): a window handle, and the CWnd MFC
+// makes of it, is a stubs/Host window.
 using System;
+using Host;
 
 namespace LanlaZa.Windows.Interop
 {
@@ -21,17 +22,23 @@ namespace LanlaZa.Windows.Interop
             SWP_NOACTIVATE = 0x10,
         }
 
-        internal static DeviceContextHandle* GetWindowDC(WindowHandle* hWnd) => throw new NotImplementedException("WPF windows");
+        internal static DeviceContextHandle* GetWindowDC(WindowHandle* hWnd) =>
+            (DeviceContextHandle*)new HostDeviceContext(Objects.Get<HostWindow>(hWnd)).Pointer.ToPointer();
 
-        internal static double GetDeviceCaps(DeviceContextHandle* hDC, int index) => throw new NotImplementedException("WPF windows");
+        // LOGPIXELSX/LOGPIXELSY: the window's screen DPI.
+        internal static double GetDeviceCaps(DeviceContextHandle* hDC, int index) => Objects.Get<HostDeviceContext>(hDC).Window.Dpi;
 
-        internal static void ReleaseDC(WindowHandle* hWnd, DeviceContextHandle* hDC) => throw new NotImplementedException("WPF windows");
+        internal static void ReleaseDC(WindowHandle* hWnd, DeviceContextHandle* hDC) => Objects.Get<HostDeviceContext>(hDC).Release();
 
-        internal static CWnd* CWndFromHandle(WindowHandle* hWnd) => throw new NotImplementedException("WPF windows");
+        internal static CWnd* CWndFromHandle(WindowHandle* hWnd) => (CWnd*)hWnd;
     }
 }
 
 internal unsafe partial struct CWnd
 {
-    internal void SetWindowPos(object insertAfter, int x, int y, int cx, int cy, uint flags) => throw new NotImplementedException("WPF windows");
+    internal void SetWindowPos(object insertAfter, int x, int y, int cx, int cy, uint flags)
+    {
+        fixed (CWnd* self = &this)
+            Objects.Get<HostWindow>(self).SetPos(x, y, cx, cy, flags);
+    }
 }

@@ -54,7 +54,7 @@ namespace LanlaZa.Windows {
         {
             CWnd* wnd = this.GetWnd();
             if (wnd != null)
-                return GetDeviceIndependentScale((IntPtr)wnd);
+                return GetDeviceIndependentScale(UnmanagedObject);
             var scale = new Vector(1.0, 1.0);
             return scale;
         }
