@@ -38,7 +38,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
 	{
     SetRegistryKey(hKey);
     m_readOnly = readOnly;
-		m_RegKey = null;
+		m_RegKey = m_hKey;
 	}
 
 	/// <summary>
@@ -152,7 +152,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
 		try
 		{
 			result = new ConfigurationSectionOnRegistry (
-				m_RoothKey, m_RegKey.OpenSubKey (name, !IsReadOnly), IsReadOnly);
+				m_RoothKey, m_RegKey.OpenSubKey (name, !IsReadOnly) ?? throw new ArgumentException (name), IsReadOnly);
 		}
 		catch { }	// if reading fails, then object == null
 		return result;
