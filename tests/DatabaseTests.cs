@@ -220,6 +220,6 @@ public class DatabaseTests
             CommandLine.Output = output;
         }
 
-        Assert.Equal(new[] { "start LINE", "end LINE", "unknown FOO" }, events);
+        Assert.Equal(new[] { "start LINE", "end LINE", "unknown FOO", "start QUIT", "end QUIT" }, events);
     }
 }

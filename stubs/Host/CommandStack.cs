@@ -15,7 +15,7 @@ public interface ICommandStackReactor
 
 public static class CommandStack
 {
-    public static List<string> Commands { get; } = new List<string> { "LINE", "NEW", "CLOSE" };
+    public static List<string> Commands { get; } = new List<string> { "LINE", "NEW", "CLOSE", "QUIT", "SETVAR" };
 
     public static List<ICommandStackReactor> Reactors { get; } = new List<ICommandStackReactor>();
 
