@@ -34,6 +34,15 @@ public class RxObject
 
     public void AddRef() => RefCount++;
 
+    /// <summary>A copy of this engine object under a pointer of its own (OdRxObject::clone).</summary>
+    public RxObject Duplicate()
+    {
+        var copy = (RxObject)MemberwiseClone();
+        copy.m_pointer = IntPtr.Zero;
+        copy.RefCount = 1;
+        return copy;
+    }
+
     /// <summary>Drops one reference; the last one frees the pointer (the engine object is deleted).</summary>
     public void Release()
     {

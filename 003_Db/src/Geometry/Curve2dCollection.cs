@@ -16,7 +16,7 @@ public sealed class Curve2dCollection : DisposableWrapper, IEnumerable
 
     internal unsafe CurvePtrArrayHandle2d* GetImpObj() => (CurvePtrArrayHandle2d*)UnmanagedObject.ToPointer();
 
-    public int Count => throw new NotImplementedException("Geometry collections");
+    public unsafe int Count => CurvePtrArrayHandle2d.length(GetImpObj());
 
     public IEnumerator GetEnumerator() => new Curve2dCollectionEnumerator(this);
 }

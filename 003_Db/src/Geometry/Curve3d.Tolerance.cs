@@ -15,35 +15,65 @@ public abstract partial class Curve3d
 
     internal static unsafe Curve3d Create(OdGeCurve3d* unmanagedPointer) => Create(new IntPtr(unmanagedPointer), false);
 
-    public double GetArea(double startingParameter, double endingParameter, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe double GetArea(double startingParameter, double endingParameter, Tolerance tolerance) =>
+        OdGeCurve3d.area(GetImpObj(), startingParameter, endingParameter, tolerance);
 
-    public PointOnCurve3d GetNormalPoint(Point3d point, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe PointOnCurve3d GetNormalPoint(Point3d point, Tolerance tolerance) =>
+        PointOnCurve3d.Create(new IntPtr(OdGeCurve3d.getNormalPoint(GetImpObj(), point, tolerance)), true);
 
-    public Entity3d GetOrthoProjectEntity(Plane projectionPlane, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Entity3d GetOrthoProjectEntity(Plane projectionPlane, Tolerance tolerance) =>
+        (Entity3d)RXObject.Create(new IntPtr(OdGeCurve3d.orthoProject(GetImpObj(), projectionPlane.GetImpObj(), tolerance)), true);
 
-    public double GetParameterOf(Point3d point, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe double GetParameterOf(Point3d point, Tolerance tolerance) => OdGeCurve3d.paramOf(GetImpObj(), point, tolerance);
 
-    public PointOnCurve3d GetProjectedClosestPointTo(Point3d point, Vector3d projectDirection, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe PointOnCurve3d GetProjectedClosestPointTo(Point3d point, Vector3d projectDirection, Tolerance tolerance) =>
+        PointOnCurve3d.Create(new IntPtr(OdGeCurve3d.projClosestPointTo(GetImpObj(), point, projectDirection, tolerance)), true);
 
-    public PointOnCurve3d[] GetProjectedClosestPointTo(Curve3d curve3d, Vector3d projectDirection, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe PointOnCurve3d[] GetProjectedClosestPointTo(Curve3d curve3d, Vector3d projectDirection, Tolerance tolerance)
+    {
+        void* onThis = OdGeCurve3d.projClosestPointTo(GetImpObj(), curve3d.GetImpObj(), projectDirection, tolerance, out void* onOther);
+        return new[] { PointOnCurve3d.Create(new IntPtr(onThis), true), PointOnCurve3d.Create(new IntPtr(onOther), true) };
+    }
 
-    public Entity3d GetProjectedEntity(Plane projectionPlane, Vector3d projectDirection, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Entity3d GetProjectedEntity(Plane projectionPlane, Vector3d projectDirection, Tolerance tolerance) =>
+        (Entity3d)RXObject.Create(new IntPtr(OdGeCurve3d.project(GetImpObj(), projectionPlane.GetImpObj(), projectDirection, tolerance)), true);
 
-    public Curve3d[] GetTrimmedOffset(double distance, Vector3d planeNormal, OffsetCurveExtensionType extensionType, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Curve3d[] GetTrimmedOffset(double distance, Vector3d planeNormal, OffsetCurveExtensionType extensionType, Tolerance tolerance) =>
+        new[] { Create(new IntPtr(OdGeCurve3d.getTrimmedOffset(GetImpObj(), distance, planeNormal, extensionType, tolerance)), true) };
 
-    public bool IsClosed(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsClosed(Tolerance tolerance) => OdGeCurve3d.isClosed(GetImpObj(), tolerance);
 
-    public bool IsCoplanarWith(Curve3d curve3d, out Plane plane, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsCoplanarWith(Curve3d curve3d, out Plane plane, Tolerance tolerance)
+    {
+        bool result = OdGeCurve3d.isCoplanarWith(GetImpObj(), curve3d.GetImpObj(), out void* p, tolerance);
+        plane = p == null ? null : Plane.Create(new IntPtr(p), true);
+        return result;
+    }
 
-    public bool IsDegenerate(out Entity3d result, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsDegenerate(out Entity3d result, Tolerance tolerance)
+    {
+        bool degenerate = OdGeCurve3d.isDegenerate(GetImpObj(), out void* p, tolerance);
+        result = (Entity3d)RXObject.Create(new IntPtr(p), true);
+        return degenerate;
+    }
 
-    public bool IsLinear(out Line3d line, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsLinear(out Line3d line, Tolerance tolerance)
+    {
+        bool linear = OdGeCurve3d.isLinear(GetImpObj(), out void* p, tolerance);
+        line = p == null ? null : Line3d.Create(new IntPtr(p), true);
+        return linear;
+    }
 
-    public bool IsOn(Point3d point, out double value, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsOn(Point3d point, out double value, Tolerance tolerance) => OdGeCurve3d.isOn(GetImpObj(), point, out value, tolerance);
 
-    public bool IsOn(double value, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsOn(double value, Tolerance tolerance) => OdGeCurve3d.isOn(GetImpObj(), value, tolerance);
 
-    public bool IsOn(Point3d point, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsOn(Point3d point, Tolerance tolerance) => OdGeCurve3d.isOn(GetImpObj(), point, out _, tolerance);
 
-    public bool IsPlanar(out Plane plane, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsPlanar(out Plane plane, Tolerance tolerance)
+    {
+        bool planar = OdGeCurve3d.isPlanar(GetImpObj(), out void* p, tolerance);
+        plane = p == null ? null : Plane.Create(new IntPtr(p), true);
+        return planar;
+    }
 }

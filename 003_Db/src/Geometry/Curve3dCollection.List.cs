@@ -8,27 +8,52 @@ using System.Collections;
 /// </summary>
 public sealed partial class Curve3dCollection
 {
-    public int Count => throw new NotImplementedException("Geometry collections");
-
-    public Curve3d this[int index]
+    /// <summary>
+    /// An empty collection over a new engine array; it refers to the curves added, it does not own them.
+    /// </summary>
+    public unsafe Curve3dCollection()
+        : this(new IntPtr(CurvePtrArrayHandle3d.create()), true)
     {
-        get => throw new NotImplementedException("Geometry collections");
-        set => throw new NotImplementedException("Geometry collections");
     }
 
-    public int Add(Curve3d value) => throw new NotImplementedException("Geometry collections");
+    public unsafe int Count => CurvePtrArrayHandle3d.length(GetImpObj());
 
-    public void Clear() => throw new NotImplementedException("Geometry collections");
+    public unsafe Curve3d this[int index]
+    {
+        get => Curve3d.Create(*(IntPtr*)Module1.abab(GetImpObj(), (uint)index), false);
+        set => *(IntPtr*)Module1.abab(GetImpObj(), (uint)index) = value.UnmanagedObject;
+    }
 
-    public bool Contains(Curve3d value) => throw new NotImplementedException("Geometry collections");
+    public unsafe int Add(Curve3d value)
+    {
+        CurvePtrArrayHandle3d.insertAt(GetImpObj(), Count, value.UnmanagedObject);
+        return Count - 1;
+    }
 
-    public int IndexOf(Curve3d value) => throw new NotImplementedException("Geometry collections");
+    public unsafe void Clear() => CurvePtrArrayHandle3d.clear(GetImpObj());
 
-    public void Insert(int index, Curve3d value) => throw new NotImplementedException("Geometry collections");
+    public bool Contains(Curve3d value) => IndexOf(value) >= 0;
 
-    public void Remove(Curve3d value) => throw new NotImplementedException("Geometry collections");
+    public unsafe int IndexOf(Curve3d value)
+    {
+        for (int i = 0; i < Count; i++)
+        {
+            if (*(IntPtr*)Module1.abab(GetImpObj(), (uint)i) == value.UnmanagedObject)
+                return i;
+        }
+        return -1;
+    }
 
-    public void RemoveAt(int index) => throw new NotImplementedException("Geometry collections");
+    public unsafe void Insert(int index, Curve3d value) => CurvePtrArrayHandle3d.insertAt(GetImpObj(), index, value.UnmanagedObject);
+
+    public void Remove(Curve3d value)
+    {
+        int index = IndexOf(value);
+        if (index >= 0)
+            RemoveAt(index);
+    }
+
+    public unsafe void RemoveAt(int index) => CurvePtrArrayHandle3d.removeAt(GetImpObj(), index);
 
     void ICollection.CopyTo(Array array, int index)
     {

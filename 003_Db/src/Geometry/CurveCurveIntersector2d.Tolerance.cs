@@ -7,7 +7,9 @@ using System;
 /// </summary>
 public sealed partial class CurveCurveIntersector2d
 {
-    public void Set(Curve2d curve1, Curve2d curve2, Interval range1, Interval range2, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe void Set(Curve2d curve1, Curve2d curve2, Interval range1, Interval range2, Tolerance tolerance) =>
+        OdGeCurveCurveInt3d.set(GetImpObj(), curve1.GetImpObj(), curve2.GetImpObj(), range1.GetImpObj(), range2.GetImpObj(), new Vector3d(0, 0, 1), tolerance);
 
-    public void Set(Curve2d curve1, Curve2d curve2, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe void Set(Curve2d curve1, Curve2d curve2, Tolerance tolerance) =>
+        OdGeCurveCurveInt3d.set(GetImpObj(), curve1.GetImpObj(), curve2.GetImpObj(), null, null, new Vector3d(0, 0, 1), tolerance);
 }

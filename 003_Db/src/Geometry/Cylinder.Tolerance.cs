@@ -7,7 +7,7 @@ using System;
 /// </summary>
 public sealed partial class Cylinder
 {
-    public Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => OdGeSurface.intersectWith(GetImpObj(), linearEntity.GetImpObj(), tolerance);
 
-    public bool IsClosed(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsClosed(Tolerance tolerance) => OdGeSurface.isClosed(GetImpObj(), tolerance);
 }

@@ -7,5 +7,5 @@ using System;
 /// </summary>
 public sealed partial class EllipticalCone
 {
-    public bool IsClosed(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsClosed(Tolerance tolerance) => OdGeSurface.isClosed(GetImpObj(), tolerance);
 }

@@ -16,7 +16,7 @@ public class IntegerCollection : IList
     {
     }
 
-    public int Count => m_list.Count;
+    public virtual int Count => m_list.Count;
 
     public virtual int this[int index]
     {

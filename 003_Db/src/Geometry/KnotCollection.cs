@@ -17,7 +17,7 @@ public sealed class KnotCollection : DisposableWrapper, IEnumerable
 
     internal unsafe OdGeKnotVector* GetImpObj() => (OdGeKnotVector*)UnmanagedObject.ToPointer();
 
-    public int Count => throw new NotImplementedException("Geometry collections");
+    public unsafe int Count => OdGeKnotVector.length(GetImpObj());
 
     public IEnumerator GetEnumerator() => new KnotCollectionEnumerator(this);
 }

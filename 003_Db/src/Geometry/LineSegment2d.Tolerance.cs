@@ -7,5 +7,6 @@ using System;
 /// </summary>
 public sealed partial class LineSegment2d
 {
-    public double GetSegmentLength(double fromParameter, double toParameter, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe double GetSegmentLength(double fromParameter, double toParameter, Tolerance tolerance) =>
+        OdGeCurve2d.length(GetImpObj(), fromParameter, toParameter, tolerance);
 }

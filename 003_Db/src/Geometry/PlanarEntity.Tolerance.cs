@@ -7,19 +7,19 @@ using System;
 /// </summary>
 public abstract partial class PlanarEntity
 {
-    public Point3d[] ClosestPointToLinearEntity(LinearEntity3d line, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Point3d[] ClosestPointToLinearEntity(LinearEntity3d line, Tolerance tolerance) => OdGePlanarEnt.closestPointTo(GetImpObj(), line.GetImpObj(), tolerance);
 
-    public Point3d[] ClosestPointToPlanarEntity(PlanarEntity otherPlane, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Point3d[] ClosestPointToPlanarEntity(PlanarEntity otherPlane, Tolerance tolerance) => OdGePlanarEnt.closestPointTo(GetImpObj(), otherPlane.GetImpObj(), tolerance);
 
-    public Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => OdGeSurface.intersectWith(GetImpObj(), linearEntity.GetImpObj(), tolerance);
 
-    public bool IsCoplanarTo(PlanarEntity otherPlanarEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsCoplanarTo(PlanarEntity otherPlanarEntity, Tolerance tolerance) => OdGePlanarEnt.isCoplanarTo(GetImpObj(), otherPlanarEntity.GetImpObj(), tolerance);
 
-    public bool IsParallelTo(PlanarEntity otherPlanarEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsParallelTo(PlanarEntity otherPlanarEntity, Tolerance tolerance) => OdGePlanarEnt.isParallelTo(GetImpObj(), otherPlanarEntity.GetImpObj(), tolerance);
 
-    public bool IsParallelTo(LinearEntity3d linearEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsParallelTo(LinearEntity3d linearEntity, Tolerance tolerance) => OdGePlanarEnt.isParallelTo(GetImpObj(), linearEntity.GetImpObj(), tolerance);
 
-    public bool IsPerpendicularTo(PlanarEntity otherPlanarEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsPerpendicularTo(PlanarEntity otherPlanarEntity, Tolerance tolerance) => OdGePlanarEnt.isPerpendicularTo(GetImpObj(), otherPlanarEntity.GetImpObj(), tolerance);
 
-    public bool IsPerpendicularTo(LinearEntity3d linearEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsPerpendicularTo(LinearEntity3d linearEntity, Tolerance tolerance) => OdGePlanarEnt.isPerpendicularTo(GetImpObj(), linearEntity.GetImpObj(), tolerance);
 }

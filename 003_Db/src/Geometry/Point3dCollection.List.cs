@@ -8,27 +8,54 @@ using System.Collections;
 /// </summary>
 public sealed partial class Point3dCollection
 {
-    public int Count => throw new NotImplementedException("Geometry collections");
-
-    public Point3d this[int index]
+    /// <summary>
+    /// An empty collection over a new engine array.
+    /// </summary>
+    public unsafe Point3dCollection()
+        : this(new IntPtr(NativePoint3dArray.create()), true)
     {
-        get => throw new NotImplementedException("Geometry collections");
-        set => throw new NotImplementedException("Geometry collections");
     }
 
-    public int Add(Point3d value) => throw new NotImplementedException("Geometry collections");
+    protected override unsafe void DeleteUnmanagedObject() => NativePoint3dArray.__delete(GetImpObj());
 
-    public void Clear() => throw new NotImplementedException("Geometry collections");
+    public unsafe int Count => NativePoint3dArray.length(GetImpObj());
 
-    public bool Contains(Point3d value) => throw new NotImplementedException("Geometry collections");
+    public unsafe Point3d this[int index]
+    {
+        get => *NativePoint3dArray.at(GetImpObj(), index);
+        set => *NativePoint3dArray.at(GetImpObj(), index) = value;
+    }
 
-    public int IndexOf(Point3d value) => throw new NotImplementedException("Geometry collections");
+    public unsafe int Add(Point3d value)
+    {
+        NativePoint3dArray.insertAt(GetImpObj(), Count, value);
+        return Count - 1;
+    }
 
-    public void Insert(int index, Point3d value) => throw new NotImplementedException("Geometry collections");
+    public unsafe void Clear() => NativePoint3dArray.clear(GetImpObj());
 
-    public void Remove(Point3d value) => throw new NotImplementedException("Geometry collections");
+    public bool Contains(Point3d value) => IndexOf(value) >= 0;
 
-    public void RemoveAt(int index) => throw new NotImplementedException("Geometry collections");
+    public int IndexOf(Point3d value)
+    {
+        for (int i = 0; i < Count; i++)
+        {
+            if (this[i] == value)
+                return i;
+        }
+        return -1;
+    }
+
+    public unsafe void Insert(int index, Point3d value) => NativePoint3dArray.insertAt(GetImpObj(), index, value);
+
+    public void Remove(Point3d value)
+    {
+        int index = IndexOf(value);
+        if (index >= 0)
+            RemoveAt(index);
+    }
+
+    public unsafe void RemoveAt(int index) => NativePoint3dArray.removeAt(GetImpObj(), index);
 
     int IList.Add(object value) => Add((Point3d)value);
 

@@ -7,5 +7,5 @@ using System;
 /// </summary>
 public sealed partial class PointOnCurve3d
 {
-    public bool IsSingular(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsSingular(Tolerance tolerance) => OdGePointOnCurve3d.isSingular(GetImpObj(), tolerance);
 }

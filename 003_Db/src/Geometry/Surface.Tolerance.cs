@@ -13,17 +13,18 @@ public abstract partial class Surface
     /// </summary>
     public static Surface Create(IntPtr unmanagedPointer, bool autoDelete) => (Surface)RXObject.Create(unmanagedPointer, autoDelete);
 
-    public Point3d ClosestPointTo(Point3d point, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Point3d ClosestPointTo(Point3d point, Tolerance tolerance) => OdGeSurface.closestPointTo(GetImpObj(), point, tolerance);
 
-    public double DistanceTo(Point3d point, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe double DistanceTo(Point3d point, Tolerance tolerance) => OdGeSurface.distanceTo(GetImpObj(), point, tolerance);
 
-    public PointOnSurface GetClosestPointTo(Point3d point, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe PointOnSurface GetClosestPointTo(Point3d point, Tolerance tolerance) =>
+        PointOnSurface.Create(new IntPtr(OdGeSurface.getClosestPointTo(GetImpObj(), point, tolerance)), true);
 
-    public bool IsClosedInU(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsClosedInU(Tolerance tolerance) => OdGeSurface.isClosedInU(GetImpObj(), tolerance);
 
-    public bool IsClosedInV(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsClosedInV(Tolerance tolerance) => OdGeSurface.isClosedInV(GetImpObj(), tolerance);
 
-    public bool IsOn(Point3d point, out Point2d parameterPoint, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsOn(Point3d point, out Point2d parameterPoint, Tolerance tolerance) => OdGeSurface.isOn(GetImpObj(), point, out parameterPoint, tolerance);
 
-    public Point2d ParameterOf(Point3d point, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Point2d ParameterOf(Point3d point, Tolerance tolerance) => OdGeSurface.paramOf(GetImpObj(), point, tolerance);
 }

@@ -37,6 +37,6 @@ public sealed class Torus : Surface
           return IntersectWith(linearEntity, tol);
       }
 
-      public Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+      public unsafe Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => OdGeSurface.intersectWith(GetImpObj(), linearEntity.GetImpObj(), tolerance);
 }
 }

@@ -11,6 +11,7 @@ namespace Teigha.Geometry
 internal sealed class ReadOnlyIntegerCollectionOnUnmanagedStorage : IntegerCollection, IDisposable
 {
     private unsafe int* m_pImp;
+    private int m_count;
 
     /// <summary>
     /// Creates new instance of ReadOnlyIntegerCollectionOnUnmanagedStorage class.
@@ -18,7 +19,13 @@ internal sealed class ReadOnlyIntegerCollectionOnUnmanagedStorage : IntegerColle
     public unsafe ReadOnlyIntegerCollectionOnUnmanagedStorage(int* pArray, uint count)
     {
         m_pImp = pArray;
+        m_count = (int)count;
     }
+
+    /// <summary>
+    /// Gets the number of elements in the unmanaged array.
+    /// </summary>
+    public override int Count => m_count;
 
     /// <summary>
     /// This method is not supported by this class.
@@ -53,11 +60,11 @@ internal sealed class ReadOnlyIntegerCollectionOnUnmanagedStorage : IntegerColle
 	{
         int size = Count;
 
-        if (size + index >= array.Length)
+        if (size + index > array.Length)
             throw new ArgumentOutOfRangeException("length");
 
-        if (size >= Count)
-            throw new ArgumentOutOfRangeException("length");
+        for (int i = 0; i < size; i++)
+            array[index + i] = this[i];
 	}
 
     /// <summary>
@@ -85,11 +92,10 @@ internal sealed class ReadOnlyIntegerCollectionOnUnmanagedStorage : IntegerColle
 
         int size = Count;
 
-        if (size >= value.Length)
+        if (size > value.Length)
             throw new ArgumentOutOfRangeException("length");
 
-        if (size >= Count)
-            throw new ArgumentOutOfRangeException("length");
+        CopyTo(value, 0);
 
         return value;
     }
@@ -165,8 +171,12 @@ internal sealed class ReadOnlyIntegerCollectionOnUnmanagedStorage : IntegerColle
 	/// Sets element of this collection; not supported by this class.
 	/// </summary>
 	/// <param name="index">Zero-based index of element.</param>
-	public override int this[int index]
+	public override unsafe int this[int index]
 	{
+        get
+        {
+            return m_pImp[index];
+        }
         set
         {
             throw new NotSupportedException("read only collection");

@@ -45,8 +45,8 @@ public sealed class Sphere : Surface
         return IsClosed(tol);
     }
 
-    public Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => OdGeSurface.intersectWith(GetImpObj(), linearEntity.GetImpObj(), tolerance);
 
-    public bool IsClosed(Tolerance tolerance) => throw new NotImplementedException("Geometry queries");
+    public unsafe bool IsClosed(Tolerance tolerance) => OdGeSurface.isClosed(GetImpObj(), tolerance);
 }
 }

@@ -68,7 +68,7 @@ namespace Teigha.Geometry {
     /// <summary>
     /// SurfaceSurfaceIntersector class
     /// </summary>
-	[Wrapper("ODGeSurfSurfInt")]
+	[Wrapper("OdGeSurfSurfInt")]
 	public class SurfaceSurfaceIntersector : Entity3d
     {
         unsafe internal OdGeSurfSurfInt* GetImpObj()

@@ -698,9 +698,9 @@ namespace Teigha.Geometry
       return new BoundedPlane(unmanagedPointer, autoDelete);
     }
 
-    public LineSegment3d IntersectWith(Plane plane, Tolerance tolerance)
+    public unsafe LineSegment3d IntersectWith(Plane plane, Tolerance tolerance)
     {
-      return null;
+      return (LineSegment3d)RXObject.Create(new IntPtr(OdGePlanarEnt.intersectWith(GetImpObj(), plane.GetImpObj(), tolerance)), true);
     }
 
     public LineSegment3d IntersectWith(Plane plane)

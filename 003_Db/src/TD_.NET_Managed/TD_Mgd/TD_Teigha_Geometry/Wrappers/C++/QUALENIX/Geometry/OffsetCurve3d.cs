@@ -29,7 +29,7 @@ namespace Teigha.Geometry
 
     public unsafe Curve3d Curve
     {
-      get {return Curve3d.Create((OdGeCurve3d*)GetImpObj());}
+      get {return Curve3d.Create(OdGeOffsetCurve3d.curve(GetImpObj()));}
     }
   }
 }

@@ -70,7 +70,7 @@ namespace Teigha.Geometry
         set
         {
             bool v = value.orientation2d;
-            Set(value.numElements, value.curve3ds, value.curve2ds, v, v);
+            Set(value.numElements, value.curve3ds, value.curve2ds, value.orientation3d, v);
         }
     }
     
