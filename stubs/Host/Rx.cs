@@ -82,6 +82,11 @@ public sealed class RxClass : RxObject
         ["AcDbTableStyle"] = "AcDbObject",
         ["AcDbRenderSettings"] = "AcDbObject",
         ["AcDbMentalRayRenderSettings"] = "AcDbRenderSettings",
+        ["OdGiDrawableTraits"] = "AcRxObject",
+        ["OdGiNonEntityTraits"] = "OdGiDrawableTraits",
+        ["OdGiRenderSettingsTraits"] = "OdGiNonEntityTraits",
+        ["OdGiMentalRayRenderSettingsTraits"] = "OdGiRenderSettingsTraits",
+        ["OdGiMentalRayRenderSettingsTraits2"] = "OdGiMentalRayRenderSettingsTraits",
         ["AcDbHostApplicationServices"] = "AcRxObject",
         ["AcDbObjectReactor"] = "AcRxObject",
     };

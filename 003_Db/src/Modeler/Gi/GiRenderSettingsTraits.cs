@@ -323,9 +323,9 @@ namespace Teigha.GraphicsInterface
 
     #region Internals
 
-    internal unsafe OdGiMentalRayRenderSettingsTraits * GetImpObj()
+    internal unsafe OdGiMentalRayRenderSettingsTraits2 * GetImpObj()
     {
-      return (OdGiMentalRayRenderSettingsTraits*)UnmanagedObject.ToPointer();
+      return (OdGiMentalRayRenderSettingsTraits2*)UnmanagedObject.ToPointer();
     }
 
     #endregion

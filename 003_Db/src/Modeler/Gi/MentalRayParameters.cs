@@ -105,16 +105,16 @@ public struct MentalRayRenderSettingsTraitsIntegerRangeParameter
 
 public struct MentalRayRenderSettingsTraitsBoolParameter
 {
-    public MentalRayRenderSettingsTraitsBoolParameter(bool first, bool second, bool third)
+    public MentalRayRenderSettingsTraitsBoolParameter(bool minimum, bool maximum, bool pixels)
     {
-        First = first;
-        Second = second;
-        Third = third;
+        Minimum = minimum;
+        Maximum = maximum;
+        Pixels = pixels;
     }
 
-    public bool First { get; }
-    public bool Second { get; }
-    public bool Third { get; }
+    public bool Minimum { get; }
+    public bool Maximum { get; }
+    public bool Pixels { get; }
 }
 
 public struct MentalRayRenderSettingsTraitsTraceParameter
