@@ -38,4 +38,19 @@ public static unsafe class Arrays
         Memory.Free(header);
         return true;
     }
+
+    /// <summary>Reverses the elements from first up to last (std::reverse over an array's range).</summary>
+    public static void Reverse(void* first, void* last, int elementSize)
+    {
+        byte* a = (byte*)first, b = (byte*)last - elementSize;
+        for (; a < b; a += elementSize, b -= elementSize)
+        {
+            for (int i = 0; i < elementSize; i++)
+            {
+                byte t = a[i];
+                a[i] = b[i];
+                b[i] = t;
+            }
+        }
+    }
 }

@@ -111,6 +111,25 @@ public sealed class RxClass : RxObject
 
     public RxClass Parent => s_parents.TryGetValue(Name, out string parent) ? Get(parent) : null;
 
+    /// <summary>The class of each DWG object type number.</summary>
+    private static readonly Dictionary<int, string> s_dwgClasses = new Dictionary<int, string>
+    {
+        [1] = "AcDbText", [7] = "AcDbBlockReference", [10] = "AcDb2dVertex", [15] = "AcDb2dPolyline", [17] = "AcDbArc",
+        [18] = "AcDbCircle", [19] = "AcDbLine", [20] = "AcDbOrdinateDimension", [21] = "AcDbRotatedDimension",
+        [22] = "AcDbAlignedDimension", [23] = "AcDb3PointAngularDimension", [24] = "AcDb2LineAngularDimension",
+        [25] = "AcDbRadialDimension", [26] = "AcDbDiametricDimension", [27] = "AcDbPoint", [31] = "AcDbSolid",
+        [33] = "AcDbShape", [35] = "AcDbEllipse", [36] = "AcDbSpline", [37] = "AcDbRegion", [38] = "AcDb3dSolid",
+        [39] = "AcDbBody", [40] = "AcDbRay", [42] = "AcDbDictionary", [44] = "AcDbMText", [48] = "AcDbBlockTable",
+        [49] = "AcDbBlockTableRecord", [50] = "AcDbLayerTable", [51] = "AcDbLayerTableRecord", [52] = "AcDbTextStyleTable",
+        [53] = "AcDbTextStyleTableRecord", [56] = "AcDbLinetypeTable", [57] = "AcDbLinetypeTableRecord",
+        [60] = "AcDbViewTable", [61] = "AcDbViewTableRecord", [62] = "AcDbUCSTable", [63] = "AcDbUCSTableRecord",
+        [64] = "AcDbViewportTable", [65] = "AcDbViewportTableRecord", [66] = "AcDbRegAppTable",
+        [67] = "AcDbRegAppTableRecord", [68] = "AcDbDimStyleTable", [69] = "AcDbDimStyleTableRecord",
+        [73] = "AcDbMlineStyle", [77] = "AcDbPolyline", [82] = "AcDbLayout",
+    };
+
+    public static RxClass OfDwgType(int dwgType) => Get(s_dwgClasses[dwgType]);
+
     public static RxClass Get(string name)
     {
         if (!s_classes.TryGetValue(name, out RxClass cls))

@@ -178,15 +178,7 @@ internal static unsafe partial class Module1
     internal static OdGePoint2d* hpa(NativeBlock16* arr) => hoz(arr) + Arrays.Length(arr);
 
     /// <summary>Reverses the points from first up to last (std::reverse over the array's range).</summary>
-    internal static void hqk(NativeBlock16* arr, OdGePoint2d* last, OdGePoint2d* first)
-    {
-        for (OdGePoint2d* a = first, b = last - 1; a < b; a++, b--)
-        {
-            OdGePoint2d t = *a;
-            *a = *b;
-            *b = t;
-        }
-    }
+    internal static void hqk(NativeBlock16* arr, OdGePoint2d* last, OdGePoint2d* first) => Arrays.Reverse(first, last, sizeof(OdGePoint2d));
 
     private static void ReleaseArray(void* arraySlot)
     {
@@ -238,22 +230,5 @@ internal static unsafe partial class Module1
     internal static OdRxObject* fxc(IcCoreMgdObjectFactoryBase* self, OdRxClass* protocolClass) =>
         throw new NotSupportedException("engine internals: object factory (the host stand-in has no Rx class registry)");
 
-    // The class of each DWG object type number.
-    private static readonly Dictionary<int, string> s_dwgClasses = new Dictionary<int, string>
-    {
-        [1] = "AcDbText", [7] = "AcDbBlockReference", [10] = "AcDb2dVertex", [15] = "AcDb2dPolyline", [17] = "AcDbArc",
-        [18] = "AcDbCircle", [19] = "AcDbLine", [20] = "AcDbOrdinateDimension", [21] = "AcDbRotatedDimension",
-        [22] = "AcDbAlignedDimension", [23] = "AcDb3PointAngularDimension", [24] = "AcDb2LineAngularDimension",
-        [25] = "AcDbRadialDimension", [26] = "AcDbDiametricDimension", [27] = "AcDbPoint", [31] = "AcDbSolid",
-        [33] = "AcDbShape", [35] = "AcDbEllipse", [36] = "AcDbSpline", [37] = "AcDbRegion", [38] = "AcDb3dSolid",
-        [39] = "AcDbBody", [40] = "AcDbRay", [42] = "AcDbDictionary", [44] = "AcDbMText", [48] = "AcDbBlockTable",
-        [49] = "AcDbBlockTableRecord", [50] = "AcDbLayerTable", [51] = "AcDbLayerTableRecord", [52] = "AcDbTextStyleTable",
-        [53] = "AcDbTextStyleTableRecord", [56] = "AcDbLinetypeTable", [57] = "AcDbLinetypeTableRecord",
-        [60] = "AcDbViewTable", [61] = "AcDbViewTableRecord", [62] = "AcDbUCSTable", [63] = "AcDbUCSTableRecord",
-        [64] = "AcDbViewportTable", [65] = "AcDbViewportTableRecord", [66] = "AcDbRegAppTable",
-        [67] = "AcDbRegAppTableRecord", [68] = "AcDbDimStyleTable", [69] = "AcDbDimStyleTableRecord",
-        [73] = "AcDbMlineStyle", [77] = "AcDbPolyline", [82] = "AcDbLayout",
-    };
-
-    internal static OdRxClass* oddbDwgClassMapDesc(int dwgType) => (OdRxClass*)RxClass.Get(s_dwgClasses[dwgType]).Pointer;
+    internal static OdRxClass* oddbDwgClassMapDesc(int dwgType) => (OdRxClass*)RxClass.OfDwgType(dwgType).Pointer;
 }

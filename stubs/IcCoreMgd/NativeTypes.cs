@@ -550,7 +550,7 @@ internal unsafe partial struct OdGeExtents3d
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 [NativeCppClass]
 internal unsafe partial struct OdGePoint2d
 {
