@@ -17,9 +17,6 @@ internal static unsafe partial class Module1
 
     internal static void icedUpdateDisplay() => throw new NotImplementedException("Application.UpdateScreen");
 
-    // Selection: the keyword callback of the selection prompt.
-    internal static void icedSSSetKwordCallbackPtr(ulong callback) => throw new NotImplementedException("Selection");
-
     // IcEdInputPoint accessors of an InputPointContext: pointComputed, osnapOverrides, osnapMask, history, drawContext.
     internal static bool idi(IcEdInputPoint* inputPoint) => throw new NotImplementedException("Editor events");
 
