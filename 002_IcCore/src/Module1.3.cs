@@ -711,7 +711,8 @@ partial class Module1
 
     internal static unsafe MakeSafeCurrentPromptSelectionOptions* SetPromptSelectionOptionsSafe(MakeSafeCurrentPromptSelectionOptions* guard, PromptSelectionOptions pPSO)
     {
-        *(long*)guard = 0L;
+        *(long*)guard = (long)icedSSGetKwordCallbackPtr();
+        icedSSSetKwordCallbackPtr((ulong)(delegate*<string, out string, IntPtr[]>)&SelectionKeywordCallback);
         PromptSelectionOptions.g_currentPromptSelectionOptions = pPSO;
         return guard;
     }

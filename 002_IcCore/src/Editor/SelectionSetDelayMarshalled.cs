@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 
 using Teigha.DatabaseServices;
@@ -31,6 +32,8 @@ namespace LanlaZa.EditorInput
 				case IcEdSelectionSetEnums.SelectionSetMethod.SelectPrevious:
 				case IcEdSelectionSetEnums.SelectionSetMethod.SelectByWindow:
 				case IcEdSelectionSetEnums.SelectionSetMethod.WindowSelectionRightToLeft:
+				case IcEdSelectionSetEnums.SelectionSetMethod.WindowPoly:
+				case IcEdSelectionSetEnums.SelectionSetMethod.WindowPolyRightToLeft:
 					method = SelectionMethod.Window;
 					break;
 
@@ -40,8 +43,6 @@ namespace LanlaZa.EditorInput
 					method = SelectionMethod.Crossing;
 					break;
 
-				case IcEdSelectionSetEnums.SelectionSetMethod.WindowPoly:
-				case IcEdSelectionSetEnums.SelectionSetMethod.WindowPolyRightToLeft:
 				case IcEdSelectionSetEnums.SelectionSetMethod.CrossingPoly:
 					method = SelectionMethod.Crossing;
 					break;
@@ -72,9 +73,49 @@ namespace LanlaZa.EditorInput
 			finally { if(!okay) Dispose(true); }
 		}
 
+		// Reads the host's picks: an entity picked again later is kept once, at its last pick, unless duplicates are allowed.
+		// The host's picks carry no subentities.
 		unsafe internal SelectionSetDelayMarshalled(bool allowDuplicates, bool allowSubSelections, bool forceSubSelections, bool optionalDetails, IcDwgSelectionSetResultInterface* result)
 		{
-			throw new NotImplementedException("Selection");
+			bool okay = false;
+			try
+			{
+				m_imp = new ArrayList();
+				m_adsName = new AdsName();
+
+				int length = IcDwgSelectionSetResultInterface.length(result);
+				EntitySelectionIdCollection picks = new EntitySelectionIdCollection();
+				EntitySelectionId[] items = new EntitySelectionId[length];
+				for (int i = 0; i < length; i++)
+				{
+					items[i] = new EntitySelectionId { Index = i, Ids = new List<ulong> { (ulong)IcDwgSelectionSetResultInterface.id(result, i) } };
+					picks.Add(items[i]);
+				}
+
+				List<ObjectId> ids = new List<ObjectId>();
+				for (int i = 0; i < length; i++)
+				{
+					if (!allowDuplicates && picks.InList(items[i]))
+						continue;
+					ObjectId id = new ObjectId((IntPtr)IcDwgSelectionSetResultInterface.id(result, i));
+					SelectionMethod method = GetSelectionMethod(IcDwgSelectionSetResultInterface.method(result, i));
+					ids.Add(id);
+					if (optionalDetails)
+					{
+						List<ObjectId> containers = new List<ObjectId>();
+						Matrix3d xform;
+						IcDwgSelectionSetResultInterface.details(result, i, containers, out xform);
+						m_imp.Add(new SelectedObject(id, containers, xform, method, IntPtr.Zero));
+					}
+					else
+						m_imp.Add(new SelectedObject(id, method, IntPtr.Zero));
+				}
+				m_ids = ids.ToArray();
+				m_count = m_ids.Length;
+
+				okay = true;
+			}
+			finally { if(!okay) Dispose(true); }
 		}
 
 		internal sealed override AdsName GetAdsName()

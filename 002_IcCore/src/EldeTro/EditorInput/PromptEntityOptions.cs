@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Teigha.DatabaseServices;
+using Teigha.Geometry;
 using Teigha.Runtime;
 
 namespace LanlaZa.EditorInput
@@ -135,7 +137,7 @@ namespace LanlaZa.EditorInput
 			ArrayList arrayList = this.m_allowedClasses;
 			if (arrayList != null)
 			{
-				arrayList.Clear();
+				arrayList.Remove(arrayList.Cast<AllowedClass>().FirstOrDefault(c => c.ClassToMatch.UnmanagedObject == RXObject.GetClass(type)?.UnmanagedObject));
 			}
 		}
 
@@ -176,6 +178,47 @@ namespace LanlaZa.EditorInput
 
 		private void DisposeManaged()
 		{
+		}
+
+		/// <summary>
+		/// Asks the host for an entity until one of an allowed class is picked, writing the reject message for the others;
+		/// the result holds its id and the picked point, or the keyword's global name.
+		/// </summary>
+		internal PromptEntityResult DoIt()
+		{
+			while (true)
+			{
+				ObjectId id;
+				Point3d picked;
+				string result;
+				int status = Module1.icedEntSel(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, this.m_allowObjectOnLockedLayer, out id, out picked, out result);
+				if (status != (int)PromptStatus.OK || this.IsAllowed(id))
+				{
+					return new PromptEntityResult((PromptStatus)status, result, id, picked);
+				}
+				Module1.icedPrompt(this.m_rejectMessage);
+			}
+		}
+
+		/// <summary>
+		/// Whether the entity's class is allowed: any class when none is given, else a class given, or one derived from a class given without exact match.
+		/// </summary>
+		private unsafe bool IsAllowed(ObjectId id)
+		{
+			if (this.m_allowedClasses == null || this.m_allowedClasses.Count == 0)
+			{
+				return true;
+			}
+			OdRxClass* rxclass = OdDbObjectId.objectClass((OdDbStub*)id.OldIdPtr.ToPointer());
+			foreach (AllowedClass allowedClass in this.m_allowedClasses)
+			{
+				OdRxClass* match = (OdRxClass*)allowedClass.ClassToMatch.UnmanagedObject.ToPointer();
+				if (rxclass == match || (!allowedClass.ExactMatch && OdRxClass.isDerivedFrom(rxclass, match)))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 	}
 }

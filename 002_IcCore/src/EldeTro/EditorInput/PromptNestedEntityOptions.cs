@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Teigha.DatabaseServices;
 using Teigha.Geometry;
 
 namespace LanlaZa.EditorInput
@@ -98,6 +99,21 @@ namespace LanlaZa.EditorInput
 			{
 				this.m_nonInteractivePickPoint = value;
 			}
+		}
+
+		/// <summary>
+		/// Asks the host for an entity, or picks at the non-interactive pick point; the result holds its id, the picked point,
+		/// the transform from the entity to the world and its containers, or the keyword's global name.
+		/// </summary>
+		internal PromptNestedEntityResult DoIt()
+		{
+			ObjectId id;
+			Point3d picked;
+			Matrix3d xform;
+			ObjectId[] containers;
+			string result;
+			int status = Module1.icedNEntSelP(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, this.m_useNonInteractivePickPoint ? this.m_nonInteractivePickPoint : (Point3d?)null, out id, out picked, out xform, out containers, out result);
+			return new PromptNestedEntityResult((PromptStatus)status, result, id, picked, xform, containers);
 		}
 	}
 }

@@ -35,6 +35,14 @@ namespace LanlaZa.EditorInput
     {
       get { return m_input; }
     }
+    internal ObjectId[] Objects
+    {
+      get { return m_ids; }
+    }
+    internal string ErrorMessage
+    {
+      get { return m_msg; }
+    }
     #endregion
   }
 }

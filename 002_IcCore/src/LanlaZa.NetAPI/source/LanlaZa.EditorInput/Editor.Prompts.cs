@@ -1,6 +1,7 @@
 namespace LanlaZa.EditorInput {
 	#region using statements
 	using System;
+	using System.Collections;
 
 	using Teigha.Geometry;
 	#endregion
@@ -63,11 +64,11 @@ namespace LanlaZa.EditorInput {
 		//------------------------------
 
 		private PromptEntityResult DoPrompt(PromptEntityOptions options) {
-			throw new NotImplementedException("Entity picks");
+			return DoPrompt(() => FirePromptingForEntity(new PromptEntityOptionsEventArgs(options)), options.DoIt, r => FirePromptedForEntity(new PromptEntityResultEventArgs(r)));
 		}
 
 		private PromptNestedEntityResult DoPrompt(PromptNestedEntityOptions options) {
-			throw new NotImplementedException("Entity picks");
+			return DoPrompt(() => FirePromptingForNestedEntity(new PromptNestedEntityOptionsEventArgs(options)), options.DoIt, r => FirePromptedForNestedEntity(new PromptNestedEntityResultEventArgs(r)));
 		}
 
 		//------------------------------
@@ -81,7 +82,7 @@ namespace LanlaZa.EditorInput {
 		/// <param name="filter">Given filter for indicated entities.</param>
 		/// <returns>Indicated selection set info.</returns>
 		public PromptSelectionResult GetSelection(PromptSelectionOptions options, SelectionFilter filter) {
-			throw new NotImplementedException("Selection");
+			return DoPrompt(() => FirePromptingForSelection(new PromptSelectionOptionsEventArgs(options)), () => Select(null, null, filter, options, false), r => FirePromptedForSelection(new PromptSelectionResultEventArgs(r)));
 		}
 
 		/// <summary>
@@ -90,7 +91,7 @@ namespace LanlaZa.EditorInput {
 		/// <param name="filter">Given filter for indicated entities.</param>
 		/// <returns>Indicated selection set info.</returns>
 		public PromptSelectionResult GetSelection(SelectionFilter filter) {
-			throw new NotImplementedException("Selection");
+			return GetSelection(new PromptSelectionOptions(), filter);
 		}
 
 		/// <summary>
@@ -99,7 +100,7 @@ namespace LanlaZa.EditorInput {
 		/// <param name="filter">Given filter for indicated entities.</param>
 		/// <returns>Indicated selection set info.</returns>
 		public PromptSelectionResult SelectAll(SelectionFilter filter) {
-			throw new NotImplementedException("Selection");
+			return Select("X", null, filter, null, false);
 		}
 
 		/// <summary>
@@ -109,7 +110,7 @@ namespace LanlaZa.EditorInput {
 		/// <param name="filter">Given filter for indicated entities.</param>
 		/// <returns>Indicated selection set info.</returns>
 		public PromptSelectionResult SelectCrossingPolygon(Point3dCollection polygon, SelectionFilter filter) {
-			throw new NotImplementedException("Selection");
+			return Select("CP", polygon, filter, null, false);
 		}
 
 		/// <summary>
@@ -121,7 +122,7 @@ namespace LanlaZa.EditorInput {
 		/// <param name="forceSubEntitySelection">Select subentities.</param>
 		/// <returns>Indicated selection set info.</returns>
 		public PromptSelectionResult SelectCrossingWindow(Point3d pt1, Point3d pt2, SelectionFilter filter, bool forceSubEntitySelection) {
-			throw new NotImplementedException("Selection");
+			return Select("C", new[] { pt1, pt2 }, filter, null, forceSubEntitySelection);
 		}
 
 		/// <summary>
@@ -131,7 +132,7 @@ namespace LanlaZa.EditorInput {
 		/// <param name="filter">Given filter for indicated entities.</param>
 		/// <returns>Indicated selection set info.</returns>
 		public PromptSelectionResult SelectFence(Point3dCollection fence, SelectionFilter filter) {
-			throw new NotImplementedException("Selection");
+			return Select("F", fence, filter, null, false);
 		}
 
 		/// <summary>
@@ -142,7 +143,7 @@ namespace LanlaZa.EditorInput {
 		/// <param name="filter">Given filter for indicated entities.</param>
 		/// <returns>Indicated selection set info.</returns>
 		public PromptSelectionResult SelectWindow(Point3d pt1, Point3d pt2, SelectionFilter filter) {
-			throw new NotImplementedException("Selection");
+			return Select("W", new[] { pt1, pt2 }, filter, null, false);
 		}
 
 		/// <summary>
@@ -152,7 +153,40 @@ namespace LanlaZa.EditorInput {
 		/// <param name="filter">Given filter for indicated entities.</param>
 		/// <returns>Indicated selection set info.</returns>
 		public PromptSelectionResult SelectWindowPolygon(Point3dCollection polygon, SelectionFilter filter) {
-			throw new NotImplementedException("Selection");
+			return Select("WP", polygon, filter, null, false);
+		}
+
+		// Selects through the host by mode (X, W, C, WP, CP, F) with the points, or, with no mode, asks as the options say
+		// (their keywords raising KeywordInput); the host's picks become the result's selection set.
+		private unsafe PromptSelectionResult Select(string mode, IList points, SelectionFilter filter, PromptSelectionOptions options, bool forceSubEntitySelection) {
+			Point3d[] corners = null;
+			if (points != null) {
+				corners = new Point3d[points.Count];
+				for (int i = 0; i < corners.Length; i++)
+					corners[i] = (Point3d)points[i];
+			}
+			string prompt = options == null ? null : options.MessageForAdding == null ? "Select objects: " : PromptSelectionOptions.NormalizeMessage(options.MessageForAdding) + ": ";
+			MakeSafeCurrentPromptSelectionOptions guard;
+			Module1.SetPromptSelectionOptionsSafe(&guard, options);
+			try {
+				IcDwgSelectionSetResultInterface* result;
+				int status = Module1.icedSSGet(mode ?? GetControls(options), corners, filter?.GetFilter(), prompt, options?.Keywords.GetKeywordList(), &result);
+				try {
+					return new PromptSelectionResult(status, options != null && options.AllowDuplicates, options != null && options.AllowSubSelections, forceSubEntitySelection || options != null && options.ForceSubSelections, options != null && options.PrepareOptionalDetails, result);
+				} finally {
+					Module1.icedSSFree(result);
+				}
+			} finally {
+				Module1.RestorePromptSelectionOptions(&guard);
+			}
+		}
+
+		// The selection controls of the options, as the options' internal constructor reads them.
+		private static string GetControls(PromptSelectionOptions options) {
+			return (options.AllowDuplicates ? ":D" : "") + (options.SinglePickInSpace ? ":A" : "") + (options.SelectEverythingInAperture ? ":E" : "")
+				+ (options.PrepareOptionalDetails ? ":N" : "") + (options.SingleOnly ? ":S" : "") + (options.AllowSubSelections ? ":U" : "")
+				+ (options.ForceSubSelections ? ":V" : "") + (options.RejectObjectsOnLockedLayers ? ":L" : "")
+				+ (options.RejectObjectsFromNonCurrentSpace ? ":C" : "") + (options.RejectPaperspaceViewport ? ":P" : "");
 		}
 	}
 }
