@@ -117,6 +117,13 @@ public class SelectionTests
             Assert.Equal(new[] { Id(s_a), Id(s_b) }, Ids(crossing));
             Assert.Equal(SelectionMethod.Crossing, crossing.Value[0].SelectionMethod);
             Assert.Equal(new[] { Id(s_b) }, Ids(editor.SelectWindow(new Point3d(-1, 19, 0), new Point3d(11, 21, 0))));
+            using var fence = new Point3dCollection { new Point3d(5, -5, 0), new Point3d(5, 25, 0) };
+            PromptSelectionResult fenced = editor.SelectFence(fence);
+            Assert.Equal(new[] { Id(s_a), Id(s_b) }, Ids(fenced));
+            Assert.Equal(SelectionMethod.Fence, fenced.Value[0].SelectionMethod);
+            using var polygon = new Point3dCollection { new Point3d(-1, -1, 0), new Point3d(11, -1, 0), new Point3d(11, 10, 0), new Point3d(-1, 10, 0) };
+            Assert.Equal(new[] { Id(s_a) }, Ids(editor.SelectWindowPolygon(polygon)));
+            Assert.Equal(new[] { Id(s_a) }, Ids(editor.SelectCrossingPolygon(polygon)));
         });
     }
 
