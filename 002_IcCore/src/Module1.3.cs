@@ -172,8 +172,9 @@ partial class Module1
         return Icad.ErrorStatus.eInvalidInput;
     }
 
-    internal static unsafe Icad.ErrorStatus OnInputPointMonitor(InputPointMonitor* monitor, bool* appendToTooltipStr, IcString* additionalTooltipString, OdGiViewportDraw* drawContext, IcApDocument* document, [MarshalAs(UnmanagedType.U1)] bool pointComputed, int history, OdGePoint3d* lastPoint, OdGePoint3d* rawPoint, OdGePoint3d* grippedPoint, OdGePoint3d* cartesianSnappedPoint, OdGePoint3d* osnappedPoint, IcDb.OsnapMask osnapMask, CustomOsnapModeList* customOsnapModes, IcDb.OsnapMask osnapOverrides, CustomOsnapModeList* customOsnapOverrides, NativeHandle* apertureEntities, NestedPickedEntityList* nestedApertureEntities, NativeBlock47* gsSelectionMark, NativeHandle* keyPointEntities, NestedPickedEntityList* nestedKeyPointEntities, NativeBlock47* keyPointGsSelectionMark, NativeBlock13* alignmentPaths, OdGePoint3d* computedPoint, char* tooltipString)
+    internal static unsafe Icad.ErrorStatus OnInputPointMonitor(InputPointMonitor* monitor, IcEdInputPoint* input, IcEdInputPointMonitorResult* output)
     {
+        GetEditorFromHandle(Host.Objects.Get<LanlaZa.EditorInput.PointMonitorReactor>(monitor).m_editor).FirePointMonitor(new PointMonitorEventArgs(input, output, (IcEdInputPointMonitor*)monitor));
         return Icad.ErrorStatus.eOk;
     }
 

@@ -190,19 +190,45 @@ internal partial class Module1
     }
     internal unsafe static PointerMonitorHolder* hgq(PointerMonitorHolder* self, LanlaZa.EditorInput.Editor editor)
     {
-        throw new System.NotImplementedException("Editor events");
+        LanlaZa.EditorInput.PointMonitorReactor monitor = new LanlaZa.EditorInput.PointMonitorReactor(editor);
+        StorePointMonitorPtr(((NativeBlock038*) (self)), ((InputPointMonitor*) (monitor.Pointer.ToPointer())), OdRxObjMod.kOdRxObjAttach);
+        IcApDocument* pDoc = (IcApDocument*) (editor.Document.UnmanagedObject.ToPointer());
+        *((IcApDocument**) (((byte*) (self)) + 8)) = pDoc;
+        Host.Objects.Get<Host.HostDocument>(pDoc).PointMonitors.Add(monitor);
+        return self;
     }
     internal unsafe static void hgr(PointerMonitorHolder* self)
     {
-        throw new System.NotImplementedException("Editor events");
+        InputPointMonitor* pMonitor = ReadPointMonitorPtr(((NativeBlock038*) (self)));
+        if (pMonitor != null)
+        {
+            LanlaZa.EditorInput.PointMonitorReactor monitor = Host.Objects.Get<LanlaZa.EditorInput.PointMonitorReactor>(pMonitor);
+            Host.Objects.Get<Host.HostDocument>(*((IcApDocument**) (((byte*) (self)) + 8))).PointMonitors.Remove(monitor);
+            FreeEditorHandle(monitor.m_editor);
+            delete((void*) (monitor.m_editor), ((ulong) (8)));
+            hjn(((NativeBlock038*) (self)), null);
+        }
     }
     internal unsafe static SelectionFilterHolder* hgs(SelectionFilterHolder* self, LanlaZa.EditorInput.Editor editor)
     {
-        throw new System.NotImplementedException("Editor events");
+        LanlaZa.EditorInput.EditorInputReactor reactor = new LanlaZa.EditorInput.EditorInputReactor(editor);
+        StoreSelectionFilterPtr(((NativeBlock039*) (self)), ((InputSelectionFilter*) (reactor.Pointer.ToPointer())), OdRxObjMod.kOdRxObjAttach);
+        IcApDocument* pDoc = (IcApDocument*) (editor.Document.UnmanagedObject.ToPointer());
+        *((IcApDocument**) (((byte*) (self)) + 8)) = pDoc;
+        Host.Objects.Get<Host.HostDocument>(pDoc).EditorReactors.Add(reactor);
+        return self;
     }
     internal unsafe static void hgt(SelectionFilterHolder* self)
     {
-        throw new System.NotImplementedException("Editor events");
+        InputSelectionFilter* pReactor = ReadSelectionFilterPtr(((NativeBlock039*) (self)));
+        if (pReactor != null)
+        {
+            LanlaZa.EditorInput.EditorInputReactor reactor = Host.Objects.Get<LanlaZa.EditorInput.EditorInputReactor>(pReactor);
+            Host.Objects.Get<Host.HostDocument>(*((IcApDocument**) (((byte*) (self)) + 8))).EditorReactors.Remove(reactor);
+            FreeEditorHandle(reactor.m_editor);
+            delete((void*) (reactor.m_editor), ((ulong) (8)));
+            hjk(((NativeBlock039*) (self)), null);
+        }
     }
     internal unsafe static void heq(InputPointFilter* self)
     {
@@ -210,15 +236,22 @@ internal partial class Module1
     }
     internal unsafe static void hev(InputPointMonitor* self)
     {
-        throw new System.NotImplementedException("Editor events");
+        Host.Objects.Get<Host.RxObject>(self).Release();
     }
     internal unsafe static void hfa(InputSelectionFilter* self)
     {
-        throw new System.NotImplementedException("Editor events");
+        Host.Objects.Get<Host.RxObject>(self).Release();
     }
     internal unsafe static void hjk(NativeBlock039* self, InputSelectionFilter* pObject)
     {
-        throw new System.NotImplementedException("Editor events");
+        InputSelectionFilter* pOld = ReadSelectionFilterPtr(self);
+        if (pOld == pObject)
+            return;
+        if (pObject != null)
+            Host.Objects.Get<Host.RxObject>(pObject).AddRef();
+        *((ulong*) (self)) = ((ulong) (pObject));
+        if (pOld != null)
+            DestroySelectionFilterObject(((SelectionFilterObject*) (pOld)));
     }
     internal unsafe static void hjk(NativeBlock039* self, long pObject)
     {
@@ -226,7 +259,14 @@ internal partial class Module1
     }
     internal unsafe static void hjn(NativeBlock038* self, InputPointMonitor* pObject)
     {
-        throw new System.NotImplementedException("Editor events");
+        InputPointMonitor* pOld = ReadPointMonitorPtr(self);
+        if (pOld == pObject)
+            return;
+        if (pObject != null)
+            Host.Objects.Get<Host.RxObject>(pObject).AddRef();
+        *((ulong*) (self)) = ((ulong) (pObject));
+        if (pOld != null)
+            DestroyPointMonitorObject(((PointMonitorObject*) (pOld)));
     }
     internal unsafe static void hjn(NativeBlock038* self, long pObject)
     {
@@ -248,11 +288,21 @@ internal partial class Module1
     }
     internal unsafe static IcMgDrawJig* fxx(IcMgDrawJig* self, LanlaZa.EditorInput.DrawJig objDrawJig)
     {
-        throw new System.NotImplementedException("Drag and jigs");
+        new LanlaZa.EditorInput.DrawJigObject(self, objDrawJig);
+        return self;
     }
     internal unsafe static IcMgEntityJig* fzh(IcMgEntityJig* self, OdDbEntity* objEntity, LanlaZa.EditorInput.EntityJig objEntityJig)
     {
-        throw new System.NotImplementedException("Drag and jigs");
+        new LanlaZa.EditorInput.EntityJigObject(self, objEntity, objEntityJig);
+        return self;
+    }
+
+    // ~IcMgDrawJig / ~IcMgEntityJig: frees the managed jig's slot and the jig object's handle, then the block.
+    internal unsafe static void ReleaseJigWrapper(IcEdJig* self)
+    {
+        FreeDrawJigHandle((me*) (((byte*) (self)) + 8));
+        ((System.Runtime.InteropServices.GCHandle) (*((System.IntPtr*) (self)))).Free();
+        ReleaseBlock(self);
     }
 
     // PlotEngineWrapper: releases the IcPlPlotEngine it wraps.

@@ -39,6 +39,7 @@ public static class CommandLine
                 return false;
         }
         point = new Point3(values[0], values[1], values[2]);
+        HostEditor.PointTyped(point);
         return true;
     }
 
@@ -62,12 +63,14 @@ public static class CommandLine
         while (true)
         {
             HostApplication.Idle();
+            HostEditor.SetQuiescent(true);
             string line = ReadLine("Command: ");
             if (line == null)
                 return;
             string command = line.Trim().ToUpperInvariant();
             if (command.Length == 0)
                 continue;
+            HostEditor.SetQuiescent(false);
             if (command.StartsWith("("))
                 Lisp(line.Trim());
             else

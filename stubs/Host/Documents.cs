@@ -29,6 +29,12 @@ public class HostDocument : RxObject
 
     public List<DocumentReactor> Reactors { get; } = new List<DocumentReactor>();
 
+    /// <summary>The point monitors of the drawing's input points.</summary>
+    public List<InputPointMonitor> PointMonitors { get; } = new List<InputPointMonitor>();
+
+    /// <summary>The current view; null until one is set.</summary>
+    public DbViewTableRecord View { get; set; }
+
     /// <summary>The reactors of the drawing's editor.</summary>
     public List<EditorReactor> EditorReactors { get; } = new List<EditorReactor>();
 

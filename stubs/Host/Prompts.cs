@@ -167,7 +167,7 @@ public static class Prompts
     /// The global name of the keyword the text names, or null. The keyword list is initget-style, "Local1 Local2 _Global1 Global2";
     /// a keyword is typed by its local name or by its capital letters ("X" for "eXit", "LT" for "LType").
     /// </summary>
-    private static string MatchKeyword(string keywords, string text)
+    internal static string MatchKeyword(string keywords, string text)
     {
         string[] tokens = (keywords ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         int split = Array.FindIndex(tokens, t => t[0] == '_');

@@ -89,6 +89,10 @@ public abstract class EditorReactor : Reactor
     public virtual void BeginClose() { }
     public virtual void CloseAborted() { }
     public virtual void CloseWillStart() { }
+    public virtual void BeginDragSequence(string prompt) { }
+    public virtual void EndDragSequence(int status, Point3? pickPoint, Point3? dragOffset) { }
+    public virtual void BeginQuiescentState() { }
+    public virtual void EndQuiescentState() { }
 }
 
 /// <summary>Told of double-clicks, quitting and system variables (HostApplication.ApplicationReactors).</summary>

@@ -23,6 +23,11 @@ public sealed class HostWindow : RxObject
     /// <summary>Pixels per logical inch of the screen the window is on.</summary>
     public int Dpi { get; set; } = 96;
 
+    /// <summary>The window that owns it (a dialog's owner); null for a top-level window.</summary>
+    public HostWindow Owner { get; set; }
+
+    public bool Visible { get; set; } = true;
+
     /// <summary>False while a modal window it owns is shown.</summary>
     public bool Enabled { get; set; } = true;
 

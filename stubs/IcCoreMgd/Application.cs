@@ -6,15 +6,15 @@ using Host;
 internal static unsafe partial class Module1
 {
     // Editor view calls (icedRegen, icedMspace, icedPspace, icedSetCurrentView, icedGetWinNum).
-    internal static void icedRegen(object reserved) => throw new NotImplementedException("View calls");
+    internal static void icedRegen(object reserved) => HostApplication.Current.Regen();
 
-    internal static void icedMspace() => throw new NotImplementedException("View calls");
+    internal static void icedMspace() => HostEditor.ModelSpace();
 
-    internal static void icedPspace() => throw new NotImplementedException("View calls");
+    internal static void icedPspace() => HostEditor.PaperSpace();
 
-    internal static void icedSetCurrentView(OdDbViewTableRecord* pVwRec, int vpId) => throw new NotImplementedException("View calls");
+    internal static void icedSetCurrentView(OdDbViewTableRecord* pVwRec, int vpId) => HostEditor.SetCurrentView(Objects.Get<DbViewTableRecord>(pVwRec));
 
-    internal static int icedGetWinNum(int x, int y) => throw new NotImplementedException("View calls");
+    internal static int icedGetWinNum(int x, int y) => HostEditor.ViewportNumber(x, y);
 
     internal static void icedUpdateDisplay() => HostApplication.UpdateDisplay();
 
@@ -22,26 +22,28 @@ internal static unsafe partial class Module1
     internal static void icedSSSetKwordCallbackPtr(ulong callback) => throw new NotImplementedException("Selection");
 
     // IcEdInputPoint accessors of an InputPointContext: pointComputed, osnapOverrides, osnapMask, history, drawContext.
-    internal static bool idi(IcEdInputPoint* inputPoint) => throw new NotImplementedException("Editor events");
+    internal static bool idi(IcEdInputPoint* inputPoint) => Objects.Get<InputPoint>(inputPoint).PointComputed;
 
-    internal static IcDb.OsnapMask idk(IcEdInputPoint* inputPoint) => throw new NotImplementedException("Editor events");
+    internal static IcDb.OsnapMask idk(IcEdInputPoint* inputPoint) => (IcDb.OsnapMask)Objects.Get<InputPoint>(inputPoint).OsnapOverrides;
 
-    internal static IcDb.OsnapMask idl(IcEdInputPoint* inputPoint) => throw new NotImplementedException("Editor events");
+    internal static IcDb.OsnapMask idl(IcEdInputPoint* inputPoint) => (IcDb.OsnapMask)Objects.Get<InputPoint>(inputPoint).OsnapMask;
 
-    internal static int idn(IcEdInputPoint* inputPoint) => throw new NotImplementedException("Editor events");
+    internal static int idn(IcEdInputPoint* inputPoint) => Objects.Get<InputPoint>(inputPoint).History;
 
-    internal static OdGiViewportDraw* idp(IcEdInputPoint* inputPoint) => throw new NotImplementedException("Editor events");
+    internal static OdGiViewportDraw* idp(IcEdInputPoint* inputPoint) => (OdGiViewportDraw*)Objects.Get<InputPoint>(inputPoint).DrawContext.Pointer;
 
     // ~IcActivityTypeReactor: the stand-in's reactor base class holds nothing to destroy.
     internal static void ign(IcActivityTypeReactor* reactor)
     {
     }
 
-    // ~IcEdObjectsListDrawable, the base of the jigs' drawable.
-    internal static void idb(IcEdObjectsListDrawable* drawable) => throw new NotImplementedException("Drag and jigs");
+    // ~IcEdObjectsListDrawable, the base of the jigs' drawable: the stand-in's drawable holds nothing to destroy.
+    internal static void idb(IcEdObjectsListDrawable* drawable)
+    {
+    }
 
     // IcEdJig: whether a drag is under way.
-    internal static int iip() => throw new NotImplementedException("Drag and jigs");
+    internal static int iip() => DragJig.IsDragging ? 1 : 0;
 
     // The main window (HWND) and Win32 SetForegroundWindow.
     internal static void* iih() => HostWindow.Main.Pointer.ToPointer();
@@ -50,6 +52,22 @@ internal static unsafe partial class Module1
     {
         HostWindow.Foreground = Objects.Get<HostWindow>(hWnd);
         return 1;
+    }
+
+    // Win32 GetActiveWindow, GetWindow (GW_OWNER 4), IsWindowEnabled and ShowWindow (SW_HIDE 0, SW_SHOW 5).
+    internal static void* GetActiveWindow() => HostWindow.Foreground.Pointer.ToPointer();
+
+    internal static void* GetWindow(WindowHandle* hWnd, uint uCmd) =>
+        uCmd == 4 && Objects.Get<HostWindow>(hWnd).Owner != null ? Objects.Get<HostWindow>(hWnd).Owner.Pointer.ToPointer() : null;
+
+    internal static int IsWindowEnabled(WindowHandle* hWnd) => Objects.Get<HostWindow>(hWnd).Enabled ? 1 : 0;
+
+    internal static int ShowWindow(WindowHandle* hWnd, int nCmdShow)
+    {
+        HostWindow window = Objects.Get<HostWindow>(hWnd);
+        bool wasVisible = window.Visible;
+        window.Visible = nCmdShow != 0;
+        return wasVisible ? 1 : 0;
     }
 
     // Win32 EnableWindow: nonzero when the window was disabled before.

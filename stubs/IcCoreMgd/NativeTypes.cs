@@ -132,10 +132,10 @@ public unsafe partial struct IcEdJig
 {
     public enum DragStatus
     {
-        OK,
-        Cancel,
-        Null,
-        Modeless,
+        OK = 0,
+        Cancel = -4,
+        Null = -1,
+        Modeless = -17,
     }
 }
 

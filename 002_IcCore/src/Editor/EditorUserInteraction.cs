@@ -12,6 +12,7 @@ namespace LanlaZa.EditorInput
 		private Window mobjWindow;
 		private IntPtr mptrOwner;
 		private bool mblnEnable;
+		private IntPtr mptrWindow;
 
 		[DllImport("user32.dll")]
 		private static extern IntPtr GetActiveWindow();
@@ -60,7 +61,13 @@ namespace LanlaZa.EditorInput
 			mptrOwner = default(IntPtr);
 			mblnEnable = false;
 
-			throw new ArgumentException("Not Implimented");
+			if ((IntPtr)Module1.GetActiveWindow() != hwnd)
+				throw new ArgumentException("Window is not active");
+			mptrWindow = hwnd;
+			mptrOwner = (IntPtr)Module1.GetWindow((WindowHandle*)hwnd.ToPointer(), 4u);
+			mblnEnable = Module1.IsWindowEnabled((WindowHandle*)mptrOwner.ToPointer()) != 0;
+			Module1.ShowWindow((WindowHandle*)hwnd.ToPointer(), 0);
+			Module1.EnableWindow((WindowHandle*)mptrOwner.ToPointer(), 1);
 		}
 
 		public void End()
@@ -71,6 +78,11 @@ namespace LanlaZa.EditorInput
 				{
 					EnableWindow(mptrOwner, mblnEnable);
 					mobjWindow.Visibility = Visibility.Visible;
+				}
+				else if (IntPtr.Zero != mptrWindow)
+				{
+					Module1.EnableWindow((WindowHandle*)mptrOwner.ToPointer(), mblnEnable ? 1 : 0);
+					Module1.ShowWindow((WindowHandle*)mptrWindow.ToPointer(), 5);
 				}
 				if (null != this)
 					Dispose();

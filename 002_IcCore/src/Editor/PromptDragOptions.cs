@@ -1,7 +1,9 @@
 using System;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 
 using Teigha.DatabaseServices;
+using Teigha.Geometry;
 
 namespace LanlaZa.EditorInput
 {
@@ -76,9 +78,22 @@ namespace LanlaZa.EditorInput
 			else base.Dispose(disposing);
 		}
 
-		internal PromptResult DoIt()
+		internal unsafe PromptResult DoIt()
 		{
-			throw new NotImplementedException("Drag and jigs");
+			callback = m_callback;
+			DragSamplerType sampler = new DragSamplerType(Sample);
+			Point3d value;
+			string result;
+			int status = Module1.icedDragGen(m_selection.GetObjectIds(), base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), (int)m_cursor, Marshal.GetFunctionPointerForDelegate(sampler), out value, out result);
+			GC.KeepAlive(sampler);
+			return new PromptPointResult(status, result, value);
+		}
+
+		// The drag's sampler: the callback's answer for the point, its matrix written back: moved (5100), no change (5000) or cancel.
+		unsafe private static int Sample(double* pt, DragSampleInfo* mt)
+		{
+			SamplerStatus status = callback(new Point3d(pt[0], pt[1], pt[2]), ref *(Matrix3d*)mt);
+			return status == SamplerStatus.OK ? 5100 : status == SamplerStatus.NoChange ? 5000 : -5002;
 		}
 
 		unsafe private delegate int DragSamplerType(double* pt, DragSampleInfo* mt);

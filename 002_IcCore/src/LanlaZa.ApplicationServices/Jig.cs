@@ -6,8 +6,11 @@ namespace LanlaZa.EditorInput
 {
     public abstract class Jig : IDisposable
     {
-        private void Cleanup()
+        private unsafe void Cleanup()
         {
+            if (this.m_pImp != null)
+                Module1.ReleaseJigWrapper(this.m_pImp);
+            this.m_pImp = null;
         }
 
         protected unsafe Jig()
@@ -22,6 +25,14 @@ namespace LanlaZa.EditorInput
 
         internal unsafe IcEdJig* GetImpObj()
         {
+            return this.m_pImp;
+        }
+
+        // Editor.Drag(Jig): the unmanaged jig, made at the first drag.
+        internal unsafe IcEdJig* CreateImp()
+        {
+            if (this.m_pImp == null)
+                this.m_pImp = this.CreateImpJig();
             return this.m_pImp;
         }
 

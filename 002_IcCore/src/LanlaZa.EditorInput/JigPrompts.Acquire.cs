@@ -1,40 +1,60 @@
 using System;
+using Teigha.Geometry;
 
 namespace LanlaZa.EditorInput
 {
 	// The acquiring half of JigPrompts: one drag step of the jig through the host, with the given options.
 	public sealed partial class JigPrompts
 	{
+		// The result of the step: its status from the drag status under the options; kept as the jig's last result.
+		private PromptResult Calculate(JigPromptOptions options, PromptResult result)
+		{
+			m_options = options;
+			options.CalculateResult(m_dragStatus, result);
+			m_result = result;
+			return result;
+		}
+
 		/// <summary>
 		/// <para>Prompts the user to input an angle using the specified options.</para>
 		/// </summary>
-		public PromptDoubleResult AcquireAngle(JigPromptAngleOptions options)
+		public unsafe PromptDoubleResult AcquireAngle(JigPromptAngleOptions options)
 		{
-			throw new NotImplementedException("Drag and jigs");
+			Point3d basePoint = options.BasePoint;
+			double value;
+			m_dragStatus = IcEdJig.acquireAngle(m_jig.GetImpObj(), options.FormatPrompt(), ConvertUserInputControls((int)options.UserInputControls), options.Keywords.GetKeywordList(), options.UseBasePoint ? (Point3d?)basePoint : null, out value);
+			return (PromptDoubleResult)Calculate(options, new PromptDoubleResult(PromptStatus.OK, null, value));
 		}
 
 		/// <summary>
 		/// <para>Prompts the user to input a distance using the specified options.</para>
 		/// </summary>
-		public PromptDoubleResult AcquireDistance(JigPromptDistanceOptions options)
+		public unsafe PromptDoubleResult AcquireDistance(JigPromptDistanceOptions options)
 		{
-			throw new NotImplementedException("Drag and jigs");
+			Point3d basePoint = options.BasePoint;
+			double value;
+			m_dragStatus = IcEdJig.acquireDist(m_jig.GetImpObj(), options.FormatPrompt(), ConvertUserInputControls((int)options.UserInputControls), options.Keywords.GetKeywordList(), options.UseBasePoint ? (Point3d?)basePoint : null, out value);
+			return (PromptDoubleResult)Calculate(options, new PromptDoubleResult(PromptStatus.OK, null, value));
 		}
 
 		/// <summary>
 		/// <para>Prompts the user to input a point using the specified options.</para>
 		/// </summary>
-		public PromptPointResult AcquirePoint(JigPromptPointOptions options)
+		public unsafe PromptPointResult AcquirePoint(JigPromptPointOptions options)
 		{
-			throw new NotImplementedException("Drag and jigs");
+			Point3d value;
+			m_dragStatus = IcEdJig.acquirePoint(m_jig.GetImpObj(), options.FormatPrompt(), ConvertUserInputControls((int)options.UserInputControls), options.Keywords.GetKeywordList(), out value);
+			return (PromptPointResult)Calculate(options, new PromptPointResult(PromptStatus.OK, null, value));
 		}
 
 		/// <summary>
 		/// <para>Prompts the user to input a string using the specified options.</para>
 		/// </summary>
-		public PromptResult AcquireString(JigPromptStringOptions options)
+		public unsafe PromptResult AcquireString(JigPromptStringOptions options)
 		{
-			throw new NotImplementedException("Drag and jigs");
+			string value;
+			m_dragStatus = IcEdJig.acquireString(m_jig.GetImpObj(), options.FormatPrompt(), ConvertUserInputControls((int)options.UserInputControls), options.Keywords.GetKeywordList(), out value);
+			return Calculate(options, new PromptResult(PromptStatus.OK, value));
 		}
 	}
 }
