@@ -180,13 +180,14 @@ internal partial class Module1
     }
 
     // Editor input reactors: the point filter, point monitor and selection filter holders an Editor keeps, their reactors and slots.
+    // No Editor event subscribes a point filter (Editor.SetReactorsFilter has no caller), so the stand-in host has none to register.
     internal unsafe static PointerFilterHolder* hgo(PointerFilterHolder* self, LanlaZa.EditorInput.Editor editor)
     {
-        throw new System.NotImplementedException("Editor events");
+        throw new System.NotSupportedException("no Editor event installs a point filter");
     }
     internal unsafe static void hgp(PointerFilterHolder* self)
     {
-        throw new System.NotImplementedException("Editor events");
+        throw new System.NotSupportedException("no Editor event installs a point filter");
     }
     internal unsafe static PointerMonitorHolder* hgq(PointerMonitorHolder* self, LanlaZa.EditorInput.Editor editor)
     {
@@ -232,7 +233,7 @@ internal partial class Module1
     }
     internal unsafe static void heq(InputPointFilter* self)
     {
-        throw new System.NotImplementedException("Editor events");
+        Host.Objects.Get<Host.RxObject>(self).Release();
     }
     internal unsafe static void hev(InputPointMonitor* self)
     {
@@ -274,7 +275,14 @@ internal partial class Module1
     }
     internal unsafe static void hjq(NativeBlock037* self, InputPointFilter* pObject)
     {
-        throw new System.NotImplementedException("Editor events");
+        InputPointFilter* pOld = *((InputPointFilter**) (self));
+        if (pOld == pObject)
+            return;
+        if (pObject != null)
+            Host.Objects.Get<Host.RxObject>(pObject).AddRef();
+        *((ulong*) (self)) = ((ulong) (pObject));
+        if (pOld != null)
+            DestroyPointFilterObject(((PointFilterObject*) (pOld)));
     }
     internal unsafe static void hjq(NativeBlock037* self, long pObject)
     {
