@@ -15,7 +15,7 @@ public class EditorEventTests
     [Fact]
     public void PointMonitorAndQuiescentStateFollowTheCommandLine()
     {
-        JigTests.Typed("1,2\n3,4\n5\nLINE\n0,0\n1,1\n", (editor, drawing) =>
+        Session.Typed("1,2\n3,4\n5\nLINE\n0,0\n1,1\n", (editor, drawing) =>
         {
             var events = new List<string>();
             int reactors = drawing.EditorReactors.Count;
@@ -43,7 +43,7 @@ public class EditorEventTests
     [Fact]
     public void ViewCallsGoToTheHostView()
     {
-        JigTests.Typed("", (editor, drawing) =>
+        Session.Typed("", (editor, drawing) =>
         {
             var events = new List<string>();
             editor.Document.LayoutSwitched += (s, e) => events.Add(e.NewLayout);

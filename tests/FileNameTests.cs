@@ -1,32 +1,16 @@
 namespace Tests;
 
 using System.IO;
-using System.Linq;
-using Host;
-using LanlaZa.ApplicationServices;
 using LanlaZa.EditorInput;
 using Xunit;
-using Application = LanlaZa.ApplicationServices.Core.Application;
 
 public class FileNameTests
 {
     private static PromptFileNameResult Typed(string lines, System.Func<Editor, PromptFileNameResult> prompt)
     {
-        TextReader input = CommandLine.Input;
-        TextWriter output = CommandLine.Output;
-        HostDocument drawing = HostApplication.Open();
-        try
-        {
-            CommandLine.Input = new StringReader(lines);
-            CommandLine.Output = new StringWriter();
-            return prompt(Application.DocumentManager.Cast<Document>().First(d => d.UnmanagedObject == drawing.Pointer).Editor);
-        }
-        finally
-        {
-            CommandLine.Input = input;
-            CommandLine.Output = output;
-            HostApplication.Close(drawing);
-        }
+        PromptFileNameResult result = null;
+        Session.Typed(lines, (editor, drawing) => result = prompt(editor));
+        return result;
     }
 
     [Fact]

@@ -16,26 +16,6 @@ using Application = LanlaZa.ApplicationServices.Core.Application;
 
 public class JigTests
 {
-    // Runs the action on the editor of a drawing opened in the host, with the lines typed.
-    internal static void Typed(string lines, Action<Editor, HostDocument> action)
-    {
-        TextReader input = CommandLine.Input;
-        TextWriter output = CommandLine.Output;
-        HostDocument drawing = HostApplication.Open();
-        try
-        {
-            CommandLine.Input = new StringReader(lines);
-            CommandLine.Output = new StringWriter();
-            action(Application.DocumentManager.Cast<Document>().First(d => d.UnmanagedObject == drawing.Pointer).Editor, drawing);
-        }
-        finally
-        {
-            CommandLine.Input = input;
-            CommandLine.Output = output;
-            HostApplication.Close(drawing);
-        }
-    }
-
     // Moves the end point of the host's line to each new sample; points with x < 0 cancel.
     private sealed class EndPointJig : EntityJig
     {
@@ -92,7 +72,7 @@ public class JigTests
     public unsafe void DragAndJigsTakeTypedSamples()
     {
         var line = new DbLine(new Point3(0, 0, 0), new Point3(1, 0, 0));
-        Typed("5,0\n7,0\n\n", (editor, drawing) =>
+        Session.Typed("5,0\n7,0\n\n", (editor, drawing) =>
         {
             drawing.Database.Entities.Add(line);
             var samples = new List<Point3d>();
@@ -120,15 +100,15 @@ public class JigTests
         });
 
         var endJig = new EndPointJig(line);
-        Typed("1,1\n1,1\n4,5\n\n", (editor, drawing) =>
+        Session.Typed("1,1\n1,1\n4,5\n\n", (editor, drawing) =>
         {
             PromptResult r = editor.Drag(endJig);
             Assert.Equal((PromptStatus.OK, new Point3d(4, 5, 0)), (r.Status, ((PromptPointResult)r).Value));
             Assert.Equal(2, endJig.Updates);
             Assert.Equal(new Point3d(4, 5, 0), ((Curve)endJig.Line).EndPoint);
         });
-        Typed("2,2\n-1,0\n", (editor, drawing) => Assert.Equal(PromptStatus.Cancel, editor.Drag(endJig).Status));
-        Typed("3,3\n", (editor, drawing) => Assert.Equal(PromptStatus.Cancel, editor.Drag(endJig).Status));
+        Session.Typed("2,2\n-1,0\n", (editor, drawing) => Assert.Equal(PromptStatus.Cancel, editor.Drag(endJig).Status));
+        Session.Typed("3,3\n", (editor, drawing) => Assert.Equal(PromptStatus.Cancel, editor.Drag(endJig).Status));
         endJig.Dispose();
     }
 
@@ -136,7 +116,7 @@ public class JigTests
     public void KeywordEndsAJigAndDrawJigDraws()
     {
         var jig = new RadiusJig();
-        Typed("3,4\n2\nd\n", (editor, drawing) =>
+        Session.Typed("3,4\n2\nd\n", (editor, drawing) =>
         {
             PromptResult r = editor.Drag(jig);
             Assert.Equal((PromptStatus.Keyword, "Diameter"), (r.Status, r.StringResult));

@@ -12,32 +12,10 @@ using Application = LanlaZa.ApplicationServices.Core.Application;
 
 public class PromptTests
 {
-    // Runs the prompts on the editor of a drawing opened in the host, with the lines typed; gives what the command line showed.
-    private static string Typed(string lines, Action<Editor> prompts)
-    {
-        TextReader input = CommandLine.Input;
-        TextWriter output = CommandLine.Output;
-        HostDocument drawing = HostApplication.Open();
-        var shown = new StringWriter();
-        try
-        {
-            CommandLine.Input = new StringReader(lines);
-            CommandLine.Output = shown;
-            prompts(Application.DocumentManager.Cast<Document>().First(d => d.UnmanagedObject == drawing.Pointer).Editor);
-            return shown.ToString().Replace("\r", "");
-        }
-        finally
-        {
-            CommandLine.Input = input;
-            CommandLine.Output = output;
-            HostApplication.Close(drawing);
-        }
-    }
-
     [Fact]
     public void EditorAsksEachKindOnTheCommandLine()
     {
-        string shown = Typed("1,2\n5,6,7\n3,4\n90\n-1.5\n7\nTwo words\ny\n", editor =>
+        string shown = Session.Typed("1,2\n5,6,7\n3,4\n90\n-1.5\n7\nTwo words\ny\n", (editor, drawing) =>
         {
             Assert.Equal(new Point3d(1, 2, 0), editor.GetPoint("Start point").Value);
             Assert.Equal(new Point3d(5, 6, 7), editor.GetCorner("Other corner", Point3d.Origin).Value);
@@ -59,7 +37,7 @@ public class PromptTests
     [Fact]
     public void KeywordsAreTypedByNameOrCapitalsAndGiveTheirGlobalName()
     {
-        Typed("lt\nEXIT\nOui\nJa\nmaybe\nanything goes\n", editor =>
+        Session.Typed("lt\nEXIT\nOui\nJa\nmaybe\nanything goes\n", (editor, drawing) =>
         {
             Assert.Equal("LType", editor.GetKeywords("Option", "eXit", "LType").StringResult);
             Assert.Equal("eXit", editor.GetKeywords("Option", "eXit", "LType").StringResult);
@@ -77,7 +55,7 @@ public class PromptTests
     [Fact]
     public void AnEmptyLineGivesTheDefaultTheDefaultKeywordOrNone()
     {
-        Typed("\n\n\n\n\n", editor =>
+        Session.Typed("\n\n\n\n\n", (editor, drawing) =>
         {
             PromptDoubleResult scale = editor.GetDouble(new PromptDoubleOptions("Scale") { DefaultValue = 2.0 });
             Assert.Equal((PromptStatus.OK, 2.0), (scale.Status, scale.Value));
@@ -93,7 +71,7 @@ public class PromptTests
     [Fact]
     public void RefusedInputIsAskedForAgainWithAMessage()
     {
-        string shown = Typed("\n3,4\n0\n-2\nabc\n2\n11\n10\nfoo\n", editor =>
+        string shown = Session.Typed("\n3,4\n0\n-2\nabc\n2\n11\n10\nfoo\n", (editor, drawing) =>
         {
             Assert.Equal(new Point3d(3, 4, 0), editor.GetPoint("Point").Value);
             Assert.Equal(2.0, editor.GetDistance(new PromptDistanceOptions("Gap") { AllowZero = false, AllowNegative = false }).Value);

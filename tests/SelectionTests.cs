@@ -17,30 +17,14 @@ public class SelectionTests
     private static DbTable s_table;
 
     // Draws lines A (0,0)-(10,0), B (0,20)-(10,20), Walls (100,100)-(110,100) on layer Walls and a table in a drawing opened
-    // in the host, then runs the prompts on its editor with the lines typed; gives what the command line showed.
-    private static string Typed(string lines, Action<Editor> prompts)
+    // in the host, then runs the prompts on its editor (see Session.Typed).
+    private static string Typed(string lines, Action<Editor> prompts) => Session.Typed(lines, (editor, drawing) =>
     {
-        TextReader input = CommandLine.Input;
-        TextWriter output = CommandLine.Output;
-        HostDocument drawing = HostApplication.Open();
-        var shown = new StringWriter();
-        try
-        {
-            drawing.Database.Entities.AddRange(new DbEntity[] { s_a = new DbLine(new Point3(0, 0, 0), new Point3(10, 0, 0)),
-                s_b = new DbLine(new Point3(0, 20, 0), new Point3(10, 20, 0)),
-                s_walls = new DbLine(new Point3(100, 100, 0), new Point3(110, 100, 0)) { Layer = "Walls" }, s_table = new DbTable() });
-            CommandLine.Input = new StringReader(lines);
-            CommandLine.Output = shown;
-            prompts(Application.DocumentManager.Cast<Document>().First(d => d.UnmanagedObject == drawing.Pointer).Editor);
-            return shown.ToString().Replace("\r", "");
-        }
-        finally
-        {
-            CommandLine.Input = input;
-            CommandLine.Output = output;
-            HostApplication.Close(drawing);
-        }
-    }
+        drawing.Database.Entities.AddRange(new DbEntity[] { s_a = new DbLine(new Point3(0, 0, 0), new Point3(10, 0, 0)),
+            s_b = new DbLine(new Point3(0, 20, 0), new Point3(10, 20, 0)),
+            s_walls = new DbLine(new Point3(100, 100, 0), new Point3(110, 100, 0)) { Layer = "Walls" }, s_table = new DbTable() });
+        prompts(editor);
+    });
 
     private static ObjectId Id(DbEntity e) => new ObjectId(e.Id.Pointer);
 

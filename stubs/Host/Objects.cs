@@ -35,4 +35,30 @@ public static unsafe class Objects
             GCHandle.FromIntPtr(handle).Free();
         Memory.Free((void*)p);
     }
+
+    /// <summary>OdRxObject::release: an engine object drops one reference; a plain block is freed.</summary>
+    public static void ReleaseObject(void* p)
+    {
+        if (Get((IntPtr)p) is RxObject obj)
+            obj.Release();
+        else
+            Release((IntPtr)p);
+    }
+
+    /// <summary>Stores the object in a smart-pointer slot, which takes a reference to it.</summary>
+    public static void Attach(void* slot, void* obj)
+    {
+        *(void**)slot = obj;
+        if (obj != null)
+            Get<RxObject>(obj).AddRef();
+    }
+
+    /// <summary>Smart-pointer assignment: the slot takes a reference to the new object and drops the one to the old.</summary>
+    public static void Assign(void* slot, void* obj)
+    {
+        void* old = *(void**)slot;
+        Attach(slot, obj);
+        if (old != null)
+            ReleaseObject(old);
+    }
 }

@@ -117,51 +117,41 @@ internal static unsafe partial class Module1
     internal static int ibv(long counter) => ibv((OdRefCounter*)counter);
 
     // OdRxObject: release (the last reference deletes the engine object).
-    internal static void ics(OdRxObject* pObj) => Objects.Get<RxObject>(pObj)?.Release();
+    internal static void ics(OdRxObject* pObj) => Objects.ReleaseObject(pObj);
 
     // OdSmartPtr<T> assignment: the slot takes a reference to the new object and drops the one to the old.
-    private static void AssignObjectPtr(void* slot, void* pObj)
-    {
-        void* old = *(void**)slot;
-        if (pObj != null)
-            Objects.Get<RxObject>(pObj).AddRef();
-        *(void**)slot = pObj;
-        if (old != null)
-            ics((OdRxObject*)old);
-    }
-
-    internal static void hbf(LongRecord045* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hbh(NativeBlock108* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hbj(LongRecord043* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hbl(NativeBlock136* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hbn(LongRecord046* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hbp(LongRecord006* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hbr(LongRecord005* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hbt(NativeBlock138* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hcm(NativeBlock090* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hco(NativeBlock092* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hcq(NativeBlock105* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hcs(NativeBlock109* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hcu(NativeBlock131* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hcw(NativeBlock132* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hcy(NativeBlock133* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hcz(LongRecord003* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hdb(LongRecord044* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hdc(LongRecord041* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hdd(ObjectPtrHandleOc* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void gcc(NativeBlock1032* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void gdm(NativeBlock0162* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hjh(NativeBlock047* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void hjd(LongRecord055* slot, long pObj) => AssignObjectPtr(slot, (void*)pObj);
-    internal static void hjf(LongRecord054* slot, long pObj) => AssignObjectPtr(slot, (void*)pObj);
-    internal static void hkx(NativeBlock115* slot, long pObj) => AssignObjectPtr(slot, (void*)pObj);
-    internal static void hpw(LongRecord031* slot, long pObj) => AssignObjectPtr(slot, (void*)pObj);
-    internal static void hpx(LongRecord031* slot, long pObj) => AssignObjectPtr(slot, (void*)pObj);
-    internal static void hkk(SelectionSetHandle* slot, long pObj) => AssignObjectPtr(slot, (void*)pObj);
-    internal static void hea(OpaqueBlock15* slot, long pObj) => AssignObjectPtr(slot, (void*)pObj);
-    internal static void fyr(LongRecord022* slot, OdDbPoint* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void fza(LongRecord022* slot, OdRxObject* pObj) => AssignObjectPtr(slot, pObj);
-    internal static void fyx(mg* slot, OdGiDrawable* pObj) => AssignObjectPtr(slot, pObj);
+    internal static void hbf(LongRecord045* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hbh(NativeBlock108* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hbj(LongRecord043* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hbl(NativeBlock136* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hbn(LongRecord046* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hbp(LongRecord006* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hbr(LongRecord005* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hbt(NativeBlock138* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hcm(NativeBlock090* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hco(NativeBlock092* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hcq(NativeBlock105* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hcs(NativeBlock109* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hcu(NativeBlock131* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hcw(NativeBlock132* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hcy(NativeBlock133* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hcz(LongRecord003* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hdb(LongRecord044* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hdc(LongRecord041* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hdd(ObjectPtrHandleOc* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void gcc(NativeBlock1032* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void gdm(NativeBlock0162* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hjh(NativeBlock047* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void hjd(LongRecord055* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void hjf(LongRecord054* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void hkx(NativeBlock115* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void hpw(LongRecord031* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void hpx(LongRecord031* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void hkk(SelectionSetHandle* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void hea(OpaqueBlock15* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void fyr(LongRecord022* slot, OdDbPoint* pObj) => Objects.Assign(slot, pObj);
+    internal static void fza(LongRecord022* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void fyx(mg* slot, OdGiDrawable* pObj) => Objects.Assign(slot, pObj);
 
     // OdArray<T> buffers: index check, copy on write, begin/end, release of a buffer given its header or its array slot.
     internal static void hmf(NativeBlock39* arr, uint index) => Arrays.CheckIndex(arr, index);

@@ -24,7 +24,7 @@ internal unsafe partial class Module1
     // OdRefCounter increment (addref) and OdRxObject release.
     internal static void jde(OdRefCounter* counter) => Interlocked.Increment(ref *(int*)counter);
 
-    internal static void jek(OdRxObject* obj) => Host.Objects.Release((IntPtr)obj);
+    internal static void jek(OdRxObject* obj) => Host.Objects.ReleaseObject(obj);
 
     // CRT _atexit_m: the handlers run in reverse order when the process exits.
     internal static void _atexit_m(delegate*<void> handler)

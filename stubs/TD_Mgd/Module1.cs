@@ -53,32 +53,17 @@ internal unsafe partial class Module1
 
     internal static void ahuj(OdGiRasterImageDesc* pDesc) => DestroyRxObject((OdRxObject*)pDesc);
 
-    private static void Attach(void* slot, void* pObj)
-    {
-        *(void**)slot = pObj;
-        if (pObj != null)
-            Objects.Get<RxObject>(pObj).AddRef();
-    }
-
-    private static void Assign(void* slot, void* pObj)
-    {
-        void* old = *(void**)slot;
-        Attach(slot, pObj);
-        if (old != null)
-            DestroyRxObject((OdRxObject*)old);
-    }
-
-    internal static void AttachFaceStyle(NativeClip* slot, OdGiFaceStyle* pObj) => Attach(slot, pObj);
-    internal static void AttachBackgroundTraits(NativeSampler* slot, OdGiGradientBackgroundTraits* pObj) => Attach(slot, pObj);
-    internal static void AttachGroundPlaneTraits(NativeBone* slot, OdGiGroundPlaneBackgroundTraits* pObj) => Attach(slot, pObj);
-    internal static void AttachImageBackgroundTraits(NativeRig* slot, OdGiImageBackgroundTraits* pObj) => Attach(slot, pObj);
-    internal static void AttachImageFileTexture(NativeSkin* slot, OdGiImageFileTexture* pObj) => Attach(slot, pObj);
-    internal static void AttachPolyline(NativeRecord058* slot, OdDbPolyline* pObj) => Attach(slot, pObj);
-    internal static void AttachStandardLightTraits(NativeShutter* slot, OdGiStandardLightTraits* pObj) => Attach(slot, pObj);
-    internal static void AttachTextStyleTable(NativeRecord113* slot, OdDbTextStyleTable* pObj) => Attach(slot, pObj);
-    internal static void AttachVariant(NativeBough* slot, OdGiVariant* pObj) => Attach(slot, pObj);
-    internal static void wos(NativeReel* slot, OdGiRasterImage* pObj) => Assign(slot, pObj);
-    internal static void wqj(OdRxObjectPtr* slot, OdRxObject* pObj) => Assign(slot, pObj);
+    internal static void AttachFaceStyle(NativeClip* slot, OdGiFaceStyle* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachBackgroundTraits(NativeSampler* slot, OdGiGradientBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachGroundPlaneTraits(NativeBone* slot, OdGiGroundPlaneBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachImageBackgroundTraits(NativeRig* slot, OdGiImageBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachImageFileTexture(NativeSkin* slot, OdGiImageFileTexture* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachPolyline(NativeRecord058* slot, OdDbPolyline* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachStandardLightTraits(NativeShutter* slot, OdGiStandardLightTraits* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachTextStyleTable(NativeRecord113* slot, OdDbTextStyleTable* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachVariant(NativeBough* slot, OdGiVariant* pObj) => Objects.Attach(slot, pObj);
+    internal static void wos(NativeReel* slot, OdGiRasterImage* pObj) => Objects.Assign(slot, pObj);
+    internal static void wqj(OdRxObjectPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
 
     // OdArray buffers.
     internal static void CheckColorElementIndex(ColorElementArray* arr, uint index) => Arrays.CheckIndex(arr, index);

@@ -24,5 +24,5 @@ internal unsafe partial struct OdRxClass
 
 internal unsafe partial class Module1
 {
-    internal static void DestroyRxObject(OdRxObject* pObj) => Objects.Get<RxObject>(pObj)?.Release();
+    internal static void DestroyRxObject(OdRxObject* pObj) => Objects.ReleaseObject(pObj);
 }
