@@ -38,7 +38,10 @@ public class DocumentTests
         {
             Document[] docs = Application.DocumentManager.Cast<Document>().ToArray();
             Assert.Equal(HostApplication.Documents.Select(d => d.Pointer), docs.Select(d => d.UnmanagedObject));
+            Assert.Equal(HostApplication.Documents.Count, Application.DocumentManager.Count);
             Document doc = Document.Create(second.Pointer);
+            Assert.Same(docs.Last(), doc);
+            Assert.NotNull(doc.Editor);
             Assert.Equal(second.Database.Pointer, doc.Database.UnmanagedObject);
             Assert.Equal(second.Database.TransactionManager.Pointer, doc.TransactionManager.UnmanagedObject);
             doc.UserData["key"] = 1;
