@@ -10,7 +10,9 @@ internal unsafe partial class Module1
 
     internal static OdRxModule* her(HINSTANCE__* hModule)
     {
-        return (OdRxModule*)@new((ulong)sizeof(IcadManagedWrappersModule));
+        Host.RxObject module = new Host.RxObject("OdRxModule");
+        ehh = (OdRxClass*)module.Class.Pointer.ToPointer();
+        return (OdRxModule*)module.Pointer.ToPointer();
     }
 
     internal static void hgw()
