@@ -68,7 +68,7 @@ public class ApplicationTests
         int updates = HostApplication.DisplayUpdates;
         Application.UpdateScreen();
         Assert.Equal(updates + 1, HostApplication.DisplayUpdates);
-        Assert.Equal(typeof(Application).Assembly.GetName().Version, Application.Version);
+        Assert.Equal(new Version(21, 11, 0, 0), Application.Version);
         Assert.Equal(HostApplication.SystemVariables["LUNITS"], Application.GetSystemVariable("lunits"));
         Assert.Throws<Teigha.Runtime.Exception>(() => Application.GetSystemVariable("NOSUCHVAR"));
     }

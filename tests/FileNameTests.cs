@@ -28,6 +28,9 @@ public class FileNameTests
             var save = new PromptSaveFileOptions("Export to") { InitialDirectory = folder, Filter = "Drawing (*.dwg)|*.dwg" };
             PromptFileNameResult saved = Typed("copy\n", editor => editor.GetFileNameForSave(save));
             Assert.Equal((PromptStatus.OK, Path.Combine(folder, "copy.dwg")), (saved.Status, saved.StringResult));
+            save.InitialFileName = "plan2";
+            saved = Typed("\n", editor => editor.GetFileNameForSave(save));
+            Assert.Equal((PromptStatus.OK, Path.Combine(folder, "plan2.dwg")), (saved.Status, saved.StringResult));
 
             Assert.Equal(PromptStatus.Cancel, Typed("\n", editor => editor.GetFileNameForOpen("Drawing to open")).Status);
             Assert.Equal(PromptStatus.Cancel, Typed("", editor => editor.GetFileNameForSave("Export to")).Status);

@@ -49,12 +49,13 @@ public class JigTests
 
     private sealed class RadiusJig : DrawJig
     {
-        public readonly List<double> Draws = new List<double>();
+        public readonly List<double> Draws = new List<double>(), ViewportDraws = new List<double>();
         private double m_radius;
 
         protected override SamplerStatus Sampler(JigPrompts prompts)
         {
-            var options = new JigPromptDistanceOptions("Radius") { UseBasePoint = true, BasePoint = Point3d.Origin };
+            var options = new JigPromptDistanceOptions("Radius") { UseBasePoint = true, BasePoint = Point3d.Origin,
+                UserInputControls = UserInputControls.NoZeroResponseAccepted | UserInputControls.NoNegativeResponseAccepted };
             options.Keywords.Add("Diameter");
             PromptDoubleResult r = prompts.AcquireDistance(options);
             m_radius = r.Value;
@@ -64,12 +65,15 @@ public class JigTests
         protected override bool WorldDraw(WorldDraw draw)
         {
             Draws.Add(m_radius);
-            return draw != null;
+            return draw != null && m_radius < 3;
         }
+
+        // Drawn when the world draw asks for it.
+        protected override void ViewportDraw(ViewportDraw draw) => ViewportDraws.Add(m_radius);
     }
 
     [Fact]
-    public unsafe void DragAndJigsTakeTypedSamples()
+    public void DragAndJigsTakeTypedSamples()
     {
         var line = new DbLine(new Point3(0, 0, 0), new Point3(1, 0, 0));
         Session.Typed("5,0\n7,0\n\n", (editor, drawing) =>
@@ -87,8 +91,7 @@ public class JigTests
                 samples.Add(p);
                 if (p.X > 6)
                     return SamplerStatus.NoChange;
-                fixed (Matrix3d* m = &xform)
-                    ((double*)m)[3] = p.X;
+                xform = Matrix3d.Displacement(new Vector3d(p.X, 0, 0));
                 return SamplerStatus.OK;
             });
             Assert.Equal((PromptStatus.OK, new Point3d(7, 0, 0)), (moved.Status, moved.Value));
@@ -116,11 +119,15 @@ public class JigTests
     public void KeywordEndsAJigAndDrawJigDraws()
     {
         var jig = new RadiusJig();
-        Session.Typed("3,4\n2\nd\n", (editor, drawing) =>
+        string shown = Session.Typed("3,4\n0\n-3\n2\nd\n", (editor, drawing) =>
         {
             PromptResult r = editor.Drag(jig);
             Assert.Equal((PromptStatus.Keyword, "Diameter"), (r.Status, r.StringResult));
             Assert.Equal(new[] { 5.0, 2.0 }, jig.Draws);
+            Assert.Equal(new[] { 5.0 }, jig.ViewportDraws);
         });
+        // zero and negative distances are refused and asked again
+        Assert.Contains("Value must be nonzero.", shown);
+        Assert.Contains("Value must be positive.", shown);
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using LanlaZa.PlottingServices;
+using Teigha.Geometry;
 using Xunit;
 
 namespace Tests;
@@ -81,6 +83,8 @@ public class PlottingTests : IDisposable
         using PlotInfo matched = ValidatedInfo(MatchingPolicy.MatchEnabled);
         Assert.True(matched.IsValidated);
         Assert.True(matched.IsCompatibleDocument(exact));
+        var bounds = new MediaBounds(new Point2d(8.5, 11), new Point2d(0.25, 0.25), new Point2d(8.25, 10.75));
+        Assert.Equal("((8.5,11),(0.25,0.25),(8.25,10.75))", bounds.ToString(CultureInfo.InvariantCulture));
     }
 
     [Fact]

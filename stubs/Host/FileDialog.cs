@@ -10,16 +10,18 @@ public static class FileDialog
     public const int DoNotWarnIfFileExist = 0x20;
 
     /// <summary>
-    /// Asks for a file name to save to; null on an empty answer, at end of input, or when an existing file is not to
-    /// be replaced. The default extension is added to another or none unless AllowAnyExtension; a name without a folder goes into the default
-    /// folder when DefaultIsFolder.
+    /// Asks for a file name to save to; an empty answer takes the initial name; null when there is none, at end of input, or when an existing
+    /// file is not to be replaced. The default extension is added to another or none unless AllowAnyExtension; a name without a folder goes
+    /// into the default folder when DefaultIsFolder.
     /// </summary>
-    public static string GetSaveFileName(string title, string defaultName, string extension, int flags)
+    public static string GetSaveFileName(string title, string defaultName, string extension, int flags, string initialName = "")
     {
-        string line = CommandLine.ReadLine((title.Length > 0 ? title : "Save file") + ": ");
-        if (string.IsNullOrWhiteSpace(line))
+        string line = CommandLine.ReadLine((title.Length > 0 ? title : "Save file") + (initialName.Length > 0 ? " <" + initialName + ">" : "") + ": ");
+        string file = line?.Trim().Trim('"');
+        if (file?.Length == 0)
+            file = initialName;
+        if (string.IsNullOrEmpty(file))
             return null;
-        string file = line.Trim().Trim('"');
         if ((flags & DefaultIsFolder) != 0 && defaultName.Length > 0 && Path.GetFileName(file) == file)
             file = Path.Combine(defaultName, file);
         if ((flags & AllowAnyExtension) == 0 && extension.Length > 0

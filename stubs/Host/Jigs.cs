@@ -34,8 +34,11 @@ public abstract class DragJig : RxObject
     /// <summary>Brings the dragged graphics up to date with the sample; false when there is nothing to draw.</summary>
     public abstract bool Update();
 
-    /// <summary>Draws the dragged graphics through the drawing context.</summary>
-    public virtual void WorldDraw(RxObject worldDraw)
+    /// <summary>Draws the dragged graphics through the drawing context; false when the viewport draw is wanted too.</summary>
+    public virtual bool WorldDraw(RxObject worldDraw) => true;
+
+    /// <summary>Draws the dragged graphics of one viewport, when the world draw asked for it.</summary>
+    public virtual void ViewportDraw(RxObject viewportDraw)
     {
     }
 
@@ -49,6 +52,7 @@ public abstract class DragJig : RxObject
         m_begun = m_ended = false;
         int status = Cancel;
         var draw = new RxObject("OdGiWorldDraw");
+        var viewportDraw = new RxObject("OdGiViewportDraw");
         IsDragging = true;
         try
         {
@@ -61,7 +65,8 @@ public abstract class DragJig : RxObject
                     return status = Cancel;
                 if (sampled == Normal && Update())
                 {
-                    WorldDraw(draw);
+                    if (!WorldDraw(draw))
+                        ViewportDraw(viewportDraw);
                     Draws++;
                 }
             }
@@ -70,6 +75,7 @@ public abstract class DragJig : RxObject
         {
             IsDragging = false;
             draw.Release();
+            viewportDraw.Release();
             if (m_begun)
             {
                 int code = status == Normal ? Prompts.OK : status == Null ? Prompts.None : status > 0 ? Prompts.Keyword : Prompts.Cancel;
@@ -110,8 +116,8 @@ public abstract class DragJig : RxObject
 
     private delegate bool Parser<T>(string text, out T value);
 
-    // One sample: a value the parser takes (Normal), or the end of the drag: an empty line (Normal at the last sample,
-    // else Null unless flag 1 refuses it), a keyword (its number), the end of input (Cancel).
+    // One sample: a value the parser takes and flags 2 and 4 do not refuse (Normal), or the end of the drag: an empty
+    // line (Normal at the last sample, else Null unless flag 1 refuses it), a keyword (its number), the end of input (Cancel).
     private int Acquire<T>(string prompt, int flags, string keywords, string required, Parser<T> parse, out T value)
     {
         if (!m_begun)
@@ -133,12 +139,13 @@ public abstract class DragJig : RxObject
                 return End(Null);
             if (keyword > 0)
                 return End(keyword);
-            if (text.Length > 0 && parse(text, out T parsed))
+            string refusal = required ?? "Invalid input.";
+            if (text.Length > 0 && parse(text, out T parsed) && (refusal = parsed is double number ? Prompts.Refusal(number, flags) : null) == null)
             {
                 m_last = value = parsed;
                 return Normal;
             }
-            CommandLine.Output.WriteLine(required ?? "Invalid input.");
+            CommandLine.Output.WriteLine(refusal);
         }
     }
 

@@ -159,7 +159,7 @@ public static class Prompts
     private static bool TryParseReal(string text, out double value) =>
         double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 
-    private static string Refusal(double value, int flags) =>
+    internal static string Refusal(double value, int flags) =>
         value == 0.0 && (flags & NoZero) != 0 ? "Value must be nonzero."
             : value < 0.0 && (flags & NoNegative) != 0 ? "Value must be positive." : null;
 

@@ -9,6 +9,6 @@ internal static partial class Module1
     /// </summary>
     internal static string icedGetFileD(string title, string initialFolder, string initialName, string extension, int flags) =>
         (flags & 1) != 0
-            ? FileDialog.GetSaveFileName(title, initialFolder, extension == "*" ? "" : extension, initialFolder.Length > 0 ? flags | FileDialog.DefaultIsFolder : flags)
+            ? FileDialog.GetSaveFileName(title, initialFolder, extension == "*" ? "" : extension, initialFolder.Length > 0 ? flags | FileDialog.DefaultIsFolder : flags, initialName)
             : FileDialog.GetOpenFileName(title, initialFolder, initialName);
 }

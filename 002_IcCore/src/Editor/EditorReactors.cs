@@ -82,8 +82,11 @@ namespace LanlaZa.EditorInput
 
 		public override bool Update() => Module1.AlwaysTrueJig((IcMgDrawJig*)m_block);
 
-		public override void WorldDraw(RxObject worldDraw) =>
+		public override bool WorldDraw(RxObject worldDraw) =>
 			Module1.GetDrawJigTarget((me*)(m_block + 8)).WorldDraw((WorldDraw)RXObject.Create(worldDraw.Pointer, false));
+
+		public override void ViewportDraw(RxObject viewportDraw) =>
+			Module1.GetDrawJigTarget((me*)(m_block + 8)).ViewportDraw((ViewportDraw)RXObject.Create(viewportDraw.Pointer, false));
 	}
 
 	internal sealed unsafe class EntityJigObject : JigObject

@@ -29,6 +29,18 @@ public unsafe struct Matrix3d
         }
     }
 
+    /// <summary>
+    /// The translation by the vector.
+    /// </summary>
+    public static Matrix3d Displacement(Vector3d vector)
+    {
+        Matrix3d m = Identity;
+        m.m_03 = vector.X;
+        m.m_13 = vector.Y;
+        m.m_23 = vector.Z;
+        return m;
+    }
+
     public override string ToString() => ToString(CultureInfo.InvariantCulture);
 
     /// <summary>
