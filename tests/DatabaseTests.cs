@@ -2,7 +2,6 @@ namespace Tests;
 
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Host;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
@@ -177,6 +176,7 @@ public class DatabaseTests
         {
             var services = new FontServices();
             HostApplicationServices.Current = services;
+            Assert.Same(services, HostApplicationServices.Current);
             var database = new DbDatabase();
             database.Entities.Add(EngineLine(0, 0, 1, 0));
             database.Entities.Add(EngineLine(0, 0, 2, 0));
@@ -198,6 +198,12 @@ public class DatabaseTests
     {
     }
 
+    // A system variable that cannot be set: SETVAR fails.
+    private sealed class Refusing : ApplicationReactor
+    {
+        public override void SysVarWillChange(DbDatabase db, string name) => throw new InvalidOperationException(name);
+    }
+
     [Fact]
     public void TheEditorRaisesCommandEventsAsTheHostRunsCommands()
     {
@@ -205,21 +211,20 @@ public class DatabaseTests
         var events = new List<string>();
         Editor.Current.CommandWillStart += (s, e) => events.Add("start " + e.GlobalCommandName);
         Editor.Current.CommandEnded += (s, e) => events.Add("end " + e.GlobalCommandName);
+        Editor.Current.CommandCancelled += (s, e) => events.Add("cancel " + e.GlobalCommandName);
+        Editor.Current.CommandFailed += (s, e) => events.Add("fail " + e.GlobalCommandName);
         Editor.Current.UnknownCommand += (s, e) => events.Add("unknown " + e.GlobalCommandName);
-        TextReader input = CommandLine.Input;
-        TextWriter output = CommandLine.Output;
+        var refusing = new Refusing();
+        HostApplication.ApplicationReactors.Add(refusing);
         try
         {
-            CommandLine.Input = new StringReader("LINE\n\nFOO\nQUIT\n");
-            CommandLine.Output = new StringWriter();
-            CommandLine.Run();
+            Session.Typed("LINE\n\nSETVAR\nPICKBOX\n9\nFOO\nQUIT\n", (editor, drawing) => CommandLine.Run());
         }
         finally
         {
-            CommandLine.Input = input;
-            CommandLine.Output = output;
+            HostApplication.ApplicationReactors.Remove(refusing);
         }
 
-        Assert.Equal(new[] { "start LINE", "end LINE", "unknown FOO", "start QUIT", "end QUIT" }, events);
+        Assert.Equal(new[] { "start LINE", "cancel LINE", "start SETVAR", "fail SETVAR", "unknown FOO", "start QUIT", "end QUIT" }, events);
     }
 }

@@ -76,23 +76,24 @@ public static class CommandLine
             else
             {
                 bool goOn = true;
-                CommandStack.Execute(command, () => goOn = Execute(command));
+                CommandStack.Execute(command, () => Execute(command, out goOn));
                 if (!goOn)
                     return;
             }
         }
     }
 
-    /// <summary>Runs a command, telling the current drawing's editor reactors; false when the program quits.</summary>
-    private static bool Execute(string command)
+    /// <summary>Runs a command, telling the current drawing's editor reactors how it ended; goOn is false when the program quits.</summary>
+    private static CommandOutcome Execute(string command, out bool goOn)
     {
+        goOn = true;
         HostDocument doc = HostApplication.Current;
         if (command != "LINE" && command != "NEW" && command != "CLOSE" && command != "QUIT" && command != "SETVAR")
         {
             if (doc != null)
                 Reactor.Raise(doc.EditorReactors, r => r.UnknownCommand(command));
             Output.WriteLine("Unknown command \"" + command + "\".  Press F1 for help.");
-            return true;
+            return CommandOutcome.Ended;
         }
         if (doc != null)
             Reactor.Raise(doc.EditorReactors, r => r.CommandWillStart(command));
@@ -141,7 +142,8 @@ public static class CommandLine
             Output.WriteLine("Closed " + closing.Name + ".");
             HostApplication.Close(closing);
         }
-        return !quit;
+        goOn = !quit;
+        return failed ? CommandOutcome.Failed : completed ? CommandOutcome.Ended : CommandOutcome.Cancelled;
     }
 
     /// <summary>A typed Lisp expression: the stand-in has no Lisp evaluator, it only checks the parentheses.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for the CAD program's command stack (not rebuilt): the commands it knows, and the reactors it tells as a
-// typed command starts, ends, fails or is unknown.
+// typed command starts, ends, is cancelled, fails or is unknown.
 namespace Host;
 
 using System;
@@ -9,8 +9,17 @@ public interface ICommandStackReactor
 {
     void CommandWillStart(string name);
     void CommandEnded(string name);
+    void CommandCancelled(string name);
     void CommandFailed(string name);
     void UnknownCommand(string name);
+}
+
+/// <summary>How a command ended.</summary>
+public enum CommandOutcome
+{
+    Ended,
+    Cancelled,
+    Failed,
 }
 
 public static class CommandStack
@@ -25,8 +34,8 @@ public static class CommandStack
             call(reactor);
     }
 
-    /// <summary>Runs a typed command, telling the reactors around it.</summary>
-    public static void Execute(string name, Action run)
+    /// <summary>Runs a typed command, telling the reactors around it and how it ended.</summary>
+    public static void Execute(string name, Func<CommandOutcome> run)
     {
         if (!Commands.Contains(name))
         {
@@ -35,15 +44,24 @@ public static class CommandStack
             return;
         }
         Notify(r => r.CommandWillStart(name));
+        CommandOutcome outcome;
         try
         {
-            run();
+            outcome = run();
         }
         catch
         {
             Notify(r => r.CommandFailed(name));
             throw;
         }
-        Notify(r => r.CommandEnded(name));
+        Notify(r =>
+        {
+            if (outcome == CommandOutcome.Failed)
+                r.CommandFailed(name);
+            else if (outcome == CommandOutcome.Cancelled)
+                r.CommandCancelled(name);
+            else
+                r.CommandEnded(name);
+        });
     }
 }

@@ -14,16 +14,23 @@ public abstract partial class HostApplicationServices
         OdDbHostAppServices.setBridge(GetImpObj(), new HostAppServicesBridge(this));
     }
 
+    private static HostApplicationServices _Current;
+
     /// <summary>
-    /// The services the engine calls; setting them hands a host's subclass to the engine.
+    /// The services the engine calls; setting them hands a host's subclass to the engine, and reading gives it back
+    /// while the engine calls it.
     /// </summary>
     public static unsafe HostApplicationServices Current
     {
-        get => (HostApplicationServices)RXObject.Create((IntPtr)OdDbHostAppServices.current(), false);
+        get
+        {
+            IntPtr current = (IntPtr)OdDbHostAppServices.current();
+            return _Current?.UnmanagedObject == current ? _Current : (HostApplicationServices)RXObject.Create(current, false);
+        }
         set
         {
             OdDbHostAppServices.setCurrent(value.GetImpObj());
-            GC.KeepAlive(value);
+            _Current = value;
         }
     }
 

@@ -46,6 +46,7 @@ public class CommandStack
 
         public void CommandWillStart(string name) => m_editor.raise_CommandWillStart(m_editor, new CommandEventArgs(name));
         public void CommandEnded(string name) => m_editor.raise_CommandEnded(m_editor, new CommandEventArgs(name));
+        public void CommandCancelled(string name) => m_editor.raise_CommandCancelled(m_editor, new CommandEventArgs(name));
         public void CommandFailed(string name) => m_editor.raise_CommandFailed(m_editor, new CommandEventArgs(name));
         public void UnknownCommand(string name) => m_editor.raise_UnknownCommand(m_editor, new UnknownCommandEventArgs(name));
     }
