@@ -127,11 +127,12 @@ public static class CommandLine
             Output.WriteLine("Command " + command + " failed: " + e.Message);
             failed = true;
         }
+        CommandOutcome outcome = failed ? CommandOutcome.Failed : completed ? CommandOutcome.Ended : CommandOutcome.Cancelled;
         if (doc != null)
         {
-            if (failed)
+            if (outcome == CommandOutcome.Failed)
                 Reactor.Raise(doc.EditorReactors, r => r.CommandFailed(command));
-            else if (completed)
+            else if (outcome == CommandOutcome.Ended)
                 Reactor.Raise(doc.EditorReactors, r => r.CommandEnded(command));
             else
                 Reactor.Raise(doc.EditorReactors, r => r.CommandCancelled(command));
@@ -143,7 +144,7 @@ public static class CommandLine
             HostApplication.Close(closing);
         }
         goOn = !quit;
-        return failed ? CommandOutcome.Failed : completed ? CommandOutcome.Ended : CommandOutcome.Cancelled;
+        return outcome;
     }
 
     /// <summary>A typed Lisp expression: the stand-in has no Lisp evaluator, it only checks the parentheses.</summary>
