@@ -16,10 +16,7 @@ public static class FileDialog
     /// </summary>
     public static string GetSaveFileName(string title, string defaultName, string extension, int flags, string initialName = "")
     {
-        string line = CommandLine.ReadLine((title.Length > 0 ? title : "Save file") + (initialName.Length > 0 ? " <" + initialName + ">" : "") + ": ");
-        string file = line?.Trim().Trim('"');
-        if (file?.Length == 0)
-            file = initialName;
+        string file = ReadName(title.Length > 0 ? title : "Save file", initialName);
         if (string.IsNullOrEmpty(file))
             return null;
         if ((flags & DefaultIsFolder) != 0 && defaultName.Length > 0 && Path.GetFileName(file) == file)
@@ -42,16 +39,10 @@ public static class FileDialog
     /// </summary>
     public static string GetOpenFileName(string title, string initialFolder, string initialName)
     {
-        string prompt = (title.Length > 0 ? title : "Open file") + (initialName.Length > 0 ? " <" + initialName + ">" : "") + ": ";
         while (true)
         {
-            string line = CommandLine.ReadLine(prompt);
-            if (line == null)
-                return null;
-            string file = line.Trim().Trim('"');
-            if (file.Length == 0)
-                file = initialName;
-            if (file.Length == 0)
+            string file = ReadName(title.Length > 0 ? title : "Open file", initialName);
+            if (string.IsNullOrEmpty(file))
                 return null;
             if (initialFolder.Length > 0 && Path.GetFileName(file) == file)
                 file = Path.Combine(initialFolder, file);
@@ -59,5 +50,12 @@ public static class FileDialog
                 return file;
             CommandLine.Output.WriteLine("Can't find file \"" + file + "\".");
         }
+    }
+
+    // The name typed at the prompt, which offers the initial name and takes it on an empty line; null at end of input.
+    private static string ReadName(string title, string initialName)
+    {
+        string file = CommandLine.ReadLine(title + (initialName.Length > 0 ? " <" + initialName + ">" : "") + ": ")?.Trim().Trim('"');
+        return file?.Length == 0 ? initialName : file;
     }
 }
