@@ -140,10 +140,14 @@ public abstract class DragJig : RxObject
             if (keyword > 0)
                 return End(keyword);
             string refusal = required ?? "Invalid input.";
-            if (text.Length > 0 && parse(text, out T parsed) && (refusal = parsed is double number ? Prompts.Refusal(number, flags) : null) == null)
+            if (text.Length > 0 && parse(text, out T parsed))
             {
-                m_last = value = parsed;
-                return Normal;
+                refusal = parsed is double number ? Prompts.Refusal(number, flags) : null;
+                if (refusal == null)
+                {
+                    m_last = value = parsed;
+                    return Normal;
+                }
             }
             CommandLine.Output.WriteLine(refusal);
         }
