@@ -31,6 +31,9 @@ public class FileNameTests
             save.InitialFileName = "plan2";
             saved = Typed("\n", editor => editor.GetFileNameForSave(save));
             Assert.Equal((PromptStatus.OK, Path.Combine(folder, "plan2.dwg")), (saved.Status, saved.StringResult));
+            // the extension of the filter that FilterIndex names; a comma in a description is part of it
+            var exchange = new PromptSaveFileOptions("Export to") { InitialDirectory = folder, Filter = "Drawing, 2018 (*.dwg)|*.dwg|Exchange (*.dxf)|*.dxf", FilterIndex = 2 };
+            Assert.Equal(Path.Combine(folder, "copy.dxf"), Typed("copy\n", editor => editor.GetFileNameForSave(exchange)).StringResult);
 
             Assert.Equal(PromptStatus.Cancel, Typed("\n", editor => editor.GetFileNameForOpen("Drawing to open")).Status);
             Assert.Equal(PromptStatus.Cancel, Typed("", editor => editor.GetFileNameForSave("Export to")).Status);

@@ -3,6 +3,7 @@ namespace Tests;
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Host;
 using LanlaZa.ApplicationServices;
 using LanlaZa.EditorInput;
@@ -15,13 +16,16 @@ public class PromptTests
     [Fact]
     public void EditorAsksEachKindOnTheCommandLine()
     {
-        string shown = Session.Typed("1,2\n5,6,7\n3,4\n90\n-1.5\n7\nTwo words\ny\n", (editor, drawing) =>
+        HostApplication.SystemVariables["ANGBASE"] = Math.PI / 2;
+        string shown = Session.Typed("1,2\n5,6,7\n3,4\n90\n-1,1\n-1.5\n7\nTwo words\ny\n", (editor, drawing) =>
         {
             Assert.Equal(new Point3d(1, 2, 0), editor.GetPoint("Start point").Value);
             Assert.Equal(new Point3d(5, 6, 7), editor.GetCorner("Other corner", Point3d.Origin).Value);
             var distance = new PromptDistanceOptions("Length") { UseBasePoint = true, BasePoint = Point3d.Origin, DefaultValue = 2.5 };
             Assert.Equal(5.0, editor.GetDistance(distance).Value, 12);
             Assert.Equal(Math.PI / 2, editor.GetAngle(new PromptAngleOptions("Rotation") { DefaultValue = Math.PI }).Value, 12);
+            var heading = new PromptAngleOptions("Heading") { UseBasePoint = true, UseAngleBase = true };
+            Assert.Equal(Math.PI / 4, editor.GetAngle(heading).Value, 12);
             Assert.Equal(-1.5, editor.GetDouble("Scale").Value);
             Assert.Equal(7, editor.GetInteger("Count").Value);
             Assert.Equal("Two words", editor.GetString(new PromptStringOptions("Name") { AllowSpaces = true }).StringResult);
@@ -29,8 +33,9 @@ public class PromptTests
             Assert.Equal((PromptStatus.OK, "Yes"), (yes.Status, yes.StringResult));
             Assert.Equal(PromptStatus.Cancel, editor.GetPoint("End").Status);
         });
+        HostApplication.SystemVariables["ANGBASE"] = 0.0;
         // defaults in the drawing's units (LUNITS 2, LUPREC 4; AUNITS 0, AUPREC 0), keywords appended to the message
-        Assert.Equal("Start point: 1,2\nOther corner: 5,6,7\nLength <2.5000>: 3,4\nRotation <180>: 90\nScale: -1.5\nCount: 7\n"
+        Assert.Equal("Start point: 1,2\nOther corner: 5,6,7\nLength <2.5000>: 3,4\nRotation <180>: 90\nHeading: -1,1\nScale: -1.5\nCount: 7\n"
             + "Name: Two words\nContinue [Yes/No]: y\nEnd: \n", shown);
     }
 
@@ -71,16 +76,20 @@ public class PromptTests
     [Fact]
     public void RefusedInputIsAskedForAgainWithAMessage()
     {
-        string shown = Session.Typed("\n3,4\n0\n-2\nabc\n2\n11\n10\nfoo\n", (editor, drawing) =>
+        string shown = Session.Typed("\n3,4\n0\n-2\nabc\n2\n11\n10\n12\nfoo\n", (editor, drawing) =>
         {
             Assert.Equal(new Point3d(3, 4, 0), editor.GetPoint("Point").Value);
             Assert.Equal(2.0, editor.GetDistance(new PromptDistanceOptions("Gap") { AllowZero = false, AllowNegative = false }).Value);
             Assert.Equal(10, editor.GetInteger(new PromptIntegerOptions("Sides: ", null, 3, 10)).Value);
+            // options made with a default and no limits take any integer
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var count = (PromptIntegerOptions)Activator.CreateInstance(typeof(PromptIntegerOptions), flags, null, new object[] { 5, "Count: ", 0, "" }, null);
+            Assert.Equal(12, editor.GetInteger(count).Value);
             Assert.Equal(PromptStatus.Cancel, editor.GetKeywords("Mode", "Fast").Status);
         });
         Assert.Equal("Point: \nPoint or option keyword required.\nPoint: 3,4\n"
             + "Gap: 0\nValue must be nonzero.\nGap: -2\nValue must be positive.\nGap: abc\nRequires numeric distance.\nGap: 2\n"
-            + "Sides: 11\nValue must be between 3 and 10.\nSides: 10\n"
+            + "Sides: 11\nValue must be between 3 and 10.\nSides: 10\nCount: 12\n"
             + "Mode [Fast]: foo\nInvalid option keyword.\nMode [Fast]: \n", shown);
     }
 }

@@ -170,8 +170,9 @@ internal partial class Module1
     internal unsafe static NativeBlock20* AssignAcpHandle(NativeBlock20* self, NativeBlock20* source)
     {
         ulong dashes = *((ulong*) (source));
-        *((ulong*) (self)) = dashes;
         ico(((OdRefCounter*) (dashes - 16)));
+        ReleaseAcp(self);
+        *((ulong*) (self)) = dashes;
         return self;
     }
     internal unsafe static OdDbEntity* GetDbEntity(NativeBlock115* self)
@@ -295,7 +296,7 @@ internal partial class Module1
     }
     internal unsafe static int TryAddInt32(int* ptResult, int tLeft, int tRight)
     {
-        if ((int.MaxValue - tLeft) < tRight)
+        if (tLeft >= 0 ? (int.MaxValue - tLeft) < tRight : (int.MinValue - tLeft) > tRight)
         {
             return -2147024362;
         }
@@ -653,10 +654,10 @@ internal partial class Module1
         System.EventArgs e = new System.EventArgs();
         LanlaZa.ApplicationServices.Core.Application.FireQuitWillStart(e);
     }
-    internal unsafe static void RaiseSystemVariableChanged(LanlaZa.ApplicationServices.Core.AppEditorReactors* self, OdDbDatabase* pDatabase, OdString* varName)
+    internal unsafe static void RaiseSystemVariableChanged(LanlaZa.ApplicationServices.Core.AppEditorReactors* self, OdDbDatabase* pDatabase, OdString* varName, bool success)
     {
         System.String text = new System.String(fzw(varName));
-        LanlaZa.ApplicationServices.SystemVariableChangedEventArgs e = new LanlaZa.ApplicationServices.SystemVariableChangedEventArgs(true, text);
+        LanlaZa.ApplicationServices.SystemVariableChangedEventArgs e = new LanlaZa.ApplicationServices.SystemVariableChangedEventArgs(success, text);
         LanlaZa.ApplicationServices.Core.Application.FireSystemVariableChanged(e);
     }
     internal unsafe static void RaiseSystemVariableChanging(LanlaZa.ApplicationServices.Core.AppEditorReactors* self, OdDbDatabase* pDatabase, OdString* varName)

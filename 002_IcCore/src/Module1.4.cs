@@ -173,10 +173,7 @@ internal partial class Module1
             Host.Objects.Get<Host.RxObject>(pObject).AddRef();
         *((ulong*) (self)) = ((ulong) (pObject));
         if (pOld != null)
-        {
-            DeleteAppActivityTypeReactor(pOld);
             Host.Objects.Get<Host.RxObject>(pOld).Release();
-        }
     }
 
     // Editor input reactors: the point filter, point monitor and selection filter holders an Editor keeps, their reactors and slots.

@@ -86,6 +86,7 @@ public static class HostApplication
         ["LUPREC"] = (short)4,
         ["AUNITS"] = (short)0,
         ["AUPREC"] = (short)0,
+        ["ANGBASE"] = 0.0,
         ["PICKBOX"] = (short)3,
         ["FILEDIA"] = (short)0,
     };

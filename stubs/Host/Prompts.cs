@@ -44,8 +44,11 @@ public static class Prompts
             basePoint != null ? "Requires numeric distance or second point." : "Requires numeric distance.", parse, out value, out text);
     }
 
-    /// <summary>An angle in radians, in [0, 2pi): typed in degrees, or a point giving the direction from the base point.</summary>
-    public static int GetAngle(string prompt, int flags, string keywords, string defaultKeyword, Point3? basePoint, double? defaultValue, out double value, out string text)
+    /// <summary>
+    /// An angle in radians, in [0, 2pi): typed in degrees, or a point giving the direction from the base point; measured from the X axis,
+    /// or from ANGBASE when useAngleBase is set.
+    /// </summary>
+    public static int GetAngle(string prompt, int flags, string keywords, string defaultKeyword, Point3? basePoint, bool useAngleBase, double? defaultValue, out double value, out string text)
     {
         Parser<double> parse = (string s, out double radians, out string refusal) =>
         {
@@ -59,6 +62,8 @@ public static class Prompts
                 radians = 0.0;
                 return false;
             }
+            if (useAngleBase)
+                radians -= (double)HostApplication.SystemVariables["ANGBASE"];
             radians %= 2.0 * Math.PI;
             if (radians < 0.0)
                 radians += 2.0 * Math.PI;

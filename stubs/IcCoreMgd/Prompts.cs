@@ -16,8 +16,8 @@ internal static unsafe partial class Module1
     internal static int icedGetDist(string prompt, int initGetFlags, string keywords, string defaultKeyword, Point3d? basePoint, double? defaultValue, out double value, out string result) =>
         Prompts.GetDistance(prompt, initGetFlags, keywords, defaultKeyword, ToHost(basePoint), defaultValue, out value, out result);
 
-    internal static int icedGetAngle(string prompt, int initGetFlags, string keywords, string defaultKeyword, Point3d? basePoint, double? defaultValue, out double value, out string result) =>
-        Prompts.GetAngle(prompt, initGetFlags, keywords, defaultKeyword, ToHost(basePoint), defaultValue, out value, out result);
+    internal static int icedGetAngle(string prompt, int initGetFlags, string keywords, string defaultKeyword, Point3d? basePoint, bool useAngleBase, double? defaultValue, out double value, out string result) =>
+        Prompts.GetAngle(prompt, initGetFlags, keywords, defaultKeyword, ToHost(basePoint), useAngleBase, defaultValue, out value, out result);
 
     internal static int icedGetReal(string prompt, int initGetFlags, string keywords, string defaultKeyword, double? defaultValue, out double value, out string result) =>
         Prompts.GetReal(prompt, initGetFlags, keywords, defaultKeyword, defaultValue, out value, out result);

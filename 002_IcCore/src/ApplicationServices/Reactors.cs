@@ -118,7 +118,7 @@ namespace LanlaZa.ApplicationServices.Core
             Strings.Set(&varName, name);
             try
             {
-                Module1.RaiseSystemVariableChanged(Self, db == null ? null : (OdDbDatabase*)db.Pointer.ToPointer(), (OdString*)&varName);
+                Module1.RaiseSystemVariableChanged(Self, db == null ? null : (OdDbDatabase*)db.Pointer.ToPointer(), (OdString*)&varName, success);
             }
             finally
             {

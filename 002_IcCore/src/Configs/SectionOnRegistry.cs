@@ -170,7 +170,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
 		if (m_RegKey != null)
 		{
 			value = m_RegKey.GetValue (name);
-      if (value != null)
+      if (value != null && defaultValue != null)
       {
         Type type = defaultValue.GetType();
         TypeConverter converter = TypeDescriptor.GetConverter(type);

@@ -68,8 +68,8 @@ namespace LanlaZa.EditorInput
 
 		internal PromptFileNameResult DoIt()
 		{
-			string extensions = GetExtensions();
-			string extension = extensions == null ? "" : extensions.Split(',')[0].Split('|')[1].Split(';')[0];
+			string[] extensions = GetExtensions()?.Split('|');
+			string extension = extensions == null ? "" : extensions[m_filterIndex >= 1 && m_filterIndex < extensions.Length ? m_filterIndex : 1].Split(',')[0].Split(';')[0];
 			string file = Module1.icedGetFileD(GetCommandLinePrompt() ?? "", m_initialDirectory ?? "", m_initialFileName ?? "", extension, m_flags);
 			return file == null
 				? new PromptFileNameResult(PromptStatus.Cancel, null, false)
@@ -156,7 +156,7 @@ namespace LanlaZa.EditorInput
 						sb.Append(";");
 					first = false;
 					string trimmedToken = subToken.TrimStart(' ');
-					sb.Append(trimmedToken.Substring(2));	// remove "*."
+					sb.Append(trimmedToken.StartsWith("*.") ? trimmedToken.Substring(2) : trimmedToken);	// remove "*."
 				}
 			}
 			return sb.ToString();

@@ -123,13 +123,14 @@ namespace LanlaZa.EditorInput
 		}
 
 		/// <summary>
-		/// Asks the host for the angle, in radians: typed in degrees, or toward a typed point from the base point when UseBasePoint is set.
+		/// Asks the host for the angle, in radians: typed in degrees, or toward a typed point from the base point when UseBasePoint is set;
+		/// measured from ANGBASE when UseAngleBase is set.
 		/// </summary>
 		internal PromptDoubleResult DoIt()
 		{
 			double value;
 			string result;
-			int status = Module1.icedGetAngle(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, this.m_useBasePoint ? (Point3d?)this.m_basePoint : null, (double?)base.PromptDefault, out value, out result);
+			int status = Module1.icedGetAngle(base.FormatPrompt(), base.GetInitGetFlags(), base.Keywords.GetKeywordList(), base.Keywords.Default, this.m_useBasePoint ? (Point3d?)this.m_basePoint : null, this.m_useAngleBase, (double?)base.PromptDefault, out value, out result);
 			return new PromptDoubleResult(status, result, value);
 		}
 	}

@@ -137,7 +137,11 @@ namespace LanlaZa.EditorInput
 			ArrayList arrayList = this.m_allowedClasses;
 			if (arrayList != null)
 			{
-				arrayList.Remove(arrayList.Cast<AllowedClass>().FirstOrDefault(c => c.ClassToMatch.UnmanagedObject == RXObject.GetClass(type)?.UnmanagedObject));
+				RXClass rxclass = RXObject.GetClass(type);
+				if (rxclass == null && type == typeof(Table))
+					using (Table table = new Table())
+						rxclass = table.GetRXClass();
+				arrayList.Remove(arrayList.Cast<AllowedClass>().FirstOrDefault(c => c.ClassToMatch.UnmanagedObject == rxclass?.UnmanagedObject));
 			}
 		}
 

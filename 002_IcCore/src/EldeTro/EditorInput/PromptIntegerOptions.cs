@@ -83,6 +83,8 @@ namespace LanlaZa.EditorInput
 
 		internal PromptIntegerOptions(int defVal, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords, defVal)
 		{
+			this.m_lowerLimit = -2147483648;
+			this.m_upperLimit = 2147483647;
 		}
 
 		public int DefaultValue

@@ -73,7 +73,7 @@ namespace LanlaZa.EditorInput
 		public unsafe string ToString(IFormatProvider provider)
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-			sb.Append(string.Format(provider, "({0},{1},{2},{3})", m_id, m_method, (int)m_gsMarker.ToPointer(), m_details));
+			sb.Append(string.Format(provider, "({0},{1},{2},{3}", m_id, m_method, (int)m_gsMarker.ToPointer(), m_details));
 			if (m_subentities != null)
 			{
 				for (int i = 0; i < m_subentities.Length; ++i)

@@ -2095,6 +2095,9 @@ namespace LanlaZa.EditorInput {
 		protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
 			if (disposing) {
 				/* Dispose managed resources */
+				RemoveReactorsSelection();
+				RemoveReactorsMonitor();
+				RemoveReactorsFilter();
 				CleanUp();
 			}
 		}
