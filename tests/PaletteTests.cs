@@ -35,6 +35,12 @@ public class PaletteTests
         Assert.Equal("Blocks", set[1].Name);
         Assert.Equal(DockSides.Left, set.Dock);
         Assert.Equal(Screen.PrimaryScreen.WorkingArea.Height, frame.Height);
+        // read from another thread, the dispatcher is still the palette's
+        System.Windows.Threading.Dispatcher seen = null;
+        var other = new System.Threading.Thread(() => seen = set.Dispatcher);
+        other.Start();
+        other.Join();
+        Assert.Same(System.Windows.Threading.Dispatcher.CurrentDispatcher, seen);
     }
 
     [Fact]

@@ -48,6 +48,8 @@ namespace LanlaZa.Windows
 
 		private int intRefCount;
 
+		private Dispatcher m_dispatcher;
+
 		public const int MinOpacity = 0;
 
 		public const int MaxOpacity = 100;
@@ -179,6 +181,7 @@ namespace LanlaZa.Windows
 		{
 			Monitor.Enter(this);
 			m_bWindowStarted = false;
+			m_dispatcher = Dispatcher.CurrentDispatcher;
 			mobjPalettes = new List<Palette>();
 			if (toolID != Guid.Empty)
 			{
@@ -340,7 +343,7 @@ namespace LanlaZa.Windows
 				Monitor.Enter(this);
 				try
 				{
-					return Dispatcher.CurrentDispatcher;
+					return m_dispatcher;
 				}
 				finally
 				{
