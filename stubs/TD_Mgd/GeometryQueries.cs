@@ -159,6 +159,16 @@ internal unsafe partial struct OdGeCircArc3d
     }
 }
 
+// the stand-in's arc is circular or elliptical alike: the elliptical arc's queries are the circular arc's
+internal unsafe partial struct OdGeEllipArc3d
+{
+    internal static Point3d[] intersectWith(void* pThis, void* other, Tolerance tol) => OdGeCircArc3d.intersectWith(pThis, other, tol);
+    internal static Point3d[] closestPointToPlane(void* pThis, void* plane, Tolerance tol) => OdGeCircArc3d.closestPointToPlane(pThis, plane, tol);
+    internal static bool isInside(void* pThis, Point3d point, Tolerance tol) => OdGeCircArc3d.isInside(pThis, point, tol);
+    internal static bool isCircular(void* pThis, Tolerance tol) => OdGeCircArc3d.isCircular(pThis, tol);
+    internal static Point3d[] projIntersectWith(void* pThis, void* line, Vector3d dir, Tolerance tol) => OdGeCircArc3d.projIntersectWith(pThis, line, dir, tol);
+}
+
 internal unsafe partial struct OdGeCircArc2d
 {
     internal static Point2d[] intersectWith(void* pThis, void* other, Tolerance tol) => Of<object>(other) is GeArc arc
@@ -181,6 +191,13 @@ internal unsafe partial struct OdGeCurveCurveInt3d
 {
     internal static void set(void* pThis, void* curve1, void* curve2, void* range1, void* range2, Vector3d planeNormal, Tolerance tol) =>
         Of<GeCurveCurveInt>(pThis).Set(Of<GeCurve>(curve1), Of<GeCurve>(curve2), Of<GeInterval>(range1), Of<GeInterval>(range2), P(planeNormal), T(tol));
+}
+
+// two 2d curves meet in the XY plane
+internal unsafe partial struct OdGeCurveCurveInt2d
+{
+    internal static void set(void* pThis, void* curve1, void* curve2, void* range1, void* range2, Tolerance tol) =>
+        OdGeCurveCurveInt3d.set(pThis, curve1, curve2, range1, range2, new Vector3d(0, 0, 1), tol);
 }
 
 internal unsafe partial struct OdGeCurveBoundary

@@ -232,7 +232,7 @@ namespace Teigha.UserIO
       Ie.MoveNext();
       arg = Ie.Current;
 
-      if (arg != null)
+      if (commandArgumentList.Count > 0)
       {
         commandArgumentList.RemoveAt(0);
       }

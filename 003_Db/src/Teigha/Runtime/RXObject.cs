@@ -61,7 +61,7 @@ public abstract class RXObject : DisposableWrapper
             if (s_wrappers == null)
             {
                 var wrappers = new Dictionary<string, Type>();
-                AppDomain.CurrentDomain.AssemblyLoad += (sender, args) => AddWrappers(s_wrappers, args.LoadedAssembly);
+                AppDomain.CurrentDomain.AssemblyLoad += (sender, args) => AddWrappers(wrappers, args.LoadedAssembly);
                 foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
                     AddWrappers(wrappers, assembly);
                 s_wrappers = wrappers;

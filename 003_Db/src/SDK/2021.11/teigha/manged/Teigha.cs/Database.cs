@@ -357,8 +357,8 @@ namespace Teigha.DatabaseServices
       }
     }
     
-    // Internal dictionary to retain extender instances belonging to objects
-    private static Dictionary<ObjectId, WeakReference> s_map = new Dictionary<ObjectId, WeakReference>();
+    // Internal dictionary to retain extender instances belonging to objects, by id (by engine object while an object has no id)
+    private static Dictionary<object, WeakReference> s_map = new Dictionary<object, WeakReference>();
     
     /// <summary>
     /// Allocate memory for extending the object.
@@ -369,16 +369,17 @@ namespace Teigha.DatabaseServices
     public DBObjectEventExtender GetEventExtender(bool create)
     {
       WeakReference memory = null;
-      if (s_map.TryGetValue(Id, out memory) && memory.IsAlive)
+      object key = Id.IsNull ? (object)UnmanagedObject : Id;
+      if (s_map.TryGetValue(key, out memory) && memory.Target is DBObjectEventExtender alive)
       {
-        return (DBObjectEventExtender)memory.Target;
+        return alive;
       }
       
       DBObjectEventExtender ex = null;
       if (create)
       {
         ex = new DBObjectEventExtender();
-        s_map[Id] = new WeakReference(ex);
+        s_map[key] = new WeakReference(ex);
       }
       return ex;
     }

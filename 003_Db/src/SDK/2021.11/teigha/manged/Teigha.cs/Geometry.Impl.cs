@@ -111,7 +111,7 @@ namespace Teigha.Geometry
 
     public object SyncRoot
     {
-      get { return null; }
+      get { return this; }
     }
 
 

@@ -55,6 +55,6 @@ namespace Teigha.Geometry
     bool ICollection.IsSynchronized { get { return false; } }
 
     object IList.this[int index] { get { return this[index]; } set { this[index] = (Curve3d)value; } }
-    object ICollection.SyncRoot { get { return null; } }
+    object ICollection.SyncRoot { get { return this; } }
   }
 }
