@@ -35,13 +35,13 @@ internal partial class Module1
 
     internal static unsafe OdString* ResetOdString(OdString* self)
     {
-        ahrv(self);
+        EmptyOdString(self);
         return self;
     }
 
     internal static unsafe char* GetOdStringChars(OdString* self)
     {
-        return wge(self);
+        return OdStringChars(self);
     }
 
     internal static unsafe OdStringData* GetOdStringData(OdString* self)
@@ -92,10 +92,10 @@ internal partial class Module1
 
     internal static unsafe TimeSpan OdDbDateToTimeSpan(OdDbDate* input)
     {
-        int value = (int)ahsg((OdTimeStamp*)input);
+        int value = (int)GetMsecsPastMidnight((OdTimeStamp*)input);
         int value2 = value / 3600000;
         
-        TimeSpan result = new TimeSpan((int)ahsf((OdTimeStamp*)input), value2, (value - value2 * 3600000) / 60000, (value - value / 60000 * 60000) / 1000, (value - value / 1000 * 1000));
+        TimeSpan result = new TimeSpan((int)GetJulianDay((OdTimeStamp*)input), value2, (value - value2 * 3600000) / 60000, (value - value / 60000 * 60000) / 1000, (value - value / 1000 * 1000));
         return result;
     }
 
@@ -104,19 +104,19 @@ internal partial class Module1
         short year = (short)input.Year;
         short day = (short)input.Day;
         short month = (short)input.Month;
-        ahrz((OdTimeStamp*)time, month, day, year);
+        SetTimeStampDate((OdTimeStamp*)time, month, day, year);
         short milliseconds = (short)input.Millisecond;
         short seconds = (short)input.Second;
         short minutes = (short)input.Minute;
         short hours = (short)input.Hour;
-        ahsa((OdTimeStamp*)time, hours, minutes, seconds, milliseconds);
+        SetTimeStampTime((OdTimeStamp*)time, hours, minutes, seconds, milliseconds);
     }
 
     internal static unsafe uw* CopyUwHandle(uw* self, uw* source)
     {
         long data = *(long*)source;
         *(long*)self = data;
-        ahrs((OdRefCounter*)(data - 16));
+        AddRef((OdRefCounter*)(data - 16));
         return self;
     }
 
@@ -124,18 +124,18 @@ internal partial class Module1
     {
         long data = *(long*)source;
         *(long*)self = data;
-        ahrs((OdRefCounter*)(data - 16));
+        AddRef((OdRefCounter*)(data - 16));
         return self;
     }
 
     internal static unsafe void ReleaseUxBuffer(NativeBolt.Buffer* self)
     {
-        ahrs((OdRefCounter*)self);
+        AddRef((OdRefCounter*)self);
     }
 
     internal static unsafe void ReleaseUwBuffer(uw.Buffer* self)
     {
-        ahrs((OdRefCounter*)self);
+        AddRef((OdRefCounter*)self);
     }
 
     internal static unsafe uw.Buffer* GetUwBuffer(uw* self)
@@ -165,7 +165,7 @@ internal partial class Module1
 
     internal static unsafe OdError_InvalidIndex* CopyInvalidIndexError(OdError_InvalidIndex* self, OdError_InvalidIndex* other)
     {
-        ahrx((OdError*)self, (OdError*)other);
+        CopyOdError((OdError*)self, (OdError*)other);
         return self;
     }
 
@@ -211,12 +211,12 @@ internal partial class Module1
 
     internal static unsafe char GetOdStringChar(OdString* self, int charIndex)
     {
-        return whh(self, charIndex);
+        return OdStringCharAt(self, charIndex);
     }
 
     internal static unsafe int InsertIntoOdString(OdString* self, int insertIndex, OdString* insertString)
     {
-        return whj(self, insertIndex, wge(insertString));
+        return InsertCharsIntoOdString(self, insertIndex, OdStringChars(insertString));
     }
 
     internal static unsafe void* PlacementNew(ulong size, void* where, ou.__clr_placement_new_t tag)
@@ -248,7 +248,7 @@ internal partial class Module1
     {
         long data = *(long*)source;
         *(long*)self = data;
-        ahrs((OdRefCounter*)(data - 16));
+        AddRef((OdRefCounter*)(data - 16));
         return self;
     }
 
@@ -256,7 +256,7 @@ internal partial class Module1
     {
         long data = *(long*)source;
         *(long*)self = data;
-        ahrs((OdRefCounter*)(data - 16));
+        AddRef((OdRefCounter*)(data - 16));
         return self;
     }
 
@@ -264,7 +264,7 @@ internal partial class Module1
     {
         long data = *(long*)source;
         *(long*)self = data;
-        ahrs((OdRefCounter*)(data - 16));
+        AddRef((OdRefCounter*)(data - 16));
         return self;
     }
 
@@ -280,17 +280,17 @@ internal partial class Module1
 
     internal static unsafe void ReleaseYwBuffer(NativePipe2.Buffer* self)
     {
-        ahrs((OdRefCounter*)self);
+        AddRef((OdRefCounter*)self);
     }
 
     internal static unsafe void ReleaseYvBuffer(NativeCell2.Buffer* self)
     {
-        ahrs((OdRefCounter*)self);
+        AddRef((OdRefCounter*)self);
     }
 
     internal static unsafe void ReleaseYuBuffer(NativeSpindle.Buffer* self)
     {
-        ahrs((OdRefCounter*)self);
+        AddRef((OdRefCounter*)self);
     }
 
     internal static unsafe NativeSpindle.Buffer* GetYuBuffer(NativeSpindle* self)
@@ -361,18 +361,18 @@ internal partial class Module1
 
     internal static unsafe void ReleaseDLinkerReactor(OdRxDLinkerReactor* self)
     {
-        ahsy((OdRxObject*)self);
+        DestroyRxObject((OdRxObject*)self);
     }
 
     internal static unsafe void ReleaseYwStorage(NativePipe2* self)
     {
-        wkr((NativePipe2.Buffer*)(*(long*)self - 16));
+        ReleaseStringBuffer((NativePipe2.Buffer*)(*(long*)self - 16));
     }
 
     internal static unsafe OdString* GetOdStringAt(NativePipe2* self, uint index)
     {
-        wks(self, index);
-        wkt(self);
+        CheckStringIndex(self, index);
+        CopyStringsIfShared(self);
         return (OdString*)((long)((ulong)index * 8uL) + *(long*)self);
     }
 
@@ -477,7 +477,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseInvalidIndexError(OdError_InvalidIndex* self)
     {
-        ahtz((OdError*)self);
+        DestroyOdError((OdError*)self);
     }
 
     internal static unsafe OdRxModule* ReturnRxModule(OdRxModule* self)
@@ -487,12 +487,12 @@ internal partial class Module1
 
     internal static unsafe void ReleaseRxModule(OdRxModule* self)
     {
-        ahsy((OdRxObject*)self);
+        DestroyRxObject((OdRxObject*)self);
     }
 
     internal static unsafe bool HasMultipleReferences(NativePipe2* self)
     {
-        return ahsv((OdRefCounter*)(*(long*)self - 16)) > 1;
+        return NumRefs((OdRefCounter*)(*(long*)self - 16)) > 1;
     }
 
     internal static unsafe void FreeMemoryNode(void* p)
@@ -531,12 +531,12 @@ internal partial class Module1
 
     internal static unsafe void ReleaseOdString(OdString* pObject)
     {
-        ahru(pObject);
+        DestroyOdString(pObject);
     }
 
     internal unsafe static void* DeleteOdString(OdString* self, uint flags)
     {
-        ahru(self);
+        DestroyOdString(self);
         if ((flags & 1u) != 0)
         {
             delete(self, 8uL);
@@ -546,7 +546,7 @@ internal partial class Module1
 
     internal static unsafe void SetOdString(OdString* pObject, OdString* value)
     {
-        wgd(pObject, value);
+        AssignOdString(pObject, value);
     }
 
     internal static unsafe void* PlacementNew(ulong size, void* where, km.__clr_placement_new_t tag)
@@ -610,7 +610,7 @@ internal partial class Module1
 
     internal static unsafe NativeReel* AssignRasterImage(NativeReel* self, NativeReel* pObject)
     {
-        wos(self, *(OdGiRasterImage**)pObject);
+        AssignRasterImagePtr(self, *(OdGiRasterImage**)pObject);
         return self;
     }
 
@@ -629,18 +629,18 @@ internal partial class Module1
     {
         long data = *(long*)source;
         *(long*)self = data;
-        ahrs((OdRefCounter*)(data - 16));
+        AddRef((OdRefCounter*)(data - 16));
         return self;
     }
 
     internal static unsafe void ReleaseZwBuffer(zw.Buffer* self)
     {
-        ahrs((OdRefCounter*)self);
+        AddRef((OdRefCounter*)self);
     }
 
     internal static unsafe void ReleaseAbiBuffer(NativeSpring.Buffer* self)
     {
-        ahrs((OdRefCounter*)self);
+        AddRef((OdRefCounter*)self);
     }
 
     internal static unsafe void FreeMemoryArena(void* p)
@@ -671,7 +671,7 @@ internal partial class Module1
 
     internal static unsafe bool HasMultipleBufferRefs(NativeSpring* self)
     {
-        return ahsv((OdRefCounter*)(*(long*)self - 16)) > 1;
+        return NumRefs((OdRefCounter*)(*(long*)self - 16)) > 1;
     }
 
     internal static unsafe NativeSpring.Buffer* GetAbiBuffer(NativeSpring* self)
@@ -719,7 +719,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseRasterImageDesc(aaf* self)
     {
-        ahuj((OdGiRasterImageDesc*)self);
+        DestroyRasterImageDesc((OdGiRasterImageDesc*)self);
     }
 
     internal static unsafe void FreeMemorySegment(void* p)
@@ -774,12 +774,12 @@ internal partial class Module1
 
     internal static unsafe int CompareOdStrings(OdString* self, OdString* otherString)
     {
-        return wqf(self, wge(otherString));
+        return CompareOdStringToChars(self, OdStringChars(otherString));
     }
 
     internal static unsafe bool AreOdStringsEqual(OdString* s1, OdString* s2)
     {
-        return wqf(s1, wge(s2)) == 0;
+        return CompareOdStringToChars(s1, OdStringChars(s2)) == 0;
     }
 
     internal static unsafe OdRxObject* GetBaseRxObject(OdBaseObjectPtr* self)
@@ -807,13 +807,13 @@ internal partial class Module1
 
     internal static unsafe OdRxObjectPtr* AssignRxObjectPtr(OdRxObjectPtr* self, OdRxObjectPtr* source)
     {
-        wqj(self, *(OdRxObject**)source);
+        AssignObjectPtr(self, *(OdRxObject**)source);
         return self;
     }
 
     internal static unsafe OdRxObjectPtr* AssignRxObject(OdRxObjectPtr* self, OdRxObject* source)
     {
-        wqj(self, source);
+        AssignObjectPtr(self, source);
         return self;
     }
 
@@ -829,7 +829,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseRxModules(ManagedModuleBase.RxModules* self)
     {
-        yqf((std.avr*)self);
+        DestroyRxModuleList((std.avr*)self);
     }
 
     internal static unsafe OdDbStub* GetDbStub(OdDbObjectId* self)
@@ -840,13 +840,13 @@ internal partial class Module1
     internal static unsafe OdCmEntityColor* ClearEntityColorDefault(OdCmEntityColor* self)
     {
         *(int*)self = 0;
-        wrl((uint*)self, OdCmEntityColor.ColorMethod.kByColor);
+        SetColorMethod((uint*)self, OdCmEntityColor.ColorMethod.kByColor);
         return self;
     }
 
     internal static unsafe OdCmEntityColor* SetEntityColorRgb(OdCmEntityColor* self, byte red, byte green, byte blue)
     {
-        wrl((uint*)self, OdCmEntityColor.ColorMethod.kByColor);
+        SetColorMethod((uint*)self, OdCmEntityColor.ColorMethod.kByColor);
         SetRgbBits((uint*)self, red, green, blue);
         return self;
     }
@@ -859,7 +859,7 @@ internal partial class Module1
 
     internal static unsafe void SetColorMethod(OdCmEntityColor* self, OdCmEntityColor.ColorMethod colorMethod)
     {
-        wrl((uint*)self, colorMethod);
+        SetColorMethod((uint*)self, colorMethod);
     }
 
     internal static unsafe void SetColorRgbFields(OdCmEntityColor* self, byte red, byte green, byte blue)
@@ -869,7 +869,7 @@ internal partial class Module1
 
     internal static unsafe void SetRgbBits(uint* pRGBM, byte red, byte green, byte blue)
     {
-        wrl(pRGBM, OdCmEntityColor.ColorMethod.kByColor);
+        SetColorMethod(pRGBM, OdCmEntityColor.ColorMethod.kByColor);
         *(int*)pRGBM = ((red << 8 | green) << 8 | (*(int*)pRGBM & -16776961)) & -256 | blue;
     }
 
@@ -902,7 +902,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseMaterialTexture(OdGiMaterialTexture* self)
     {
-        ahsy((OdRxObject*)self);
+        DestroyRxObject((OdRxObject*)self);
     }
 
     internal static unsafe void SetMaterialColorMethod(OdGiMaterialColor* self, OdGiMaterialColor.Method method)
@@ -977,7 +977,7 @@ internal partial class Module1
 
     internal unsafe static void* DeleteYvObject(NativeCell2* self, uint flags)
     {
-        yjd((NativeCell2.Buffer*)(*(long*)self - 16));
+        ReleaseRxObjectPtrBuffer((NativeCell2.Buffer*)(*(long*)self - 16));
         if ((flags & 1u) != 0)
         {
             odrxFree(self);

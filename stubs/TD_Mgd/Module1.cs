@@ -32,11 +32,7 @@ internal unsafe partial class Module1
     // Reference counts (OdRefCounter is the int at the start of an OdArray header).
     internal static void AddRef(OdRefCounter* counter) => (*(int*)counter)++;
 
-    internal static void ahrs(OdRefCounter* counter) => AddRef(counter);
-
     internal static int NumRefs(OdRefCounter* counter) => *(int*)counter;
-
-    internal static int ahsv(OdRefCounter* counter) => NumRefs(counter);
 
     internal static void ReleaseBufferA(OdRefCounter* header) => Arrays.Release((int*)header);
 
@@ -47,11 +43,9 @@ internal unsafe partial class Module1
     internal static void ReleaseBufferD(OdRefCounter* header) => Arrays.Release((int*)header);
 
     // Engine objects: release, delete, smart-pointer assignment.
-    internal static void ahsy(OdRxObject* pObj) => DestroyRxObject(pObj);
-
     internal static void DestroyGeEntity(OdGeEntity3d* pEnt) => DestroyRxObject((OdRxObject*)pEnt);
 
-    internal static void ahuj(OdGiRasterImageDesc* pDesc) => DestroyRxObject((OdRxObject*)pDesc);
+    internal static void DestroyRasterImageDesc(OdGiRasterImageDesc* pDesc) => DestroyRxObject((OdRxObject*)pDesc);
 
     internal static void AttachFaceStyle(NativeClip* slot, OdGiFaceStyle* pObj) => Objects.Attach(slot, pObj);
     internal static void AttachBackgroundTraits(NativeSampler* slot, OdGiGradientBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
@@ -62,8 +56,8 @@ internal unsafe partial class Module1
     internal static void AttachStandardLightTraits(NativeShutter* slot, OdGiStandardLightTraits* pObj) => Objects.Attach(slot, pObj);
     internal static void AttachTextStyleTable(NativeRecord113* slot, OdDbTextStyleTable* pObj) => Objects.Attach(slot, pObj);
     internal static void AttachVariant(NativeBough* slot, OdGiVariant* pObj) => Objects.Attach(slot, pObj);
-    internal static void wos(NativeReel* slot, OdGiRasterImage* pObj) => Objects.Assign(slot, pObj);
-    internal static void wqj(OdRxObjectPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignRasterImagePtr(NativeReel* slot, OdGiRasterImage* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignObjectPtr(OdRxObjectPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
 
     // OdArray buffers.
     internal static void CheckColorElementIndex(ColorElementArray* arr, uint index) => Arrays.CheckIndex(arr, index);
@@ -71,12 +65,12 @@ internal unsafe partial class Module1
     internal static void CheckEdgeStyleIndex(NativeAxle* arr, uint index) => Arrays.CheckIndex(arr, index);
     internal static void CheckIntIndex(NativeRatchet* arr, uint index) => Arrays.CheckIndex(arr, index);
     internal static void CheckUIntIndex(NativePiston2* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void wks(NativePipe2* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckStringIndex(NativePipe2* arr, uint index) => Arrays.CheckIndex(arr, index);
     internal static void CopyColorElementsIfShared(ColorElementArray* arr) => Arrays.CopyIfShared(arr, 4);
     internal static void CopyColorsIfShared(ColorArray* arr) => Arrays.CopyIfShared(arr, 4);
     internal static void CopyIntsIfShared(NativeRatchet* arr) => Arrays.CopyIfShared(arr, 4);
     internal static void CopyUIntsIfShared(NativePiston2* arr) => Arrays.CopyIfShared(arr, 4);
-    internal static void wkt(NativePipe2* arr) => Arrays.CopyIfShared(arr, 8);
+    internal static void CopyStringsIfShared(NativePipe2* arr) => Arrays.CopyIfShared(arr, 8);
     internal static void DestroyEdgeStyleArray(NativeAxle* arr) => Arrays.Release(Arrays.Header(arr));
 
     internal static OdGiEdgeStyle.LineType* EdgeStyleDataBegin(NativeAxle* arr)
@@ -92,7 +86,7 @@ internal unsafe partial class Module1
         Arrays.Reverse(first, last, sizeof(OdGiEdgeStyle.LineType));
 
     /// <summary>Releases an OdArray&lt;OdString&gt; buffer (given by its header), freeing the strings with the last reference.</summary>
-    internal static void wkr(NativePipe2.Buffer* header)
+    internal static void ReleaseStringBuffer(NativePipe2.Buffer* header)
     {
         int* h = (int*)header;
         if (h[0] == 1)
@@ -104,14 +98,14 @@ internal unsafe partial class Module1
     }
 
     // OdString.
-    internal static void ahru(OdString* s) => Strings.Free(s);
-    internal static void ahrv(OdString* s) => Strings.Free(s);
-    internal static char* wge(OdString* s) => Strings.Chars(s);
-    internal static char whh(OdString* s, int index) => Strings.Get(s)[index];
-    internal static void wgd(OdString* dest, OdString* src) => Strings.Set(dest, Strings.Get(src));
-    internal static int wqf(OdString* s, char* other) => string.CompareOrdinal(Strings.Get(s), new string(other));
+    internal static void DestroyOdString(OdString* s) => Strings.Free(s);
+    internal static void EmptyOdString(OdString* s) => Strings.Free(s);
+    internal static char* OdStringChars(OdString* s) => Strings.Chars(s);
+    internal static char OdStringCharAt(OdString* s, int index) => Strings.Get(s)[index];
+    internal static void AssignOdString(OdString* dest, OdString* src) => Strings.Set(dest, Strings.Get(src));
+    internal static int CompareOdStringToChars(OdString* s, char* other) => string.CompareOrdinal(Strings.Get(s), new string(other));
 
-    internal static int whj(OdString* s, int index, char* insert)
+    internal static int InsertCharsIntoOdString(OdString* s, int index, char* insert)
     {
         Strings.Set(s, Strings.Get(s).Insert(index, new string(insert)));
         return Strings.Get(s).Length;
@@ -120,25 +114,23 @@ internal unsafe partial class Module1
     // OdTimeStamp: {int julianDay; int millisecondsOfDay}.
     private const int JulianDayOfDateTimeZero = 1721426;
 
-    internal static void ahrz(OdTimeStamp* time, short month, short day, short year) =>
+    internal static void SetTimeStampDate(OdTimeStamp* time, short month, short day, short year) =>
         *(int*)time = (int)(new DateTime(year, month, day).Ticks / TimeSpan.TicksPerDay) + JulianDayOfDateTimeZero;
 
-    internal static void ahsa(OdTimeStamp* time, short hour, short minute, short second, short millisecond) =>
+    internal static void SetTimeStampTime(OdTimeStamp* time, short hour, short minute, short second, short millisecond) =>
         ((int*)time)[1] = ((hour * 60 + minute) * 60 + second) * 1000 + millisecond;
 
-    internal static int ahsf(OdTimeStamp* time) => *(int*)time;
+    internal static int GetJulianDay(OdTimeStamp* time) => *(int*)time;
 
-    internal static int ahsg(OdTimeStamp* time) => ((int*)time)[1];
+    internal static int GetMsecsPastMidnight(OdTimeStamp* time) => ((int*)time)[1];
 
     // OdError: a slot holding a GCHandle to the error, as exception_ptr.
-    internal static void ahrx(OdError* dest, OdError* src) => __ExceptionPtrCopy(dest, src);
+    internal static void CopyOdError(OdError* dest, OdError* src) => __ExceptionPtrCopy(dest, src);
 
-    internal static void ahtz(OdError* error) => __ExceptionPtrDestroy(error);
+    internal static void DestroyOdError(OdError* error) => __ExceptionPtrDestroy(error);
 
     // OdCmEntityColor: the color method in the top byte of the RGBM word.
-    internal static void wrl(uint* rgbm, OdCmEntityColor.ColorMethod method) => *rgbm = (*rgbm & 0x00FFFFFFu) | ((uint)method << 24);
-
-    internal static void SetColorMethod(uint* rgbm, OdCmEntityColor.ColorMethod method) => wrl(rgbm, method);
+    internal static void SetColorMethod(uint* rgbm, OdCmEntityColor.ColorMethod method) => *rgbm = (*rgbm & 0x00FFFFFFu) | ((uint)method << 24);
 
     internal static void SetColorIndex(uint* rgbm, short colorIndex) =>
         *rgbm = ((uint)OdCmEntityColor.ColorMethod.kByACI << 24) | (ushort)colorIndex;
@@ -156,8 +148,8 @@ internal unsafe partial class Module1
         }
     }
 
-    // OdArray<...> buffer release given its header; destructors of engine internals no job reaches.
-    internal static void yjd(NativeCell2.Buffer* header) => Arrays.Release((int*)header);
+    // OdArray<...> buffer release given its header; destructors of engine internals that nothing in TD_Mgd reaches.
+    internal static void ReleaseRxObjectPtrBuffer(NativeCell2.Buffer* header) => Arrays.Release((int*)header);
 
     internal static void yas(zx* self) => throw new NotSupportedException("engine internals: zx destructor");
 
@@ -165,7 +157,7 @@ internal unsafe partial class Module1
 
     internal static void xyk(NativeLattice* self) => throw new NotSupportedException("engine internals: NativeLattice destructor");
 
-    internal static void yqf(std.avr* self) => throw new NotSupportedException("engine internals: module list destructor");
+    internal static void DestroyRxModuleList(std.avr* self) => throw new NotSupportedException("engine internals: module list destructor");
 
     internal static void ytm(std.avy* self, std.awb* other) => throw new NotSupportedException("engine internals: vector copy");
 
