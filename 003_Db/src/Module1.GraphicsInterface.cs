@@ -24,11 +24,11 @@ internal unsafe partial class Module1
         return hMap;
     }
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag1.__clr_placement_new_t tag) { return _Where; }
-    internal static OdGiFaceStyle* GetFaceStyle(NativeClip* thisObj)
+    internal static OdGiFaceStyle* GetFaceStyle(FaceStylePtr* thisObj)
     {
         return (OdGiFaceStyle*)(*((void**)thisObj));
     }
-    internal static NativeClip* AssignFaceStyle(NativeClip* thisObj, OdRxObjectPtr* pObject)
+    internal static FaceStylePtr* AssignFaceStyle(FaceStylePtr* thisObj, OdRxObjectPtr* pObject)
     {
         *((void**)thisObj) = (void*)IntPtr.Zero;
         AttachFaceStyle(thisObj, (OdGiFaceStyle*)(*((void**)pObject)));
@@ -39,33 +39,33 @@ internal unsafe partial class Module1
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag4.__clr_placement_new_t tag) { return _Where; }
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag5.__clr_placement_new_t tag) { return _Where; }
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag6.__clr_placement_new_t tag) { return _Where; }
-    internal static OdGiGradientBackgroundTraits* GetBackgroundTraits(NativeSampler* thisObj)
+    internal static OdGiGradientBackgroundTraits* GetBackgroundTraits(GradientBackgroundTraitsPtr* thisObj)
     {
         return (OdGiGradientBackgroundTraits*)(*((void**)thisObj));
     }
-    internal static NativeSampler* AssignBackgroundTraits(NativeSampler* thisObj, OdRxObjectPtr* pObject)
+    internal static GradientBackgroundTraitsPtr* AssignBackgroundTraits(GradientBackgroundTraitsPtr* thisObj, OdRxObjectPtr* pObject)
     {
         *((void**)thisObj) = (void*)IntPtr.Zero;
         AttachBackgroundTraits(thisObj, (OdGiGradientBackgroundTraits*)(*((void**)pObject)));
         return thisObj;
     }
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag7.__clr_placement_new_t tag) { return _Where; }
-    internal static OdGiGroundPlaneBackgroundTraits* GetGroundPlaneTraits(NativeBone* thisObj)
+    internal static OdGiGroundPlaneBackgroundTraits* GetGroundPlaneTraits(GroundPlaneBackgroundTraitsPtr* thisObj)
     {
         return (OdGiGroundPlaneBackgroundTraits*)(*((void**)thisObj));
     }
-    internal static NativeBone* AssignGroundPlaneTraits(NativeBone* thisObj, OdRxObjectPtr* pObject)
+    internal static GroundPlaneBackgroundTraitsPtr* AssignGroundPlaneTraits(GroundPlaneBackgroundTraitsPtr* thisObj, OdRxObjectPtr* pObject)
     {
         *((void**)thisObj) = (void*)IntPtr.Zero;
         AttachGroundPlaneTraits(thisObj, (OdGiGroundPlaneBackgroundTraits*)(*((void**)pObject)));
         return thisObj;
     }
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag8.__clr_placement_new_t tag) { return _Where; }
-    internal static OdGiImageBackgroundTraits* GetImageBackgroundTraits(NativeRig* thisObj)
+    internal static OdGiImageBackgroundTraits* GetImageBackgroundTraits(ImageBackgroundTraitsPtr* thisObj)
     {
         return (OdGiImageBackgroundTraits*)(*((void**)thisObj));
     }
-    internal static NativeRig* AssignImageBackgroundTraits(NativeRig* thisObj, OdRxObjectPtr* pObject)
+    internal static ImageBackgroundTraitsPtr* AssignImageBackgroundTraits(ImageBackgroundTraitsPtr* thisObj, OdRxObjectPtr* pObject)
     {
         *((void**)thisObj) = (void*)IntPtr.Zero;
         AttachImageBackgroundTraits(thisObj, (OdGiImageBackgroundTraits*)(*((void**)pObject)));
@@ -85,21 +85,21 @@ internal unsafe partial class Module1
     {
         DestroyRxObject((OdRxObject*)thisObj);
     }
-    internal static OdGiImageFileTexture* GetImageFileTexture(NativeSkin* thisObj)
+    internal static OdGiImageFileTexture* GetImageFileTexture(ImageFileTexturePtr* thisObj)
     {
         return (OdGiImageFileTexture*)(*((void**)thisObj));
     }
-    internal static NativeSkin* AssignImageFileTexture(NativeSkin* thisObj, OdRxObjectPtr* pObject)
+    internal static ImageFileTexturePtr* AssignImageFileTexture(ImageFileTexturePtr* thisObj, OdRxObjectPtr* pObject)
     {
         *((void**)thisObj) = (void*)IntPtr.Zero;
         AttachImageFileTexture(thisObj, (OdGiImageFileTexture*)(*((void**)pObject)));
         return thisObj;
     }
-    internal static OdGiImageTexture* GetImageTexture(NativeWheel* thisObj)
+    internal static OdGiImageTexture* GetImageTexture(ImageTexturePtr* thisObj)
     {
         return (OdGiImageTexture*)(*((void**)thisObj));
     }
-    internal static NativeWheel* InitImageTextureRef(NativeWheel* thisObj, OdGiImageTexture* pObject, OdRxObjMod mod)
+    internal static ImageTexturePtr* InitImageTextureRef(ImageTexturePtr* thisObj, OdGiImageTexture* pObject, OdRxObjMod mod)
     {
         *((void**)thisObj) = (void*)(pObject);
         return thisObj;
@@ -181,47 +181,47 @@ internal unsafe partial class Module1
         return hMap;
     }
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag13.__clr_placement_new_t tag) { return _Where; }
-    internal static void* DisposeEdgeStyles(NativeAxle* thisObj, uint flags)
+    internal static void* DisposeEdgeStyles(EdgeStyleArray* thisObj, uint flags)
     {
         DestroyEdgeStyleArray(thisObj);
         if ((flags & 1) != 0)
             @delete((void*)thisObj, 8);
         return (void*)thisObj;
     }
-    internal static OdGiEdgeStyle.LineType* EdgeStyleAt(NativeAxle* thisObj, uint arrayIndex)
+    internal static OdGiEdgeStyle.LineType* EdgeStyleAt(EdgeStyleArray* thisObj, uint arrayIndex)
     {
         CheckEdgeStyleIndex(thisObj, arrayIndex);
         return (OdGiEdgeStyle.LineType*)((arrayIndex * 4ul) + *((byte**)thisObj));
     }
-    internal static void MoveEdgeStyleRange(NativeAxle* thisObj)
+    internal static void MoveEdgeStyleRange(EdgeStyleArray* thisObj)
     {
         OdGiEdgeStyle.LineType* pEnd;
         OdGiEdgeStyle.LineType* pBegin = EdgeStyleDataBegin(thisObj);
         pEnd = EdgeStyleDataEnd(thisObj);
         ProcessEdgeStyleRange(thisObj, pEnd, pBegin);
     }
-    internal static void ReleaseEdgeStyleBuffer(NativeAxle.Buffer* thisObj)
+    internal static void AddRefEdgeStyleBuffer(EdgeStyleArray.Buffer* thisObj)
     {
         AddRef((OdRefCounter*)thisObj);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEdgeStyleShared(NativeAxle* thisObj)
+    internal static bool IsEdgeStyleShared(EdgeStyleArray* thisObj)
     {
         return (NumRefs((OdRefCounter*)(*((byte**)thisObj) - 16)) > 1);
     }
-    internal static NativeAxle.Buffer* GetEdgeStyleBuffer(NativeAxle* thisObj)
+    internal static EdgeStyleArray.Buffer* GetEdgeStyleBuffer(EdgeStyleArray* thisObj)
     {
-        return (NativeAxle.Buffer*)(*((byte**)thisObj) - 16);
+        return (EdgeStyleArray.Buffer*)(*((byte**)thisObj) - 16);
     }
-    internal static OdGiEdgeStyle.LineType* GetEdgeStyleData(NativeAxle* thisObj)
+    internal static OdGiEdgeStyle.LineType* GetEdgeStyleData(EdgeStyleArray* thisObj)
     {
         return (*((OdGiEdgeStyle.LineType**)thisObj));
     }
-    internal static OdGiEdgeStyle.LineType* GetEdgeStyleBegin(NativeAxle* thisObj)
+    internal static OdGiEdgeStyle.LineType* GetEdgeStyleBegin(EdgeStyleArray* thisObj)
     {
         return EdgeStyleDataBegin(thisObj);
     }
-    internal static OdGiEdgeStyle.LineType* GetEdgeStyleEnd(NativeAxle* thisObj)
+    internal static OdGiEdgeStyle.LineType* GetEdgeStyleEnd(EdgeStyleArray* thisObj)
     {
         return EdgeStyleDataEnd(thisObj);
     }
@@ -262,11 +262,11 @@ internal unsafe partial class Module1
         return ((*((byte*)thisObj)) != 0);
     }
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag20.__clr_placement_new_t tag) { return _Where; }
-    internal static OdGiStandardLightTraits* GetStandardLightTraits(NativeShutter* thisObj)
+    internal static OdGiStandardLightTraits* GetStandardLightTraits(StandardLightTraitsPtr* thisObj)
     {
         return (OdGiStandardLightTraits*)(*((void**)thisObj));
     }
-    internal static NativeShutter* AssignStandardLightTraits(NativeShutter* thisObj, OdRxObjectPtr* pObject)
+    internal static StandardLightTraitsPtr* AssignStandardLightTraits(StandardLightTraitsPtr* thisObj, OdRxObjectPtr* pObject)
     {
         *((void**)thisObj) = (void*)IntPtr.Zero;
         AttachStandardLightTraits(thisObj, (OdGiStandardLightTraits*)(*((void**)pObject)));
@@ -363,74 +363,74 @@ internal unsafe partial class Module1
     internal static void DestroyEmptyHandle(EmptyHandle* thisObj)
     {
     }
-    internal static OdDbTextStyleTable* GetTextStyleTable(NativeRecord113* thisObj)
+    internal static OdDbTextStyleTable* GetTextStyleTable(TextStyleTablePtr* thisObj)
     {
         return (OdDbTextStyleTable*)(*((void**)thisObj));
     }
-    internal static NativeRecord113* AssignTextStyleTable(NativeRecord113* thisObj, OdBaseObjectPtr* pObject)
+    internal static TextStyleTablePtr* AssignTextStyleTable(TextStyleTablePtr* thisObj, OdBaseObjectPtr* pObject)
     {
         *((void**)thisObj) = (void*)IntPtr.Zero;
         AttachTextStyleTable(thisObj, (OdDbTextStyleTable*)(*((void**)pObject)));
         return thisObj;
     }
-    internal static OdFont* GetFont(NativeRing2* thisObj)
+    internal static OdFont* GetFont(FontPtr* thisObj)
     {
         return (OdFont*)(*((void**)thisObj));
     }
     internal static void* PlacementNew(ulong size, void* _Where, PlacementTag26.__clr_placement_new_t tag) { return _Where; }
     internal static void @delete(void* pointer, void* where, PlacementTag26.__clr_placement_new_t tag) { }
-    internal static uint* ElementAtUInt(NativePiston2* thisObj, uint index)
+    internal static uint* ElementAtUInt(UInt32Array* thisObj, uint index)
     {
         CheckUIntIndex(thisObj, index);
         CopyUIntsIfShared(thisObj);
         return (uint*)((index * 4ul) + *((byte**)thisObj));
     }
-    internal static OdDbViewportTableRecord* GetViewportTableRecord(NativeRecord139* thisObj)
+    internal static OdDbViewportTableRecord* GetViewportTableRecord(ViewportTableRecordPtr* thisObj)
     {
         return (OdDbViewportTableRecord*)(*((void**)thisObj));
     }
-    internal static OdDbViewportTableRecord* GetViewportTableRecordPtr(NativeRecord139* thisObj)
+    internal static OdDbViewportTableRecord* GetViewportTableRecordPtr(ViewportTableRecordPtr* thisObj)
     {
         return (OdDbViewportTableRecord*)(*((void**)thisObj));
     }
-    internal static NativeRecord139* InitViewportTableRecordRef(NativeRecord139* thisObj, OdDbViewportTableRecord* pObject, OdRxObjMod mod)
+    internal static ViewportTableRecordPtr* InitViewportTableRecordRef(ViewportTableRecordPtr* thisObj, OdDbViewportTableRecord* pObject, OdRxObjMod mod)
     {
         *((void**)thisObj) = (void*)(pObject);
         return thisObj;
     }
-    internal static OdDbViewport* GetViewport(NativeRecord137* thisObj)
+    internal static OdDbViewport* GetViewport(DbViewportPtr* thisObj)
     {
         return (OdDbViewport*)(*((void**)thisObj));
     }
-    internal static OdDbViewport* GetViewportPtr(NativeRecord137* thisObj)
+    internal static OdDbViewport* GetViewportPtr(DbViewportPtr* thisObj)
     {
         return (OdDbViewport*)(*((void**)thisObj));
     }
-    internal static NativeRecord137* InitViewportRef(NativeRecord137* thisObj, OdDbViewport* pObject, OdRxObjMod mod)
+    internal static DbViewportPtr* InitViewportRef(DbViewportPtr* thisObj, OdDbViewport* pObject, OdRxObjMod mod)
     {
         *((void**)thisObj) = (void*)(pObject);
         return thisObj;
     }
-    internal static OdDbObject* GetDbObject(NativeRecord028* thisObj)
+    internal static OdDbObject* GetDbObject(DbObjectPtr* thisObj)
     {
         return (OdDbObject*)(*((void**)thisObj));
     }
-    internal static OdGiTransientManager* GetTransientManager(NativeSpore* thisObj)
+    internal static OdGiTransientManager* GetTransientManager(TransientManagerPtr* thisObj)
     {
         return (OdGiTransientManager*)(*((void**)thisObj));
     }
-    internal static void ReleaseUIntBuffer(NativePiston2.Buffer* thisObj)
+    internal static void AddRefUIntBuffer(UInt32Array.Buffer* thisObj)
     {
         AddRef((OdRefCounter*)thisObj);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsUIntShared(NativePiston2* thisObj)
+    internal static bool IsUIntShared(UInt32Array* thisObj)
     {
         return (NumRefs((OdRefCounter*)(*((byte**)thisObj) - 16)) > 1);
     }
-    internal static NativePiston2.Buffer* GetUIntBuffer(NativePiston2* thisObj)
+    internal static UInt32Array.Buffer* GetUIntBuffer(UInt32Array* thisObj)
     {
-        return (NativePiston2.Buffer*)(*((byte**)thisObj) - 16);
+        return (UInt32Array.Buffer*)(*((byte**)thisObj) - 16);
     }
     internal static void ConstructUInts(uint* pObject, uint numElements)
     {
@@ -466,11 +466,11 @@ internal unsafe partial class Module1
     {
         return ((byte)(*((int*)pRGBM)));
     }
-    internal static OdGiVariant* GetVariant(NativeBough* thisObj)
+    internal static OdGiVariant* GetVariant(GiVariantPtr* thisObj)
     {
         return (OdGiVariant*)(*((void**)thisObj));
     }
-    internal static NativeBough* AssignVariant(NativeBough* thisObj, OdRxObjectPtr* pObject)
+    internal static GiVariantPtr* AssignVariant(GiVariantPtr* thisObj, OdRxObjectPtr* pObject)
     {
         *((void**)thisObj) = (void*)IntPtr.Zero;
         AttachVariant(thisObj, (OdGiVariant*)(*((void**)pObject)));
@@ -718,7 +718,7 @@ internal unsafe partial class Module1
     {
         DestroyGeEntity((OdGeEntity3d*)thisObj);
     }
-    internal static int* GetIntAt(NativeRatchet* thisObj, uint index)
+    internal static int* GetIntAt(Int32Array* thisObj, uint index)
     {
         CheckIntIndex(thisObj, index);
         CopyIntsIfShared(thisObj);
@@ -750,10 +750,10 @@ internal unsafe partial class Module1
     {
         ReleaseBufferA((OdRefCounter*)(*((byte**)thisObj) - 16));
     }
-    internal static OdCmTransparency* GetColorAt(ColorArray* thisObj, uint index)
+    internal static OdCmTransparency* GetTransparencyAt(TransparencyArray* thisObj, uint index)
     {
-        CheckColorIndex(thisObj, index);
-        CopyColorsIfShared(thisObj);
+        CheckTransparencyIndex(thisObj, index);
+        CopyTransparenciesIfShared(thisObj);
         return (OdCmTransparency*)((index * 4ul) + *((byte**)thisObj));
     }
     internal static ArrayRefB* AssignFrom(ArrayRefB* thisObj, ArrayRefB* source)
@@ -771,10 +771,10 @@ internal unsafe partial class Module1
     {
         ReleaseBufferC((OdRefCounter*)(*((byte**)thisObj) - 16));
     }
-    internal static OdCmEntityColor* GetColorElementAt(ColorElementArray* thisObj, uint index)
+    internal static OdCmEntityColor* GetEntityColorAt(EntityColorArray* thisObj, uint index)
     {
-        CheckColorElementIndex(thisObj, index);
-        CopyColorElementsIfShared(thisObj);
+        CheckEntityColorIndex(thisObj, index);
+        CopyEntityColorsIfShared(thisObj);
         return (OdCmEntityColor*)((index * 4ul) + *((byte**)thisObj));
     }
     internal static void ReleaseArrayD(NativeValve2* thisObj)
@@ -799,20 +799,20 @@ internal unsafe partial class Module1
         gch.Target = ((t));
         return thisObj;
     }
-    internal static OdDbPolyline* GetPolyline(NativeRecord058* thisObj)
+    internal static OdDbPolyline* GetPolyline(PolylinePtr* thisObj)
     {
         return (OdDbPolyline*)(*((void**)thisObj));
     }
-    internal static OdDbPolyline* GetPolylinePtr(NativeRecord058* thisObj)
+    internal static OdDbPolyline* GetPolylinePtr(PolylinePtr* thisObj)
     {
         return (OdDbPolyline*)(*((void**)thisObj));
     }
-    internal static NativeRecord058* AssignPolyline(NativeRecord058* thisObj, NativeRecord058* pObject)
+    internal static PolylinePtr* AssignPolyline(PolylinePtr* thisObj, PolylinePtr* pObject)
     {
         AttachPolyline(thisObj, (OdDbPolyline*)(*((void**)pObject)));
         return thisObj;
     }
-    internal static void ReleaseArrayBuffer(NativeValve2.Buffer* thisObj)
+    internal static void AddRefArrayBuffer(NativeValve2.Buffer* thisObj)
     {
         AddRef((OdRefCounter*)thisObj);
     }

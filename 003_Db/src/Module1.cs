@@ -6,7 +6,7 @@ using Teigha.Runtime;
 
 internal partial class Module1
 {
-    internal static unsafe void* PlacementNew(ulong size, void* where, ii.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag28.__clr_placement_new_t tag)
     {
         return where;
     }
@@ -112,7 +112,7 @@ internal partial class Module1
         SetTimeStampTime((OdTimeStamp*)time, hours, minutes, seconds, milliseconds);
     }
 
-    internal static unsafe uw* CopyUwHandle(uw* self, uw* source)
+    internal static unsafe CurvePtrArrayHandle3d* CopyCurvePtrArray(CurvePtrArrayHandle3d* self, CurvePtrArrayHandle3d* source)
     {
         long data = *(long*)source;
         *(long*)self = data;
@@ -133,17 +133,17 @@ internal partial class Module1
         AddRef((OdRefCounter*)self);
     }
 
-    internal static unsafe void ReleaseUwBuffer(uw.Buffer* self)
+    internal static unsafe void AddRefCurvePtrBuffer(CurvePtrArrayHandle3d.Buffer* self)
     {
         AddRef((OdRefCounter*)self);
     }
 
-    internal static unsafe uw.Buffer* GetUwBuffer(uw* self)
+    internal static unsafe CurvePtrArrayHandle3d.Buffer* GetCurvePtrArrayBuffer(CurvePtrArrayHandle3d* self)
     {
-        return (uw.Buffer*)(*(long*)self - 16);
+        return (CurvePtrArrayHandle3d.Buffer*)(*(long*)self - 16);
     }
 
-    internal static unsafe OdGeCurve3d** GetUwPointer(uw* self)
+    internal static unsafe OdGeCurve3d** GetCurvePtrArrayData(CurvePtrArrayHandle3d* self)
     {
         return *(OdGeCurve3d***)self;
     }
@@ -158,7 +158,7 @@ internal partial class Module1
         return *(std.we**)self;
     }
 
-    internal static unsafe OdResBuf* GetVbResBuf(SizedBlock041* self)
+    internal static unsafe OdResBuf* GetResBuf(ResBufPtr* self)
     {
         return *(OdResBuf**)self;
     }
@@ -169,7 +169,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* where, iv.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag29.__clr_placement_new_t tag)
     {
         return where;
     }
@@ -219,7 +219,7 @@ internal partial class Module1
         return InsertCharsIntoOdString(self, insertIndex, OdStringChars(insertString));
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* where, ou.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag30.__clr_placement_new_t tag)
     {
         return where;
     }
@@ -244,7 +244,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeSpindle* CopyYuHandle(NativeSpindle* self, NativeSpindle* source)
+    internal static unsafe DoubleArray* CopyDoubleArray(DoubleArray* self, DoubleArray* source)
     {
         long data = *(long*)source;
         *(long*)self = data;
@@ -252,7 +252,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeCell2* CopyYvHandle(NativeCell2* self, NativeCell2* source)
+    internal static unsafe RxObjectPtrArray* CopyRxObjectPtrArray(RxObjectPtrArray* self, RxObjectPtrArray* source)
     {
         long data = *(long*)source;
         *(long*)self = data;
@@ -260,7 +260,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativePipe2* CopyYwHandle(NativePipe2* self, NativePipe2* source)
+    internal static unsafe StringArray* CopyStringArray(StringArray* self, StringArray* source)
     {
         long data = *(long*)source;
         *(long*)self = data;
@@ -268,57 +268,57 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe OdRxVariant* GetRxVariant(SizedBlock095* self)
+    internal static unsafe OdRxVariant* GetRxVariant(RxVariantPtr* self)
     {
         return *(OdRxVariant**)self;
     }
 
-    internal static unsafe OdRxDictionaryIterator* GetRxDictionaryIterator(SizedBlock057* self)
+    internal static unsafe OdRxDictionaryIterator* GetRxDictionaryIterator(RxDictionaryIteratorPtr* self)
     {
         return *(OdRxDictionaryIterator**)self;
     }
 
-    internal static unsafe void ReleaseYwBuffer(NativePipe2.Buffer* self)
+    internal static unsafe void AddRefStringBuffer(StringArray.Buffer* self)
     {
         AddRef((OdRefCounter*)self);
     }
 
-    internal static unsafe void ReleaseYvBuffer(NativeCell2.Buffer* self)
+    internal static unsafe void AddRefRxObjectPtrBuffer(RxObjectPtrArray.Buffer* self)
     {
         AddRef((OdRefCounter*)self);
     }
 
-    internal static unsafe void ReleaseYuBuffer(NativeSpindle.Buffer* self)
+    internal static unsafe void AddRefDoubleBuffer(DoubleArray.Buffer* self)
     {
         AddRef((OdRefCounter*)self);
     }
 
-    internal static unsafe NativeSpindle.Buffer* GetYuBuffer(NativeSpindle* self)
+    internal static unsafe DoubleArray.Buffer* GetDoubleArrayBuffer(DoubleArray* self)
     {
-        return (NativeSpindle.Buffer*)(*(long*)self - 16);
+        return (DoubleArray.Buffer*)(*(long*)self - 16);
     }
 
-    internal static unsafe double* GetYuPointer(NativeSpindle* self)
+    internal static unsafe double* GetDoubleArrayData(DoubleArray* self)
     {
         return *(double**)self;
     }
 
-    internal static unsafe NativeCell2.Buffer* GetYvBuffer(NativeCell2* self)
+    internal static unsafe RxObjectPtrArray.Buffer* GetRxObjectPtrArrayBuffer(RxObjectPtrArray* self)
     {
-        return (NativeCell2.Buffer*)(*(long*)self - 16);
+        return (RxObjectPtrArray.Buffer*)(*(long*)self - 16);
     }
 
-    internal static unsafe OdRxObjectPtr* GetYvObjectPtr(NativeCell2* self)
+    internal static unsafe OdRxObjectPtr* GetRxObjectPtrArrayData(RxObjectPtrArray* self)
     {
         return *(OdRxObjectPtr**)self;
     }
 
-    internal static unsafe NativePipe2.Buffer* GetYwBuffer(NativePipe2* self)
+    internal static unsafe StringArray.Buffer* GetStringArrayBuffer(StringArray* self)
     {
-        return (NativePipe2.Buffer*)(*(long*)self - 16);
+        return (StringArray.Buffer*)(*(long*)self - 16);
     }
 
-    internal static unsafe OdString* GetYwString(NativePipe2* self)
+    internal static unsafe OdString* GetStringArrayData(StringArray* self)
     {
         return *(OdString**)self;
     }
@@ -328,13 +328,13 @@ internal partial class Module1
         odrxFree(p);
     }
 
-    internal static unsafe SizedBlock095* SetRxVariant(SizedBlock095* self, OdRxVariant* pObject, OdRxObjMod mode)
+    internal static unsafe RxVariantPtr* SetRxVariant(RxVariantPtr* self, OdRxVariant* pObject, OdRxObjMod mode)
     {
         *(OdRxVariant**)self = pObject;
         return self;
     }
 
-    internal static unsafe OdRxDictionary* GetRxDictionary(SizedBlock056* self)
+    internal static unsafe OdRxDictionary* GetRxDictionary(RxDictionaryPtr* self)
     {
         return *(OdRxDictionary**)self;
     }
@@ -344,12 +344,12 @@ internal partial class Module1
         odrxFree(p);
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* where, ph.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag31.__clr_placement_new_t tag)
     {
         return where;
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* where, dn.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag32.__clr_placement_new_t tag)
     {
         return where;
     }
@@ -364,19 +364,19 @@ internal partial class Module1
         DestroyRxObject((OdRxObject*)self);
     }
 
-    internal static unsafe void ReleaseYwStorage(NativePipe2* self)
+    internal static unsafe void ReleaseStringArray(StringArray* self)
     {
-        ReleaseStringBuffer((NativePipe2.Buffer*)(*(long*)self - 16));
+        ReleaseStringBuffer((StringArray.Buffer*)(*(long*)self - 16));
     }
 
-    internal static unsafe OdString* GetOdStringAt(NativePipe2* self, uint index)
+    internal static unsafe OdString* GetOdStringAt(StringArray* self, uint index)
     {
         CheckStringIndex(self, index);
         CopyStringsIfShared(self);
         return (OdString*)((long)((ulong)index * 8uL) + *(long*)self);
     }
 
-    internal static unsafe OdMgDynamicLinkerReactor* TakeDynamicLinkerReactor(zh* self)
+    internal static unsafe OdMgDynamicLinkerReactor* TakeDynamicLinkerReactor(DynamicLinkerReactorSlot* self)
     {
         long result = *(long*)self;
         *(long*)self = 0;
@@ -384,7 +384,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe DynamicLinker GetDynamicLinker(zj* self)
+    internal static unsafe DynamicLinker GetDynamicLinker(DynamicLinkerSlot* self)
     {
         IntPtr value = new IntPtr(*(long*)self);
         GCHandle gCHandle = (GCHandle)value;
@@ -393,7 +393,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe zj* SetDynamicLinker(zj* self, DynamicLinker t)
+    internal static unsafe DynamicLinkerSlot* SetDynamicLinker(DynamicLinkerSlot* self, DynamicLinker t)
     {
         IntPtr value = new IntPtr(*(long*)self);
         GCHandle gCHandle = (GCHandle)value;
@@ -403,7 +403,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeDynamicLinkerHandle(zj* self)
+    internal static unsafe void FreeDynamicLinkerHandle(DynamicLinkerSlot* self)
     {
         IntPtr value = new IntPtr(*(long*)self);
         GCHandle gCHandle = (GCHandle)value;
@@ -413,20 +413,20 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe zj* AllocDynamicLinkerHandle(zj* self)
+    internal static unsafe DynamicLinkerSlot* AllocDynamicLinkerHandle(DynamicLinkerSlot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(void**)self = intPtr.ToPointer();
         return self;
     }
 
-    internal static unsafe OdMgRxModule* GetMgRxModule(zk* self)
+    internal static unsafe OdMgRxModule* GetMgRxModule(MgRxModuleSlot* self)
     {
         return *(OdMgRxModule**)self;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Module GetModule(zm* self)
+    internal static unsafe Module GetModule(ModuleSlot* self)
     {
         IntPtr value = new IntPtr(*(long*)self);
         GCHandle gCHandle = (GCHandle)value;
@@ -435,7 +435,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe zm* SetModule(zm* self, Module t)
+    internal static unsafe ModuleSlot* SetModule(ModuleSlot* self, Module t)
     {
         IntPtr value = new IntPtr(*(long*)self);
         GCHandle gCHandle = (GCHandle)value;
@@ -443,12 +443,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe OdRxModule* GetRxModule(SizedBlock075* self)
+    internal static unsafe OdRxModule* GetRxModule(RxModulePtr* self)
     {
         return *(OdRxModule**)self;
     }
 
-    internal static unsafe zh* SetDynamicLinkerReactor(zh* self, OdMgDynamicLinkerReactor* pObject, OdRxObjMod mode)
+    internal static unsafe DynamicLinkerReactorSlot* SetDynamicLinkerReactor(DynamicLinkerReactorSlot* self, OdMgDynamicLinkerReactor* pObject, OdRxObjMod mode)
     {
         *(OdMgDynamicLinkerReactor**)self = pObject;
         return self;
@@ -459,7 +459,7 @@ internal partial class Module1
         odrxFree(p);
     }
 
-    internal static unsafe zk* SetMgRxModule(zk* self, OdMgRxModule* pObject, OdRxObjMod mode)
+    internal static unsafe MgRxModuleSlot* SetMgRxModule(MgRxModuleSlot* self, OdMgRxModule* pObject, OdRxObjMod mode)
     {
         *(OdMgRxModule**)self = pObject;
         return self;
@@ -470,7 +470,7 @@ internal partial class Module1
         odrxFree(p);
     }
 
-    internal static unsafe OdRxModule* GetRxModuleBase(SizedBlock075* self)
+    internal static unsafe OdRxModule* GetRxModuleBase(RxModulePtr* self)
     {
         return *(OdRxModule**)self;
     }
@@ -490,7 +490,7 @@ internal partial class Module1
         DestroyRxObject((OdRxObject*)self);
     }
 
-    internal static unsafe bool HasMultipleReferences(NativePipe2* self)
+    internal static unsafe bool HasMultipleReferences(StringArray* self)
     {
         return NumRefs((OdRefCounter*)(*(long*)self - 16)) > 1;
     }
@@ -507,7 +507,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeModuleHandle(zm* self)
+    internal static unsafe void FreeModuleHandle(ModuleSlot* self)
     {
         IntPtr value = new IntPtr(*(long*)self);
         GCHandle gCHandle = (GCHandle)value;
@@ -517,7 +517,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe zm* AllocModuleHandle(zm* self)
+    internal static unsafe ModuleSlot* AllocModuleHandle(ModuleSlot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(void**)self = intPtr.ToPointer();
@@ -549,22 +549,22 @@ internal partial class Module1
         AssignOdString(pObject, value);
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* where, km.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag33.__clr_placement_new_t tag)
     {
         return where;
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* where, ec.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag34.__clr_placement_new_t tag)
     {
         return where;
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* where, ae.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag35.__clr_placement_new_t tag)
     {
         return where;
     }
 
-    internal static unsafe void delete(void* pointer, void* where, ae.__clr_placement_new_t tag)
+    internal static unsafe void delete(void* pointer, void* where, PlacementTag35.__clr_placement_new_t tag)
     {
     }
 
@@ -588,44 +588,44 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe OdGiRasterImageDesc* GetRasterImageDesc(NativeBadge* self)
+    internal static unsafe OdGiRasterImageDesc* GetRasterImageDesc(RasterImageDescPtr* self)
     {
         return *(OdGiRasterImageDesc**)self;
     }
 
-    internal static unsafe OdGiRasterImageDesc* GetRasterImageDescPointer(NativeBadge* self)
+    internal static unsafe OdGiRasterImageDesc* GetRasterImageDescPointer(RasterImageDescPtr* self)
     {
         return *(OdGiRasterImageDesc**)self;
     }
 
-    internal static unsafe OdGiRasterImage* GetRasterImage(NativeReel* self)
+    internal static unsafe OdGiRasterImage* GetRasterImage(RasterImagePtr* self)
     {
         return *(OdGiRasterImage**)self;
     }
 
-    internal static unsafe OdGiRasterImage* GetRasterImagePointer(NativeReel* self)
+    internal static unsafe OdGiRasterImage* GetRasterImagePointer(RasterImagePtr* self)
     {
         return *(OdGiRasterImage**)self;
     }
 
-    internal static unsafe NativeReel* AssignRasterImage(NativeReel* self, NativeReel* pObject)
+    internal static unsafe RasterImagePtr* AssignRasterImage(RasterImagePtr* self, RasterImagePtr* pObject)
     {
         AssignRasterImagePtr(self, *(OdGiRasterImage**)pObject);
         return self;
     }
 
-    internal static unsafe NativeReel* ClearRasterImage(NativeReel* self)
+    internal static unsafe RasterImagePtr* ClearRasterImage(RasterImagePtr* self)
     {
         *(long*)self = 0;
         return self;
     }
 
-    internal static unsafe byte* GetBytePointer(NativeSpring* self)
+    internal static unsafe byte* GetBytePointer(ByteArray* self)
     {
         return *(byte**)self;
     }
 
-    internal static unsafe zw* CopyZwHandle(zw* self, zw* source)
+    internal static unsafe ObjectIdArray* CopyObjectIdArray(ObjectIdArray* self, ObjectIdArray* source)
     {
         long data = *(long*)source;
         *(long*)self = data;
@@ -633,12 +633,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void ReleaseZwBuffer(zw.Buffer* self)
+    internal static unsafe void AddRefObjectIdBuffer(ObjectIdArray.Buffer* self)
     {
         AddRef((OdRefCounter*)self);
     }
 
-    internal static unsafe void ReleaseAbiBuffer(NativeSpring.Buffer* self)
+    internal static unsafe void AddRefByteBuffer(ByteArray.Buffer* self)
     {
         AddRef((OdRefCounter*)self);
     }
@@ -648,38 +648,38 @@ internal partial class Module1
         odrxFree(p);
     }
 
-    internal static unsafe NativeBadge* SetRasterImageDesc(NativeBadge* self, OdGiRasterImageDesc* pObject, OdRxObjMod mode)
+    internal static unsafe RasterImageDescPtr* SetRasterImageDesc(RasterImageDescPtr* self, OdGiRasterImageDesc* pObject, OdRxObjMod mode)
     {
         *(OdGiRasterImageDesc**)self = pObject;
         return self;
     }
 
-    internal static unsafe OdGiRasterImage* GetRasterImageValue(NativeReel* self)
+    internal static unsafe OdGiRasterImage* GetRasterImageValue(RasterImagePtr* self)
     {
         return *(OdGiRasterImage**)self;
     }
 
-    internal static unsafe OdGiMaterialTexture* GetMaterialTexture(NativeMotor* self)
+    internal static unsafe OdGiMaterialTexture* GetMaterialTexture(MaterialTexturePtr* self)
     {
         return *(OdGiMaterialTexture**)self;
     }
 
-    internal static unsafe OdGiVariant* GetGiVariant(NativeBough* self)
+    internal static unsafe OdGiVariant* GetGiVariant(GiVariantPtr* self)
     {
         return *(OdGiVariant**)self;
     }
 
-    internal static unsafe bool HasMultipleBufferRefs(NativeSpring* self)
+    internal static unsafe bool HasMultipleBufferRefs(ByteArray* self)
     {
         return NumRefs((OdRefCounter*)(*(long*)self - 16)) > 1;
     }
 
-    internal static unsafe NativeSpring.Buffer* GetAbiBuffer(NativeSpring* self)
+    internal static unsafe ByteArray.Buffer* GetByteArrayBuffer(ByteArray* self)
     {
-        return (NativeSpring.Buffer*)(*(long*)self - 16);
+        return (ByteArray.Buffer*)(*(long*)self - 16);
     }
 
-    internal static unsafe byte* GetAbiBytes(NativeSpring* self)
+    internal static unsafe byte* GetByteArrayData(ByteArray* self)
     {
         return *(byte**)self;
     }
@@ -692,27 +692,27 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe OdGiAuxiliaryData* GetGiAuxiliaryData(NativeCache* self)
+    internal static unsafe OdGiAuxiliaryData* GetGiAuxiliaryData(AuxiliaryDataPtr* self)
     {
         return *(OdGiAuxiliaryData**)self;
     }
 
-    internal static unsafe OdGiLayerOverrides* GetGiLayerOverrides(NativeAxle2* self)
+    internal static unsafe OdGiLayerOverrides* GetGiLayerOverrides(LayerOverridesPtr* self)
     {
         return *(OdGiLayerOverrides**)self;
     }
 
-    internal static unsafe zw.Buffer* GetZwBuffer(zw* self)
+    internal static unsafe ObjectIdArray.Buffer* GetObjectIdArrayBuffer(ObjectIdArray* self)
     {
-        return (zw.Buffer*)(*(long*)self - 16);
+        return (ObjectIdArray.Buffer*)(*(long*)self - 16);
     }
 
-    internal static unsafe OdDbStub** GetZwStubs(zw* self)
+    internal static unsafe OdDbStub** GetObjectIdArrayData(ObjectIdArray* self)
     {
         return *(OdDbStub***)self;
     }
 
-    internal static unsafe OdStreamBuf* GetStreamBuf(SizedBlock100* self)
+    internal static unsafe OdStreamBuf* GetStreamBuf(StreamBufPtr* self)
     {
         return *(OdStreamBuf**)self;
     }
@@ -736,12 +736,12 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* where, hu.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* where, PlacementTag36.__clr_placement_new_t tag)
     {
         return where;
     }
 
-    internal unsafe static void delete(void* pointer, void* where, hu.__clr_placement_new_t tag)
+    internal unsafe static void delete(void* pointer, void* where, PlacementTag36.__clr_placement_new_t tag)
     {
     }
 
@@ -798,7 +798,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe OdRxObject* ReleaseRxObject(OdRxObjectPtr* self)
+    internal static unsafe OdRxObject* DetachRxObject(OdRxObjectPtr* self)
     {
         long result = *(long*)self;
         *(long*)self = 0;
@@ -975,9 +975,9 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal unsafe static void* DeleteYvObject(NativeCell2* self, uint flags)
+    internal unsafe static void* DeleteRxObjectPtrArray(RxObjectPtrArray* self, uint flags)
     {
-        ReleaseRxObjectPtrBuffer((NativeCell2.Buffer*)(*(long*)self - 16));
+        ReleaseRxObjectPtrBuffer((RxObjectPtrArray.Buffer*)(*(long*)self - 16));
         if ((flags & 1u) != 0)
         {
             odrxFree(self);

@@ -1,4 +1,4 @@
-// Native types of TD_Mgd's own C++/CLI half (decompiler-named holders, slots, blocks); opaque: no code reads their fields.
+// Native types of TD_Mgd's own C++/CLI half (smart pointers, arrays, GCHandle slots, placement tags); opaque: no code reads their fields.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -10,14 +10,19 @@ internal unsafe partial struct ArrayRefB
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct ColorArray
+internal unsafe partial struct AuxiliaryDataPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct ColorElementArray
+internal unsafe partial struct ByteArray
 {
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -54,11 +59,80 @@ internal unsafe partial struct CurvePtrArrayHandle2d
 [NativeCppClass]
 internal unsafe partial struct CurvePtrArrayHandle3d
 {
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct DbObjectPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct DbViewportPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct DoubleArray
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct DynamicLinkerReactorSlot
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct DynamicLinkerSlot
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct EdgeStyleArray
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
 internal unsafe partial struct EmptyHandle
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct EntityColorArray
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct FaceStylePtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct FontPtr
 {
 }
 
@@ -82,6 +156,54 @@ internal unsafe partial struct GeometryRefSlot
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
+internal unsafe partial struct GiVariantPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct GradientBackgroundTraitsPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct GroundPlaneBackgroundTraitsPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct ImageBackgroundTraitsPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct ImageFileTexturePtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct ImageTexturePtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct Int32Array
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct LayerOverridesPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
 internal unsafe partial struct LightTraitsSlot
 {
 }
@@ -94,7 +216,19 @@ internal unsafe partial struct ManagedFactoryBase
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
+internal unsafe partial struct MaterialTexturePtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
 internal unsafe partial struct MgLightTraitsSlot
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct MgRxModuleSlot
 {
 }
 
@@ -124,6 +258,12 @@ internal unsafe partial struct MgViewportSlot
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
+internal unsafe partial struct ModuleSlot
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
 internal unsafe partial struct NativeArena
 {
 }
@@ -136,29 +276,6 @@ internal unsafe partial struct NativeAssignable
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeAxle
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeAxle2
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeBadge
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
 internal unsafe partial struct NativeBolt
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -166,41 +283,6 @@ internal unsafe partial struct NativeBolt
     internal struct Buffer
     {
     }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeBone
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeBough
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeCache
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeCell2
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeClip
-{
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -223,34 +305,6 @@ internal unsafe partial struct NativeLattice
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeMotor
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativePipe2
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativePiston2
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
 internal unsafe partial struct NativePoint3dArray
 {
 }
@@ -259,106 +313,6 @@ internal unsafe partial struct NativePoint3dArray
 [NativeCppClass]
 internal unsafe partial struct NativeQueue2
 {
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeRatchet
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeRecord028
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeRecord058
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeRecord113
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeRecord137
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeRecord139
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeReel
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeRig
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeRing2
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeSampler
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeShutter
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeSkin
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeSpindle
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeSpore
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeSpring
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -380,8 +334,13 @@ internal unsafe partial struct NativeValve2
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeWheel
+internal unsafe partial struct ObjectIdArray
 {
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -434,49 +393,130 @@ internal unsafe partial struct PolylineImplHandle
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
+internal unsafe partial struct PolylinePtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct RasterImageDescPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct RasterImagePtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct ResBufPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct RxDictionaryIteratorPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct RxDictionaryPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct RxModulePtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct RxObjectPtrArray
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
 internal unsafe partial struct RxObjectSlot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct SizedBlock041
+internal unsafe partial struct RxVariantPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct SizedBlock056
+internal unsafe partial struct StandardLightTraitsPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct SizedBlock057
+internal unsafe partial struct StreamBufPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct SizedBlock075
+internal unsafe partial struct StringArray
 {
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct SizedBlock095
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct SizedBlock100
-{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
 internal unsafe partial struct SubEntityTraitsSlot
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct TextStyleTablePtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct TransientManagerPtr
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct TransparencyArray
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct UInt32Array
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal unsafe partial struct ViewportTableRecordPtr
 {
 }
 
@@ -496,6 +536,78 @@ namespace ManagedModuleBase
 }
 
 namespace PlacementTag1
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag2
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag3
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag4
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag5
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag6
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag7
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag8
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag9
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -594,15 +706,6 @@ namespace PlacementTag19
     }
 }
 
-namespace PlacementTag2
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal unsafe partial struct __clr_placement_new_t
-    {
-    }
-}
-
 namespace PlacementTag20
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -675,7 +778,7 @@ namespace PlacementTag27
     }
 }
 
-namespace PlacementTag3
+namespace PlacementTag28
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -684,7 +787,7 @@ namespace PlacementTag3
     }
 }
 
-namespace PlacementTag4
+namespace PlacementTag29
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -693,7 +796,7 @@ namespace PlacementTag4
     }
 }
 
-namespace PlacementTag5
+namespace PlacementTag30
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -702,7 +805,7 @@ namespace PlacementTag5
     }
 }
 
-namespace PlacementTag6
+namespace PlacementTag31
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -711,7 +814,7 @@ namespace PlacementTag6
     }
 }
 
-namespace PlacementTag7
+namespace PlacementTag32
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -720,7 +823,7 @@ namespace PlacementTag7
     }
 }
 
-namespace PlacementTag8
+namespace PlacementTag33
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -729,7 +832,25 @@ namespace PlacementTag8
     }
 }
 
-namespace PlacementTag9
+namespace PlacementTag34
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag35
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal unsafe partial struct __clr_placement_new_t
+    {
+    }
+}
+
+namespace PlacementTag36
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]

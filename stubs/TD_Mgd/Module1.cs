@@ -47,46 +47,46 @@ internal unsafe partial class Module1
 
     internal static void DestroyRasterImageDesc(OdGiRasterImageDesc* pDesc) => DestroyRxObject((OdRxObject*)pDesc);
 
-    internal static void AttachFaceStyle(NativeClip* slot, OdGiFaceStyle* pObj) => Objects.Attach(slot, pObj);
-    internal static void AttachBackgroundTraits(NativeSampler* slot, OdGiGradientBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
-    internal static void AttachGroundPlaneTraits(NativeBone* slot, OdGiGroundPlaneBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
-    internal static void AttachImageBackgroundTraits(NativeRig* slot, OdGiImageBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
-    internal static void AttachImageFileTexture(NativeSkin* slot, OdGiImageFileTexture* pObj) => Objects.Attach(slot, pObj);
-    internal static void AttachPolyline(NativeRecord058* slot, OdDbPolyline* pObj) => Objects.Attach(slot, pObj);
-    internal static void AttachStandardLightTraits(NativeShutter* slot, OdGiStandardLightTraits* pObj) => Objects.Attach(slot, pObj);
-    internal static void AttachTextStyleTable(NativeRecord113* slot, OdDbTextStyleTable* pObj) => Objects.Attach(slot, pObj);
-    internal static void AttachVariant(NativeBough* slot, OdGiVariant* pObj) => Objects.Attach(slot, pObj);
-    internal static void AssignRasterImagePtr(NativeReel* slot, OdGiRasterImage* pObj) => Objects.Assign(slot, pObj);
+    internal static void AttachFaceStyle(FaceStylePtr* slot, OdGiFaceStyle* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachBackgroundTraits(GradientBackgroundTraitsPtr* slot, OdGiGradientBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachGroundPlaneTraits(GroundPlaneBackgroundTraitsPtr* slot, OdGiGroundPlaneBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachImageBackgroundTraits(ImageBackgroundTraitsPtr* slot, OdGiImageBackgroundTraits* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachImageFileTexture(ImageFileTexturePtr* slot, OdGiImageFileTexture* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachPolyline(PolylinePtr* slot, OdDbPolyline* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachStandardLightTraits(StandardLightTraitsPtr* slot, OdGiStandardLightTraits* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachTextStyleTable(TextStyleTablePtr* slot, OdDbTextStyleTable* pObj) => Objects.Attach(slot, pObj);
+    internal static void AttachVariant(GiVariantPtr* slot, OdGiVariant* pObj) => Objects.Attach(slot, pObj);
+    internal static void AssignRasterImagePtr(RasterImagePtr* slot, OdGiRasterImage* pObj) => Objects.Assign(slot, pObj);
     internal static void AssignObjectPtr(OdRxObjectPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
 
     // OdArray buffers.
-    internal static void CheckColorElementIndex(ColorElementArray* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void CheckColorIndex(ColorArray* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void CheckEdgeStyleIndex(NativeAxle* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void CheckIntIndex(NativeRatchet* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void CheckUIntIndex(NativePiston2* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void CheckStringIndex(NativePipe2* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void CopyColorElementsIfShared(ColorElementArray* arr) => Arrays.CopyIfShared(arr, 4);
-    internal static void CopyColorsIfShared(ColorArray* arr) => Arrays.CopyIfShared(arr, 4);
-    internal static void CopyIntsIfShared(NativeRatchet* arr) => Arrays.CopyIfShared(arr, 4);
-    internal static void CopyUIntsIfShared(NativePiston2* arr) => Arrays.CopyIfShared(arr, 4);
-    internal static void CopyStringsIfShared(NativePipe2* arr) => Arrays.CopyIfShared(arr, 8);
-    internal static void DestroyEdgeStyleArray(NativeAxle* arr) => Arrays.Release(Arrays.Header(arr));
+    internal static void CheckEntityColorIndex(EntityColorArray* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckTransparencyIndex(TransparencyArray* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckEdgeStyleIndex(EdgeStyleArray* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckIntIndex(Int32Array* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckUIntIndex(UInt32Array* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckStringIndex(StringArray* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CopyEntityColorsIfShared(EntityColorArray* arr) => Arrays.CopyIfShared(arr, 4);
+    internal static void CopyTransparenciesIfShared(TransparencyArray* arr) => Arrays.CopyIfShared(arr, 4);
+    internal static void CopyIntsIfShared(Int32Array* arr) => Arrays.CopyIfShared(arr, 4);
+    internal static void CopyUIntsIfShared(UInt32Array* arr) => Arrays.CopyIfShared(arr, 4);
+    internal static void CopyStringsIfShared(StringArray* arr) => Arrays.CopyIfShared(arr, 8);
+    internal static void DestroyEdgeStyleArray(EdgeStyleArray* arr) => Arrays.Release(Arrays.Header(arr));
 
-    internal static OdGiEdgeStyle.LineType* EdgeStyleDataBegin(NativeAxle* arr)
+    internal static OdGiEdgeStyle.LineType* EdgeStyleDataBegin(EdgeStyleArray* arr)
     {
         Arrays.CopyIfShared(arr, 4);
         return *(OdGiEdgeStyle.LineType**)arr;
     }
 
-    internal static OdGiEdgeStyle.LineType* EdgeStyleDataEnd(NativeAxle* arr) => EdgeStyleDataBegin(arr) + Arrays.Length(arr);
+    internal static OdGiEdgeStyle.LineType* EdgeStyleDataEnd(EdgeStyleArray* arr) => EdgeStyleDataBegin(arr) + Arrays.Length(arr);
 
     /// <summary>Reverses the elements from first up to last (std::reverse over the array's range).</summary>
-    internal static void ProcessEdgeStyleRange(NativeAxle* arr, OdGiEdgeStyle.LineType* last, OdGiEdgeStyle.LineType* first) =>
+    internal static void ProcessEdgeStyleRange(EdgeStyleArray* arr, OdGiEdgeStyle.LineType* last, OdGiEdgeStyle.LineType* first) =>
         Arrays.Reverse(first, last, sizeof(OdGiEdgeStyle.LineType));
 
     /// <summary>Releases an OdArray&lt;OdString&gt; buffer (given by its header), freeing the strings with the last reference.</summary>
-    internal static void ReleaseStringBuffer(NativePipe2.Buffer* header)
+    internal static void ReleaseStringBuffer(StringArray.Buffer* header)
     {
         int* h = (int*)header;
         if (h[0] == 1)
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
     }
 
     // OdArray<...> buffer release given its header; destructors of engine internals that nothing in TD_Mgd reaches.
-    internal static void ReleaseRxObjectPtrBuffer(NativeCell2.Buffer* header) => Arrays.Release((int*)header);
+    internal static void ReleaseRxObjectPtrBuffer(RxObjectPtrArray.Buffer* header) => Arrays.Release((int*)header);
 
     internal static void yas(zx* self) => throw new NotSupportedException("engine internals: zx destructor");
 
