@@ -41,31 +41,25 @@ internal static unsafe class AcGeMgdCore
 internal unsafe partial class Module1
 {
     // OdArray<OdGeCurve2d*>::operator[](i): the address of element i.
-    internal static OdGeCurve2d** aaxy(CurvePtrArrayHandle2d* pArray, uint index) => (OdGeCurve2d**)GeArrays.At(pArray, (int)index, 8);
+    internal static OdGeCurve2d** GetCurve2dAt(CurvePtrArrayHandle2d* pArray, uint index) => (OdGeCurve2d**)GeArrays.At(pArray, (int)index, 8);
 
     // OdArray<OdGeCurve3d*>::operator[](i): the address of element i.
-    internal static OdGeCurve3d** abab(CurvePtrArrayHandle3d* pArray, uint index) => (OdGeCurve3d**)GeArrays.At(pArray, (int)index, 8);
+    internal static OdGeCurve3d** GetCurve3dAt(CurvePtrArrayHandle3d* pArray, uint index) => (OdGeCurve3d**)GeArrays.At(pArray, (int)index, 8);
 
     // OdArray<OdGeCurve3d*>::~OdArray().
-    internal static void aazy(CurvePtrArrayHandle3d* pArray) => GeArrays.Release(pArray);
-
-    // OdGePointOnCurve3d::curve().
-    internal static OdGeCurve3d* albq(OdGePointOnCurve3d* pThis) => (OdGeCurve3d*)GeStub.Of<GePointOnCurve>(pThis).Curve.Pointer;
-
-    // OdGePointOnCurve3d::parameter().
-    internal static double albr(OdGePointOnCurve3d* pThis) => GeStub.Of<GePointOnCurve>(pThis).Parameter;
+    internal static void DestroyCurve3dArray(CurvePtrArrayHandle3d* pArray) => GeArrays.Release(pArray);
 }
 
 /// <summary>The engine geometry's value conversions: Teigha points, vectors and tolerances share the OdGe layouts.</summary>
 internal static unsafe class GeStub
 {
     internal static T Of<T>(void* p) where T : class => Objects.Get<T>(p);
-    internal static Point3 P(Point3d p) => *(Point3*)&p;
-    internal static Point3 P(Vector3d v) => *(Point3*)&v;
-    internal static Point3 P(Point2d p) => new Point3(p.X, p.Y, 0);
-    internal static Tol T(Tolerance t) => *(Tol*)&t;
-    internal static Point3d[] A(IEnumerable<Point3> ps) => ps.Select(p => new Point3d(p.X, p.Y, p.Z)).ToArray();
-    internal static Point2d[] A2(IEnumerable<Point3> ps) => ps.Select(p => new Point2d(p.X, p.Y)).ToArray();
+    internal static Point3 ToPoint3(Point3d p) => *(Point3*)&p;
+    internal static Point3 ToPoint3(Vector3d v) => *(Point3*)&v;
+    internal static Point3 ToPoint3(Point2d p) => new Point3(p.X, p.Y, 0);
+    internal static Tol ToTol(Tolerance t) => *(Tol*)&t;
+    internal static Point3d[] ToPoint3dArray(IEnumerable<Point3> ps) => ps.Select(p => new Point3d(p.X, p.Y, p.Z)).ToArray();
+    internal static Point2d[] ToPoint2dArray(IEnumerable<Point3> ps) => ps.Select(p => new Point2d(p.X, p.Y)).ToArray();
     internal static void* Ptr(RxObject o) => o == null ? null : (void*)o.Pointer;
 
     /// <summary>The map that moves points along dir onto the plane.</summary>
@@ -74,12 +68,12 @@ internal static unsafe class GeStub
     /// <summary>The linear map that drops the component along dir.</summary>
     internal static Func<Point3, Point3> Drop(Point3 dir) => v => v - (v * dir) / (dir * dir) * dir;
 
-    internal static Point3d[] Meet(void* surface, void* line, Tolerance tol) => A(Of<GeSurface>(surface).IntersectLine(Of<GeLine>(line), T(tol)));
+    internal static Point3d[] IntersectSurfaceLine(void* surface, void* line, Tolerance tol) => ToPoint3dArray(Of<GeSurface>(surface).IntersectLine(Of<GeLine>(line), ToTol(tol)));
 
     /// <summary>The tangent line at a point of an arc, or null when the point is not on it.</summary>
     internal static void* Tangent(void* arc, Point3 point, Tolerance tol, string lineClass)
     {
         GeCurve curve = Of<GeCurve>(arc);
-        return curve.IsOn(point, T(tol), out double t) ? Ptr(new GeLine(lineClass, point, curve.Deriv(t).Unit)) : null;
+        return curve.IsOn(point, ToTol(tol), out double t) ? Ptr(new GeLine(lineClass, point, curve.Deriv(t).Unit)) : null;
     }
 }

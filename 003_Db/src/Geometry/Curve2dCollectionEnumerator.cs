@@ -31,7 +31,7 @@ namespace Teigha.Geometry
                   IntPtr p;
                   unsafe
                   {
-                    OdGeCurve2d** obj = Module1.aaxy(m_col.GetImpObj(), (uint)m_i);
+                    OdGeCurve2d** obj = Module1.GetCurve2dAt(m_col.GetImpObj(), (uint)m_i);
                     p = new IntPtr(*(long*)obj);
                   }
                   var result = Curve2d.Create(p, false);

@@ -20,8 +20,8 @@ public sealed partial class Curve3dCollection
 
     public unsafe Curve3d this[int index]
     {
-        get => Curve3d.Create(*(IntPtr*)Module1.abab(GetImpObj(), (uint)index), false);
-        set => *(IntPtr*)Module1.abab(GetImpObj(), (uint)index) = value.UnmanagedObject;
+        get => Curve3d.Create(*(IntPtr*)Module1.GetCurve3dAt(GetImpObj(), (uint)index), false);
+        set => *(IntPtr*)Module1.GetCurve3dAt(GetImpObj(), (uint)index) = value.UnmanagedObject;
     }
 
     public unsafe int Add(Curve3d value)
@@ -38,7 +38,7 @@ public sealed partial class Curve3dCollection
     {
         for (int i = 0; i < Count; i++)
         {
-            if (*(IntPtr*)Module1.abab(GetImpObj(), (uint)i) == value.UnmanagedObject)
+            if (*(IntPtr*)Module1.GetCurve3dAt(GetImpObj(), (uint)i) == value.UnmanagedObject)
                 return i;
         }
         return -1;

@@ -33,7 +33,7 @@ namespace Teigha.Geometry
       CurvePtrArrayHandle3d* p = GetImpObj();
       if (p != null)
       {
-        Module1.aazy(p);
+        Module1.DestroyCurve3dArray(p);
         Module1.delete((void*)p, 8UL);
       }
       GC.KeepAlive(this);

@@ -31,7 +31,7 @@ namespace Teigha.Geometry
                   IntPtr p;
                   unsafe
                   {
-                    OdGeCurve3d** obj = Module1.abab(m_col.GetImpObj(), (uint)m_i);
+                    OdGeCurve3d** obj = Module1.GetCurve3dAt(m_col.GetImpObj(), (uint)m_i);
                     p = new IntPtr(*(long*)obj);
                   }
                   var result = Curve3d.Create(p, false);

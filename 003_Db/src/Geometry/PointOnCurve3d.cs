@@ -38,7 +38,7 @@ namespace Teigha.Geometry
     {
         get 
         {
-          var result = Curve3d.Create(Module1.albq(GetImpObj()));
+          var result = Curve3d.Create(OdGePointOnCurve3d.curve(GetImpObj()));
           GC.KeepAlive(this);
           return result;
         }
@@ -48,7 +48,7 @@ namespace Teigha.Geometry
     {
         get 
         {
-          var result = Module1.albr(GetImpObj());
+          var result = OdGePointOnCurve3d.parameter(GetImpObj());
           GC.KeepAlive(this);
           return result;
         }
