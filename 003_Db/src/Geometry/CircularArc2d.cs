@@ -36,8 +36,7 @@ public sealed partial class CircularArc2d : Curve2d
 
   public Line2d GetTangent(Point2d point)
   {
-    Tolerance tol = Tolerance.Global;
-    return GetTangent(point, tol);
+    return GetTangent(point, Tolerance.Global);
   }
 
   /// <summary>
@@ -48,8 +47,7 @@ public sealed partial class CircularArc2d : Curve2d
 
   public Point2d[] IntersectWith(LinearEntity2d line)
   {
-    Tolerance tol = Tolerance.Global;
-    return IntersectWith(line, tol);
+    return IntersectWith(line, Tolerance.Global);
   }
 
   /// <summary>
@@ -60,8 +58,7 @@ public sealed partial class CircularArc2d : Curve2d
 
   public Point2d[] IntersectWith(CircularArc2d arc)
   {
-    Tolerance tol = Tolerance.Global;
-    return IntersectWith(arc, tol);
+    return IntersectWith(arc, Tolerance.Global);
   }
 
   /// <summary>
@@ -72,7 +69,6 @@ public sealed partial class CircularArc2d : Curve2d
 
   public bool IsInside(Point2d point)
   {
-    Tolerance tol = Tolerance.Global;
-    return IsInside(point, tol);
+    return IsInside(point, Tolerance.Global);
   }
 }

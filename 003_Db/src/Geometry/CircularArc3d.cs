@@ -40,8 +40,7 @@ public sealed partial class CircularArc3d : Curve3d
   
   public Point3d[] ClosestPointToPlane(PlanarEntity plane)
   {
-    Tolerance tol = Tolerance.Global;
-    return ClosestPointToPlane(plane, tol);
+    return ClosestPointToPlane(plane, Tolerance.Global);
   }
 
   /// <summary>
@@ -52,8 +51,7 @@ public sealed partial class CircularArc3d : Curve3d
 
   public Line3d GetTangent(Point3d pointValue)
   {
-    Tolerance tol = Tolerance.Global;
-    return GetTangent(pointValue, tol);
+    return GetTangent(pointValue, Tolerance.Global);
   }
 
   /// <param name="plane">The plane to test</param>
@@ -61,8 +59,7 @@ public sealed partial class CircularArc3d : Curve3d
 
   public Point3d[] IntersectWith(PlanarEntity plane)
   {
-    Tolerance tol = Tolerance.Global;
-    return IntersectWith(plane, tol);
+    return IntersectWith(plane, Tolerance.Global);
   }
 
   /// <param name="line">The line to test</param>
@@ -70,8 +67,7 @@ public sealed partial class CircularArc3d : Curve3d
 
   public Point3d[] IntersectWith(LinearEntity3d line)
   {
-    Tolerance tol = Tolerance.Global;
-    return IntersectWith(line, tol);
+    return IntersectWith(line, Tolerance.Global);
   }
 
   /// <param name="arc">The circular arc to test.</param>
@@ -79,8 +75,7 @@ public sealed partial class CircularArc3d : Curve3d
 
   public Point3d[] IntersectWith(CircularArc3d arc)
   {
-    Tolerance tol = Tolerance.Global;
-    return IntersectWith(arc, tol);
+    return IntersectWith(arc, Tolerance.Global);
   }
 
   /// <param name="line">line to test</param>
@@ -89,8 +84,7 @@ public sealed partial class CircularArc3d : Curve3d
 
   public Point3d[] ProjectedIntersectWith(LinearEntity3d line, Vector3d projectionDirection)
   {
-    Tolerance tol = Tolerance.Global;
-    return ProjectedIntersectWith(line, projectionDirection, tol);
+    return ProjectedIntersectWith(line, projectionDirection, Tolerance.Global);
   }
 
   /// <summary>
@@ -101,7 +95,6 @@ public sealed partial class CircularArc3d : Curve3d
 
   public bool IsInside(Point3d pointValue)
   {
-    Tolerance tol = Tolerance.Global;
-    return IsInside(pointValue, tol);
+    return IsInside(pointValue, Tolerance.Global);
   }
 }

@@ -27,14 +27,12 @@ namespace Teigha.Geometry
     #region Methods
     public void Set(Curve2d curve1, Curve2d curve2, Interval range1, Interval range2)
     {
-      Tolerance tol = Tolerance.Global;
-      Set(curve1, curve2, range1, range2, tol);
+      Set(curve1, curve2, range1, range2, Tolerance.Global);
     }
 
     public void Set(Curve2d curve1, Curve2d curve2)
     {
-      Tolerance tol = Tolerance.Global;
-      Set(curve1, curve2, tol);
+      Set(curve1, curve2, Tolerance.Global);
     }
     #endregion
   }

@@ -31,14 +31,12 @@ namespace Teigha.Geometry
     #region Methods
     public void Set(Curve3d curve1, Curve3d curve2, Interval range1, Interval range2, Vector3d planeNormal)
     {
-      Tolerance tol = Tolerance.Global;
-      Set(curve1, curve2, range1, range2, planeNormal, tol);
+      Set(curve1, curve2, range1, range2, planeNormal, Tolerance.Global);
     }
 
     public void Set(Curve3d curve1, Curve3d curve2, Vector3d planeNormal)
     {
-      Tolerance tol = Tolerance.Global;
-      Set(curve1, curve2, planeNormal, tol);
+      Set(curve1, curve2, planeNormal, Tolerance.Global);
     }
     #endregion
   }

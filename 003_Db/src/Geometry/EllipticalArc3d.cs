@@ -31,38 +31,32 @@ namespace Teigha.Geometry
     #region Methods
     public Point3d[] ClosestPointToPlane(PlanarEntity plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return ClosestPointToPlane(plane, tol);
+      return ClosestPointToPlane(plane, Tolerance.Global);
     }
 
     public Point3d[] IntersectWith(PlanarEntity plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(plane, tol);
+      return IntersectWith(plane, Tolerance.Global);
     }
 
     public Point3d[] IntersectWith(LinearEntity3d line)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(line, tol);
+      return IntersectWith(line, Tolerance.Global);
     }
 
     public bool IsCircular()
     {
-      Tolerance tol = Tolerance.Global;
-      return IsCircular(tol);
+      return IsCircular(Tolerance.Global);
     }
 
     public bool IsInside(Point3d pointValue)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsInside(pointValue, tol);
+      return IsInside(pointValue, Tolerance.Global);
     }
 
     public Point3d[] ProjectedIntersectWith(LinearEntity3d line, Vector3d projectionDirection)
     {
-      Tolerance tol = Tolerance.Global;
-      return ProjectedIntersectWith(line, projectionDirection, tol);
+      return ProjectedIntersectWith(line, projectionDirection, Tolerance.Global);
     }
     #endregion
   }

@@ -31,8 +31,7 @@ namespace Teigha.Geometry
     #region Methods
     public bool IsClosed()
     {
-      Tolerance tol = Tolerance.Global;
-      return IsClosed(tol);
+      return IsClosed(Tolerance.Global);
     }
     #endregion
   }

@@ -31,14 +31,12 @@ namespace Teigha.Geometry
     #region Methods
     public Point3d[] IntersectWith(LinearEntity3d linearEntity)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(linearEntity, tol);
+      return IntersectWith(linearEntity, Tolerance.Global);
     }
 
     public bool IsClosed()
     {
-      Tolerance tol = Tolerance.Global;
-      return IsClosed(tol);
+      return IsClosed(Tolerance.Global);
     }
     #endregion
   }

@@ -225,54 +225,46 @@ namespace Teigha.Geometry
     #region CustomCodeGen
     internal static unsafe Surface Create(OdGeSurface* unmanagedPointer)
     {
-      IntPtr impObj = new IntPtr((void*)unmanagedPointer);
-      return Create(impObj, false);
+      return Create(new IntPtr(unmanagedPointer), false);
     }
 
     public Point3d ClosestPointTo(Point3d point)
     {
-      Tolerance tol = Tolerance.Global;
-      return ClosestPointTo(point, tol);
+      return ClosestPointTo(point, Tolerance.Global);
     }
 
 
     public double DistanceTo(Point3d point)
     {
-      Tolerance tol = Tolerance.Global;
-      return DistanceTo(point, tol);
+      return DistanceTo(point, Tolerance.Global);
     }
 
 
     public PointOnSurface GetClosestPointTo(Point3d point)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetClosestPointTo(point, tol);
+      return GetClosestPointTo(point, Tolerance.Global);
     }
 
 
 
     public bool IsClosedInU()
     {
-      Tolerance tol = Tolerance.Global;
-      return IsClosedInU(tol);
+      return IsClosedInU(Tolerance.Global);
     }
 
     public bool IsClosedInV()
     {
-      Tolerance tol = Tolerance.Global;
-      return IsClosedInV(tol);
+      return IsClosedInV(Tolerance.Global);
     }
 
     public bool IsOn(Point3d point, out Point2d parameterPoint)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsOn(point, out parameterPoint, tol);
+      return IsOn(point, out parameterPoint, Tolerance.Global);
     }
 
     public Point2d ParameterOf(Point3d point)
     {
-      Tolerance tol = Tolerance.Global;
-      return ParameterOf(point, tol);
+      return ParameterOf(point, Tolerance.Global);
     }
     #endregion
     }
@@ -347,50 +339,42 @@ namespace Teigha.Geometry
     #region CustomCodeGen
     public Point3d[] ClosestPointToLinearEntity(LinearEntity3d line)
     {
-      Tolerance tol = Tolerance.Global;
-      return ClosestPointToLinearEntity(line, tol);
+      return ClosestPointToLinearEntity(line, Tolerance.Global);
     }
 
     public Point3d[] ClosestPointToPlanarEntity(PlanarEntity otherPlane)
     {
-      Tolerance tol = Tolerance.Global;
-      return ClosestPointToPlanarEntity(otherPlane, tol);
+      return ClosestPointToPlanarEntity(otherPlane, Tolerance.Global);
     }
 
     public Point3d[] IntersectWith(LinearEntity3d linearEntity)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(linearEntity, tol);
+      return IntersectWith(linearEntity, Tolerance.Global);
     }
 
     public bool IsCoplanarTo(PlanarEntity otherPlanarEntity)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsCoplanarTo(otherPlanarEntity, tol);
+      return IsCoplanarTo(otherPlanarEntity, Tolerance.Global);
     }
 
     public bool IsParallelTo(PlanarEntity otherPlanarEntity)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsParallelTo(otherPlanarEntity, tol);
+      return IsParallelTo(otherPlanarEntity, Tolerance.Global);
     }
 
     public bool IsParallelTo(LinearEntity3d linearEntity)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsParallelTo(linearEntity, tol);
+      return IsParallelTo(linearEntity, Tolerance.Global);
     }
 
     public bool IsPerpendicularTo(PlanarEntity linearEntity)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsPerpendicularTo(linearEntity, tol);
+      return IsPerpendicularTo(linearEntity, Tolerance.Global);
     }
 
     public bool IsPerpendicularTo(LinearEntity3d linearEntity)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsPerpendicularTo(linearEntity, tol);
+      return IsPerpendicularTo(linearEntity, Tolerance.Global);
     }
     #endregion
     }
@@ -421,32 +405,27 @@ namespace Teigha.Geometry
 #region CustomCodeGen
     public double GetArea(double startingParameter, double endingParameter)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetArea(startingParameter, endingParameter, tol);
+      return GetArea(startingParameter, endingParameter, Tolerance.Global);
     }
 
     public PointOnCurve3d GetNormalPoint(Point3d point)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetNormalPoint(point, tol);
+      return GetNormalPoint(point, Tolerance.Global);
     }
 
     public Entity3d GetOrthoProjectEntity(Plane projectionPlane)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetOrthoProjectEntity(projectionPlane, tol);
+      return GetOrthoProjectEntity(projectionPlane, Tolerance.Global);
     }
 
     public double GetParameterOf(Point3d point)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetParameterOf(point, tol);
+      return GetParameterOf(point, Tolerance.Global);
     }
 
     public PointOnCurve3d GetProjectedClosestPointTo(Point3d point, Vector3d projectDirection)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetProjectedClosestPointTo(point, projectDirection, tol);
+      return GetProjectedClosestPointTo(point, projectDirection, Tolerance.Global);
     }
 
     /// <summary>
@@ -459,14 +438,12 @@ namespace Teigha.Geometry
     /// <returns>An array of <see cref="Teigha.Geometry.PointOnCurve3d" /> items.</returns>
     public PointOnCurve3d[] GetProjectedClosestPointTo(Curve3d curve3d, Vector3d projectDirection)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetProjectedClosestPointTo(curve3d, projectDirection, tol);
+      return GetProjectedClosestPointTo(curve3d, projectDirection, Tolerance.Global);
     }
 
     public Entity3d GetProjectedEntity(Plane projectionPlane, Vector3d projectDirection)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetProjectedEntity(projectionPlane, projectDirection, tol);
+      return GetProjectedEntity(projectionPlane, projectDirection, Tolerance.Global);
     }
 
     /// <summary>
@@ -480,56 +457,47 @@ namespace Teigha.Geometry
 
     public Curve3d[] GetTrimmedOffset(double distance, Vector3d planeNormal, OffsetCurveExtensionType extensionType)
     {
-      Tolerance tol = Tolerance.Global;
-      return GetTrimmedOffset(distance, planeNormal, extensionType, tol);
+      return GetTrimmedOffset(distance, planeNormal, extensionType, Tolerance.Global);
     }
     
     public bool IsClosed()
     {
-      Tolerance tol = Tolerance.Global;
-      return IsClosed(tol);
+      return IsClosed(Tolerance.Global);
     }
     
     public bool IsCoplanarWith(Curve3d curve3d, out Plane plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsCoplanarWith(curve3d, out plane, tol);
+      return IsCoplanarWith(curve3d, out plane, Tolerance.Global);
     }
     
     public bool IsDegenerate(out Entity3d result)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsDegenerate(out result, tol);
+      return IsDegenerate(out result, Tolerance.Global);
     }
     
     public bool IsLinear(out Line3d line)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsLinear(out line, tol);
+      return IsLinear(out line, Tolerance.Global);
     }
     
     public bool IsOn(Point3d point, out double value)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsOn(point, out value, tol);
+      return IsOn(point, out value, Tolerance.Global);
     }
     
     public bool IsOn(double value)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsOn(value, tol);
+      return IsOn(value, Tolerance.Global);
     }
     
     public bool IsOn(Point3d point)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsOn(point, tol);
+      return IsOn(point, Tolerance.Global);
     }
     
     public bool IsPlanar(out Plane plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsPlanar(out plane, tol);
+      return IsPlanar(out plane, Tolerance.Global);
     }
 #endregion
     }
@@ -559,62 +527,52 @@ namespace Teigha.Geometry
 
     public Point3d[] IntersectWith(PlanarEntity plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(plane, tol);
+      return IntersectWith(plane, Tolerance.Global);
     }
 
     public Point3d[] IntersectWith(LinearEntity3d line)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(line, tol);
+      return IntersectWith(line, Tolerance.Global);
     }
  
     public bool IsColinearTo(LinearEntity3d line)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsColinearTo(line, tol);
+      return IsColinearTo(line, Tolerance.Global);
     }
 
     public bool IsOn(Plane plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsOn(plane, tol);
+      return IsOn(plane, Tolerance.Global);
     }
 
     public bool IsParallelTo(PlanarEntity plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsParallelTo(plane, tol);
+      return IsParallelTo(plane, Tolerance.Global);
     }
 
     public bool IsParallelTo(LinearEntity3d line)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsParallelTo(line, tol);
+      return IsParallelTo(line, Tolerance.Global);
     }
 
     public bool IsPerpendicularTo(PlanarEntity plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsPerpendicularTo(plane, tol);
+      return IsPerpendicularTo(plane, Tolerance.Global);
     }
 
     public bool IsPerpendicularTo(LinearEntity3d line)
     {
-      Tolerance tol = Tolerance.Global;
-      return IsPerpendicularTo(line, tol);
+      return IsPerpendicularTo(line, Tolerance.Global);
     }
 
     public LinearEntity3d Overlap(LinearEntity3d line)
     {
-      Tolerance tol = Tolerance.Global;
-      return Overlap(line, tol);
+      return Overlap(line, Tolerance.Global);
     }
 
     public Point3d[] ProjectedIntersectWith(LinearEntity3d line, Vector3d projectionDirection)
     {
-      Tolerance tol = Tolerance.Global;
-      return ProjectedIntersectWith(line, projectionDirection, tol);
+      return ProjectedIntersectWith(line, projectionDirection, Tolerance.Global);
     }
     #endregion
     }
@@ -705,8 +663,7 @@ namespace Teigha.Geometry
 
     public LineSegment3d IntersectWith(Plane plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(plane, tol);
+      return IntersectWith(plane, Tolerance.Global);
     }
 
     /// <summary>
@@ -716,8 +673,7 @@ namespace Teigha.Geometry
     /// <remarks>Uses global tolerance values.</remarks>
     public LineSegment3d IntersectWith(BoundedPlane plane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(plane, tol);
+      return IntersectWith(plane, Tolerance.Global);
     }
   }
   #endregion
@@ -773,13 +729,11 @@ namespace Teigha.Geometry
 
     public Line3d IntersectWith(Plane otherPlane)
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(otherPlane, tol);
+      return IntersectWith(otherPlane, Tolerance.Global);
     }
     public LineSegment3d IntersectWith(BoundedPlane boundPlane )
     {
-      Tolerance tol = Tolerance.Global;
-      return IntersectWith(boundPlane,tol);
+      return IntersectWith(boundPlane,Tolerance.Global);
     }
     #endregion
     #endregion

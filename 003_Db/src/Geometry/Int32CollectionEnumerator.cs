@@ -27,7 +27,7 @@ namespace Teigha.Geometry
     public bool MoveNext()
     {
 			m_i++;
-      return (byte) (m_i < m_col.Count ? 1 : 0)!=0;
+      return m_i < m_col.Count;
     }
 
     /// <summary>

@@ -29,7 +29,6 @@ public sealed partial class LineSegment2d : LinearEntity2d
 
   public double GetSegmentLength(double fromParameter, double toParameter)
   {
-    Tolerance defVal = Tolerance.Global;
-    return GetSegmentLength(fromParameter, toParameter, defVal);
+    return GetSegmentLength(fromParameter, toParameter, Tolerance.Global);
   }
 }

@@ -12,8 +12,7 @@ public sealed class OffsetSurface : Surface
 {
       unsafe internal OdGeOffsetSurface* GetImpObj()
       {
-          IntPtr ptr = UnmanagedObject;
-          return (OdGeOffsetSurface*)ptr.ToPointer();
+          return (OdGeOffsetSurface*)UnmanagedObject.ToPointer();
       }
 
       private OffsetSurface(IntPtr unmanagedPointer, bool autoDelete)

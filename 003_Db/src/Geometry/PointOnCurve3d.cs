@@ -28,8 +28,7 @@ namespace Teigha.Geometry
 
     public bool IsSingular()
     {
-      Tolerance tol = Tolerance.Global;
-      return IsSingular(tol);
+      return IsSingular(Tolerance.Global);
     }
     #endregion
 

@@ -12,8 +12,7 @@ public sealed class PointOnSurface : PointEntity3d
 {
   unsafe internal OdGePointOnSurface* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdGePointOnSurface*)ptr.ToPointer();
+      return (OdGePointOnSurface*)UnmanagedObject.ToPointer();
     }
     internal PointOnSurface(IntPtr unmanagedPointer, bool autoDelete)
 		:base(unmanagedPointer, autoDelete)

@@ -12,8 +12,7 @@ public sealed class PolylineCurve2d : SplineEntity2d
 {
       unsafe internal OdGePolyline2d* GetImpObj()
       {
-          IntPtr ptr = UnmanagedObject;
-          return (OdGePolyline2d*)ptr.ToPointer();
+          return (OdGePolyline2d*)UnmanagedObject.ToPointer();
       }
 
       internal PolylineCurve2d(IntPtr unmanagedPointer, bool autoDelete)

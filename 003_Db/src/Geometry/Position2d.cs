@@ -12,8 +12,7 @@ public sealed class Position2d : PointEntity2d
 {
   unsafe internal OdGePosition2d* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdGePosition2d*)ptr.ToPointer();
+      return (OdGePosition2d*)UnmanagedObject.ToPointer();
     }
     private Position2d(IntPtr unmanagedPointer, bool autoDelete)
 		:base(unmanagedPointer, autoDelete)

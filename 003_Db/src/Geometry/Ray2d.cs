@@ -12,8 +12,7 @@ public sealed class Ray2d : LinearEntity2d
 {
   unsafe internal OdGeRay2d* GetImpObj()
       {
-          IntPtr ptr = UnmanagedObject;
-          return (OdGeRay2d*)ptr.ToPointer();
+          return (OdGeRay2d*)UnmanagedObject.ToPointer();
       }
 
       protected Ray2d(IntPtr unmanagedPointer, bool autoDelete)

@@ -12,8 +12,7 @@ public sealed class Ray3d : LinearEntity3d
 {
   unsafe internal OdGeRay3d* GetImpObj()
       {
-          IntPtr ptr = UnmanagedObject;
-          return (OdGeRay3d*)ptr.ToPointer();
+          return (OdGeRay3d*)UnmanagedObject.ToPointer();
       }
 
       internal Ray3d(IntPtr unmanagedPointer, bool autoDelete)

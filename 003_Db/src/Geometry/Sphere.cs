@@ -13,8 +13,7 @@ public sealed class Sphere : Surface
 {
   unsafe internal OdGeSphere* GetImpObj()
     {
-      IntPtr ptr = UnmanagedObject;
-      return (OdGeSphere*)ptr.ToPointer();
+      return (OdGeSphere*)UnmanagedObject.ToPointer();
     }
     private Sphere(IntPtr unmanagedPointer, bool autoDelete)
 		:base(unmanagedPointer, autoDelete)
@@ -31,8 +30,7 @@ public sealed class Sphere : Surface
     /// <returns>Array of intersection points.</returns>
     public Point3d[] IntersectWith(LinearEntity3d linearEntity)
     {
-        Tolerance tol = Tolerance.Global;
-        return IntersectWith(linearEntity, tol);
+        return IntersectWith(linearEntity, Tolerance.Global);
     }
 
     /// <summary>
@@ -41,8 +39,7 @@ public sealed class Sphere : Surface
     /// <returns>True does surface closed and false otherwise.</returns>
     public bool IsClosed()
     {
-        Tolerance tol = Tolerance.Global;
-        return IsClosed(tol);
+        return IsClosed(Tolerance.Global);
     }
 
     public unsafe Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => OdGeSurface.intersectWith(GetImpObj(), linearEntity.GetImpObj(), tolerance);

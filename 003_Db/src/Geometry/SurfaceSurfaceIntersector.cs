@@ -28,7 +28,7 @@ namespace Teigha.Geometry {
                      this.surf2Left == val.surf2Left &&
                      this.surf2Right == val.surf2Right &&
                      this.intType == val.intType &&
-                     this.dim == val.dim) ? true : false;
+                     this.dim == val.dim);
         }
         public static bool operator ==(SurfaceSurfaceIntersectorConfigurations left, SurfaceSurfaceIntersectorConfigurations right) 
         {
@@ -36,7 +36,7 @@ namespace Teigha.Geometry {
         }
         public static bool operator !=(SurfaceSurfaceIntersectorConfigurations left, SurfaceSurfaceIntersectorConfigurations right)
         {
-            return (left.IsEqualTo(right) ^ true) ? true : false;
+            return !left.IsEqualTo(right);
         }
         public Int32 Dimension 
         {
@@ -73,8 +73,7 @@ namespace Teigha.Geometry {
     {
         unsafe internal OdGeSurfSurfInt* GetImpObj()
         {
-            IntPtr ptr = UnmanagedObject;
-            return (OdGeSurfSurfInt*)ptr.ToPointer();
+            return (OdGeSurfSurfInt*)UnmanagedObject.ToPointer();
         }
 
 		private SurfaceSurfaceIntersector(

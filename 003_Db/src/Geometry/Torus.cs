@@ -13,8 +13,7 @@ public sealed class Torus : Surface
 {
       unsafe internal OdGeTorus* GetImpObj()
       {
-          IntPtr ptr = UnmanagedObject;
-          return (OdGeTorus*)ptr.ToPointer();
+          return (OdGeTorus*)UnmanagedObject.ToPointer();
       }
 
       private Torus(IntPtr unmanagedPointer, bool autoDelete)
@@ -33,8 +32,7 @@ public sealed class Torus : Surface
       /// <returns>Array of intersection points.</returns>
       public Point3d[] IntersectWith(LinearEntity3d linearEntity)
       {
-          Tolerance tol = Tolerance.Global;
-          return IntersectWith(linearEntity, tol);
+          return IntersectWith(linearEntity, Tolerance.Global);
       }
 
       public unsafe Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance) => OdGeSurface.intersectWith(GetImpObj(), linearEntity.GetImpObj(), tolerance);
