@@ -368,9 +368,9 @@ namespace Teigha.DatabaseServices
     /// <returns>The extender</returns>
     public DBObjectEventExtender GetEventExtender(bool create)
     {
-      WeakReference memory = null;
+      WeakReference weakRef = null;
       object key = Id.IsNull ? (object)UnmanagedObject : Id;
-      if (s_map.TryGetValue(key, out memory) && memory.Target is DBObjectEventExtender alive)
+      if (s_map.TryGetValue(key, out weakRef) && weakRef.Target is DBObjectEventExtender alive)
       {
         return alive;
       }

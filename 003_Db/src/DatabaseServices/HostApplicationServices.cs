@@ -116,7 +116,7 @@ namespace Teigha.DatabaseServices
     /// The method extends member of HostApplicationService class that is overrided in the
     /// applications derived from ObjectDBX.
     /// </summary>
-    public virtual void GetUrl(ref Uri a, string localFile)
+    public virtual void GetUrl(ref Uri url, string localFile)
     {
       throw new Teigha.Runtime.Exception(ErrorStatus.NotImplementedYet);
     }
@@ -256,9 +256,9 @@ namespace Teigha.DatabaseServices
     {
       get
       {
-        int v1 = ReleaseMajorVersion;
-        int v2 = ReleaseMinorVersion;
-        return v1 + "." + v2;
+        int major = ReleaseMajorVersion;
+        int minor = ReleaseMinorVersion;
+        return major + "." + minor;
       }
     }
   }

@@ -22,7 +22,7 @@ public class LoftOptions : DisposableWrapper, ICloneable
     {
         OdResult result = OdResult.eOk;
         result = OdDbLoftOptions.OdDbLoftOptions_checkPathCurve(GetImpObj(), pathCurve.GetImpObj(), displayErrorMessages);
-        if (result != 0)
+        if (result != OdResult.eOk)
             throw new Runtime.Exception((Runtime.ErrorStatus)result);
         GC.KeepAlive(this);
     }
@@ -30,12 +30,12 @@ public class LoftOptions : DisposableWrapper, ICloneable
     public LoftOptionsCheckCurvesOut CheckCrossSectionCurves(Entity[] crossSectionCurves, bool displayErrorMessages) =>
         new LoftOptionsCheckCurvesOut(this, crossSectionCurves, displayErrorMessages);
 
-    public LoftOptionsCheckCurvesOut CheckLoftCurves(Entity[] crossSectionCurves, Entity[] guideCurves, Entity pPathCurve, bool displayErrorMessages) =>
-        new LoftOptionsCheckCurvesOut(this, crossSectionCurves, guideCurves, pPathCurve, displayErrorMessages);
+    public LoftOptionsCheckCurvesOut CheckLoftCurves(Entity[] crossSectionCurves, Entity[] guideCurves, Entity pathCurve, bool displayErrorMessages) =>
+        new LoftOptionsCheckCurvesOut(this, crossSectionCurves, guideCurves, pathCurve, displayErrorMessages);
 
     public unsafe object Clone()
     {
-        IntPtr p = new IntPtr((void*)OdDbLoftOptions.createObject(GetImpObj()));
+        IntPtr p = new IntPtr(OdDbLoftOptions.createObject(GetImpObj()));
         LoftOptions ret = new LoftOptions(p, true);
         GC.KeepAlive(this);
         return ret;

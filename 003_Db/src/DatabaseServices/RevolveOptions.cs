@@ -27,7 +27,7 @@ public class RevolveOptions : DisposableWrapper, ICloneable
         OdDbRevolveOptions* pObj = (OdDbRevolveOptions*)Api.New(8);
         try
         {
-            IntPtr p = pObj != null ? new IntPtr((void*)OdDbRevolveOptions.createObject(pObj, GetImpObj())) : IntPtr.Zero;
+            IntPtr p = pObj != null ? new IntPtr(OdDbRevolveOptions.createObject(pObj, GetImpObj())) : IntPtr.Zero;
             RevolveOptions ret = new RevolveOptions(p, true);
             GC.KeepAlive(this);
             return ret;

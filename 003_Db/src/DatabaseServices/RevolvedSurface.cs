@@ -27,7 +27,7 @@ public class RevolvedSurface : Surface
                 return null;
             }
             GC.KeepAlive(this);
-            return (Entity)RXObject.Create((IntPtr)(void*)p, false);
+            return (Entity)RXObject.Create((IntPtr)p, false);
         }
     }
 

@@ -17,7 +17,7 @@ public class SweepOptions : DisposableWrapper, ICloneable
     {
         OdResult result = OdResult.eOk;
         result = OdDbSweepOptions.OdDbSweepOptions_checkPathCurve(GetImpObj(), pathEnt.GetImpObj(), displayErrorMessages);
-        if (result != 0)
+        if (result != OdResult.eOk)
             throw new Runtime.Exception((Runtime.ErrorStatus)result, "Failed CheckPathCurve");
         GC.KeepAlive(this);
     }
@@ -27,7 +27,7 @@ public class SweepOptions : DisposableWrapper, ICloneable
 
     public unsafe object Clone()
     {
-        IntPtr p = new IntPtr((void*)OdDbSweepOptions.createObject(GetImpObj()));
+        IntPtr p = new IntPtr(OdDbSweepOptions.createObject(GetImpObj()));
         SweepOptions ret = new SweepOptions(p, true);
         GC.KeepAlive(this);
         return ret;

@@ -20,8 +20,8 @@ namespace Teigha.Geometry
     #region Constructors
 
     /// Not intended to be used directly (internal).
-    internal Curve3dCollection(System.IntPtr unamanagedPointer, bool autoDelete)
-      : base(unamanagedPointer, autoDelete)
+    internal Curve3dCollection(System.IntPtr unmanagedPointer, bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
     {
     }
 

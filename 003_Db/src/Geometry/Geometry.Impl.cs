@@ -86,12 +86,12 @@ namespace Teigha.Geometry
 
     #region ICollection Members
 
-    void ICollection.CopyTo(Array a, int index)
+    void ICollection.CopyTo(Array array, int index)
     {
       for (int i = 0; i < Count; i++)
       {
         Point3d point = this[i];
-        a.SetValue(point, i + index);
+        array.SetValue(point, i + index);
       }
     }
     #region IList Members
@@ -171,7 +171,7 @@ namespace Teigha.Geometry
       return (OdGeInterval*)UnmanagedObject.ToPointer();
     }
 
-    internal Interval(IntPtr obj, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(obj, autoDelete)
+    internal Interval(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
     {
     }
 
@@ -367,9 +367,9 @@ namespace Teigha.Geometry
       return IsParallelTo(linearEntity, Tolerance.Global);
     }
 
-    public bool IsPerpendicularTo(PlanarEntity linearEntity)
+    public bool IsPerpendicularTo(PlanarEntity otherPlanarEntity)
     {
-      return IsPerpendicularTo(linearEntity, Tolerance.Global);
+      return IsPerpendicularTo(otherPlanarEntity, Tolerance.Global);
     }
 
     public bool IsPerpendicularTo(LinearEntity3d linearEntity)

@@ -47,13 +47,13 @@ namespace Teigha.Geometry
       get
       {
         if ((m_i >= 0) && (m_i < m_col.Count)) {
-          OdGeKnotVector* item = m_col.GetImpObj();
+          OdGeKnotVector* knots = m_col.GetImpObj();
           {
             int id = m_i;
-            Object retObj = (*(*item)[id]);
+            Object knot = (*(*knots)[id]);
           {
             GC.KeepAlive(this);
-            return retObj;
+            return knot;
           }
           }
         }

@@ -34,7 +34,7 @@ public static class Interop
     /// </summary>
     public static void Check(int returnValue)
     {
-        if (returnValue != 0)
+        if (returnValue != (int)ErrorStatus.OK)
             throw new Exception((ErrorStatus)returnValue);
     }
 }

@@ -9,7 +9,7 @@ namespace Teigha.Runtime
   [Wrapper("AcDbHostAppProgressMeter")]
   public class ProgressMeter : DisposableWrapper
   {
-    protected ProgressMeter(IntPtr umg, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(umg, autoDelete) {}
+    protected ProgressMeter(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete) {}
 
     internal unsafe OdDbHostAppProgressMeter * GetImpObj()
     {

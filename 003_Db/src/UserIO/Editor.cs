@@ -228,9 +228,9 @@ namespace Teigha.UserIO
     public object GetNextParameterAndRemove()
     {
       object arg;
-      List<object>.Enumerator Ie = commandArgumentList.GetEnumerator();
-      Ie.MoveNext();
-      arg = Ie.Current;
+      List<object>.Enumerator enumerator = commandArgumentList.GetEnumerator();
+      enumerator.MoveNext();
+      arg = enumerator.Current;
 
       if (commandArgumentList.Count > 0)
       {
@@ -242,9 +242,9 @@ namespace Teigha.UserIO
 
     public object GetNextParameter()
     {
-      List<object>.Enumerator Ie = commandArgumentList.GetEnumerator();
-      Ie.MoveNext();
-      return Ie.Current;
+      List<object>.Enumerator enumerator = commandArgumentList.GetEnumerator();
+      enumerator.MoveNext();
+      return enumerator.Current;
     }
 
     public void RemoveNextParameter()
