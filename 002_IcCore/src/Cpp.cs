@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct NativeHandle
+internal struct ObjectIdArray
 {
     private long m_value;
 
@@ -16,9 +16,9 @@ internal struct NativeHandle
     }
 
     [SpecialName]
-    public unsafe static void Free(NativeHandle* handle)
+    public unsafe static void Free(ObjectIdArray* handle)
     {
-        Module1.fsl(handle);
+        Module1.DestroyObjectIdArray(handle);
     }
 }
 
@@ -31,7 +31,7 @@ internal struct OdString
     [SpecialName]
     public unsafe static void Release(OdString* str)
     {
-        Module1.iby(str);
+        Module1.DestroyOdString(str);
     }
 }
 
@@ -44,6 +44,6 @@ internal struct IcString
     [SpecialName]
     public unsafe static void Release(IcString* str)
     {
-        Module1.ice(str);
+        Module1.DestroyIcString(str);
     }
 }

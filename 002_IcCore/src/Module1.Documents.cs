@@ -8,65 +8,65 @@ internal partial class Module1
     }
     internal unsafe static void ReleaseAieBuffer(NativeBlock52.Buffer* self)
     {
-        ico(((OdRefCounter*) self));
+        AddRef(((OdRefCounter*) self));
     }
-    internal unsafe static void ReleaseAidBuffer(NativeBlock14.Buffer* self)
+    internal unsafe static void AddRefCurve3dPtrBuffer(Curve3dPtrArray.Buffer* self)
     {
-        ico(((OdRefCounter*) self));
+        AddRef(((OdRefCounter*) self));
     }
-    internal unsafe static void ReleaseWfBuffer(NativeHandle2.Buffer* self)
+    internal unsafe static void AddRefDbStubPtrBuffer(DbStubPtrArray.Buffer* self)
     {
-        ico(((OdRefCounter*) self));
+        AddRef(((OdRefCounter*) self));
     }
-    internal unsafe static void ReleaseIwBuffer(NativeHandle.Buffer* self)
+    internal unsafe static void AddRefObjectIdBuffer(ObjectIdArray.Buffer* self)
     {
-        ico(((OdRefCounter*) self));
+        AddRef(((OdRefCounter*) self));
     }
-    internal unsafe static void ReleaseAcpBuffer(NativeBlock20.Buffer* self)
+    internal unsafe static void AddRefDashBuffer(LinetypeDashArray.Buffer* self)
     {
-        ico(((OdRefCounter*) self));
+        AddRef(((OdRefCounter*) self));
     }
-    internal unsafe static void ReleaseXyBuffer(NativeBlock16.Buffer* self)
+    internal unsafe static void AddRefPoint2dBuffer(Point2dArray.Buffer* self)
     {
-        ico(((OdRefCounter*) self));
+        AddRef(((OdRefCounter*) self));
     }
-    internal unsafe static void ReleaseIyBuffer(NativeBlock47.Buffer* self)
+    internal unsafe static void AddRefInt32Buffer(Int32Array.Buffer* self)
     {
-        ico(((OdRefCounter*) self));
+        AddRef(((OdRefCounter*) self));
     }
-    internal unsafe static void ReleaseAafBuffer(NativeBlock41.Buffer* self)
+    internal unsafe static void AddRefViewPropsBuffer(ViewPropsArray.Buffer* self)
     {
-        ico(((OdRefCounter*) self));
+        AddRef(((OdRefCounter*) self));
     }
-    internal unsafe static NativeBlock41.Buffer* GetAafBufferHeader(NativeBlock41* self)
+    internal unsafe static ViewPropsArray.Buffer* GetViewPropsArrayBuffer(ViewPropsArray* self)
     {
-        return ((NativeBlock41.Buffer*) (*((ulong*) (self)) - 16));
+        return ((ViewPropsArray.Buffer*) (*((ulong*) (self)) - 16));
     }
-    internal unsafe static ViewProps* GetAafData(NativeBlock41* self)
+    internal unsafe static ViewProps* GetViewPropsArrayData(ViewPropsArray* self)
     {
         return ((ViewProps*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock47.Buffer* GetIyBufferHeader(NativeBlock47* self)
+    internal unsafe static Int32Array.Buffer* GetInt32ArrayBuffer(Int32Array* self)
     {
-        return ((NativeBlock47.Buffer*) (*((ulong*) (self)) - 16));
+        return ((Int32Array.Buffer*) (*((ulong*) (self)) - 16));
     }
-    internal unsafe static int* GetIyData(NativeBlock47* self)
+    internal unsafe static int* GetInt32ArrayData(Int32Array* self)
     {
         return ((int*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock16.Buffer* GetXyBufferHeader(NativeBlock16* self)
+    internal unsafe static Point2dArray.Buffer* GetPoint2dArrayBuffer(Point2dArray* self)
     {
-        return ((NativeBlock16.Buffer*) (*((ulong*) (self)) - 16));
+        return ((Point2dArray.Buffer*) (*((ulong*) (self)) - 16));
     }
-    internal unsafe static OdGePoint2d* GetXyPoints(NativeBlock16* self)
+    internal unsafe static OdGePoint2d* GetPoint2dArrayData(Point2dArray* self)
     {
         return ((OdGePoint2d*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock20.Buffer* GetAcpBufferHeader(NativeBlock20* self)
+    internal unsafe static LinetypeDashArray.Buffer* GetDashArrayBuffer(LinetypeDashArray* self)
     {
-        return ((NativeBlock20.Buffer*) (*((ulong*) (self)) - 16));
+        return ((LinetypeDashArray.Buffer*) (*((ulong*) (self)) - 16));
     }
-    internal unsafe static OdGiDgLinetypeDash* GetAcpDashes(NativeBlock20* self)
+    internal unsafe static OdGiDgLinetypeDash* GetDashArrayData(LinetypeDashArray* self)
     {
         return ((OdGiDgLinetypeDash*) (*((ulong*) (self))));
     }
@@ -85,31 +85,31 @@ internal partial class Module1
     {
         return ((IcEdSelectionSet*) (*((ulong*) (self))));
     }
-    internal unsafe static OdDbObjectId* GetDbObjectId(NativeHandle* self)
+    internal unsafe static OdDbObjectId* GetDbObjectId(ObjectIdArray* self)
     {
         return ((OdDbObjectId*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeHandle2.Buffer* GetWfBufferHeader(NativeHandle2* self)
+    internal unsafe static DbStubPtrArray.Buffer* GetDbStubPtrArrayBuffer(DbStubPtrArray* self)
     {
-        return ((NativeHandle2.Buffer*) (*((ulong*) (self)) - 16));
+        return ((DbStubPtrArray.Buffer*) (*((ulong*) (self)) - 16));
     }
-    internal unsafe static OdDbStub** GetWfStubs(NativeHandle2* self)
+    internal unsafe static OdDbStub** GetDbStubPtrArrayData(DbStubPtrArray* self)
     {
         return ((OdDbStub**) (*((ulong*) (self))));
     }
-    internal unsafe static OdRxDictionary* GetRxDictionary(OpaqueBlock19* self)
+    internal unsafe static OdRxDictionary* GetRxDictionary(RxDictionaryPtr* self)
     {
         return ((OdRxDictionary*) (*((ulong*) (self))));
     }
-    internal unsafe static OdResBuf* GetResBuf(OpaqueBlock15* self)
+    internal unsafe static OdResBuf* GetResBuf(ResBufPtr* self)
     {
         return ((OdResBuf*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock14.Buffer* GetAidBufferHeader(NativeBlock14* self)
+    internal unsafe static Curve3dPtrArray.Buffer* GetCurve3dPtrArrayBuffer(Curve3dPtrArray* self)
     {
-        return ((NativeBlock14.Buffer*) (*((ulong*) (self)) - 16));
+        return ((Curve3dPtrArray.Buffer*) (*((ulong*) (self)) - 16));
     }
-    internal unsafe static OdGeCurve3d** GetCurve3dArray(NativeBlock14* self)
+    internal unsafe static OdGeCurve3d** GetCurve3dArray(Curve3dPtrArray* self)
     {
         return ((OdGeCurve3d**) (*((ulong*) (self))));
     }
@@ -129,11 +129,11 @@ internal partial class Module1
     {
         return ((OdGiLayerOverrides*) (*((ulong*) (self))));
     }
-    internal unsafe static OdRxModule* GetRxModule(OpaqueBlock25* self)
+    internal unsafe static OdRxModule* GetRxModule(RxModulePtr* self)
     {
         return ((OdRxModule*) (*((ulong*) (self))));
     }
-    internal unsafe static OdStreamBuf* GetStreamBuf(OpaqueBlock31* self)
+    internal unsafe static OdStreamBuf* GetStreamBuf(StreamBufPtr* self)
     {
         return ((OdStreamBuf*) (*((ulong*) (self))));
     }
@@ -167,15 +167,15 @@ internal partial class Module1
     {
     }
     [System.Runtime.CompilerServices.SpecialNameAttribute()]
-    internal unsafe static NativeBlock20* AssignAcpHandle(NativeBlock20* self, NativeBlock20* source)
+    internal unsafe static LinetypeDashArray* AssignDashArray(LinetypeDashArray* self, LinetypeDashArray* source)
     {
         ulong dashes = *((ulong*) (source));
-        ico(((OdRefCounter*) (dashes - 16)));
-        ReleaseAcp(self);
+        AddRef(((OdRefCounter*) (dashes - 16)));
+        ReleaseDashArray(self);
         *((ulong*) (self)) = dashes;
         return self;
     }
-    internal unsafe static OdDbEntity* GetDbEntity(NativeBlock115* self)
+    internal unsafe static OdDbEntity* GetDbEntity(EntityPtr* self)
     {
         return ((OdDbEntity*) (*((ulong*) (self))));
     }
@@ -305,7 +305,7 @@ internal partial class Module1
     }
     internal unsafe static void ReleaseCategoryBinderAli(CategoryBinderAli* self)
     {
-        gml(self);
+        DestroyCategoryBinder(self);
     }
     internal unsafe static int AlignSize(int n, uint nAlign)
     {
@@ -383,7 +383,7 @@ internal partial class Module1
     }
     internal unsafe static void* DeleteDocumentReactorsHolder(LanlaZa.ApplicationServices.DocumentReactorsHolder* self, uint flags)
     {
-        gtp(self);
+        DestructDocumentReactorsHolder(self);
         if ((flags & 1) != 0)
         {
             delete((void*) self, ((ulong) (16)));
@@ -392,7 +392,7 @@ internal partial class Module1
     }
     internal unsafe static void* DeleteEditorReactorsHolder(LanlaZa.ApplicationServices.EditorReactorsHolder* self, uint flags)
     {
-        gtr(self);
+        DestructEditorReactorsHolder(self);
         if ((flags & 1) != 0)
         {
             delete((void*) self, ((ulong) (16)));
@@ -444,48 +444,48 @@ internal partial class Module1
         *((ulong*) (self)) = ((ulong) (value.ToPointer()));
         return self;
     }
-    internal unsafe static LanlaZa.ApplicationServices.DocumentReactors* GetDocumentReactors(NativeBlock035* self)
+    internal unsafe static LanlaZa.ApplicationServices.DocumentReactors* GetDocumentReactors(DocumentReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.DocumentReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static LanlaZa.ApplicationServices.DocumentReactors* GetDocumentReactorsValue(NativeBlock035* self)
+    internal unsafe static LanlaZa.ApplicationServices.DocumentReactors* GetDocumentReactorsValue(DocumentReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.DocumentReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock035* AssignDocumentReactors(NativeBlock035* self, LanlaZa.ApplicationServices.DocumentReactors* pObject)
+    internal unsafe static DocumentReactorsPtr* AssignDocumentReactors(DocumentReactorsPtr* self, LanlaZa.ApplicationServices.DocumentReactors* pObject)
     {
-        gvd(self, pObject);
+        AssignDocumentReactorsPtr(self, pObject);
         return self;
     }
-    internal unsafe static NativeBlock035* AssignDocumentReactorsFrom(NativeBlock035* self, NativeBlock035* pObject)
+    internal unsafe static DocumentReactorsPtr* AssignDocumentReactorsFrom(DocumentReactorsPtr* self, DocumentReactorsPtr* pObject)
     {
-        gvd(self, ((LanlaZa.ApplicationServices.DocumentReactors*) (*((ulong*) (pObject)))));
+        AssignDocumentReactorsPtr(self, ((LanlaZa.ApplicationServices.DocumentReactors*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static NativeBlock035* ResetDocumentReactors(NativeBlock035* self)
+    internal unsafe static DocumentReactorsPtr* ResetDocumentReactors(DocumentReactorsPtr* self)
     {
         *((ulong*) (self)) = 0L;
         return self;
     }
-    internal unsafe static LanlaZa.ApplicationServices.EditorReactors* GetEditorReactors(NativeBlock036* self)
+    internal unsafe static LanlaZa.ApplicationServices.EditorReactors* GetEditorReactors(EditorReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.EditorReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static LanlaZa.ApplicationServices.EditorReactors* GetEditorReactorsValue(NativeBlock036* self)
+    internal unsafe static LanlaZa.ApplicationServices.EditorReactors* GetEditorReactorsValue(EditorReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.EditorReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock036* AssignEditorReactors(NativeBlock036* self, LanlaZa.ApplicationServices.EditorReactors* pObject)
+    internal unsafe static EditorReactorsPtr* AssignEditorReactors(EditorReactorsPtr* self, LanlaZa.ApplicationServices.EditorReactors* pObject)
     {
-        gvg(self, pObject);
+        AssignEditorReactorsPtr(self, pObject);
         return self;
     }
-    internal unsafe static NativeBlock036* AssignEditorReactorsFrom(NativeBlock036* self, NativeBlock036* pObject)
+    internal unsafe static EditorReactorsPtr* AssignEditorReactorsFrom(EditorReactorsPtr* self, EditorReactorsPtr* pObject)
     {
-        gvg(self, ((LanlaZa.ApplicationServices.EditorReactors*) (*((ulong*) (pObject)))));
+        AssignEditorReactorsPtr(self, ((LanlaZa.ApplicationServices.EditorReactors*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static NativeBlock036* ResetEditorReactors(NativeBlock036* self)
+    internal unsafe static EditorReactorsPtr* ResetEditorReactors(EditorReactorsPtr* self)
     {
         *((ulong*) (self)) = 0L;
         return self;
@@ -498,31 +498,31 @@ internal partial class Module1
     {
         odrxFree(p);
     }
-    internal unsafe static LanlaZa.ApplicationServices.DocumentReactors* GetDocumentReactorsPointer(NativeBlock035* self)
+    internal unsafe static LanlaZa.ApplicationServices.DocumentReactors* GetDocumentReactorsPointer(DocumentReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.DocumentReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock035* ConstructDocumentReactors(NativeBlock035* self, LanlaZa.ApplicationServices.DocumentReactors* pObject, OdRxObjMod mod)
+    internal unsafe static DocumentReactorsPtr* ConstructDocumentReactors(DocumentReactorsPtr* self, LanlaZa.ApplicationServices.DocumentReactors* pObject, OdRxObjMod mod)
     {
         *((ulong*) (self)) = ((ulong) (pObject));
         return self;
     }
-    internal unsafe static LanlaZa.ApplicationServices.EditorReactors* GetEditorReactorsPointer(NativeBlock036* self)
+    internal unsafe static LanlaZa.ApplicationServices.EditorReactors* GetEditorReactorsPointer(EditorReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.EditorReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock036* ConstructEditorReactors(NativeBlock036* self, LanlaZa.ApplicationServices.EditorReactors* pObject, OdRxObjMod mod)
+    internal unsafe static EditorReactorsPtr* ConstructEditorReactors(EditorReactorsPtr* self, LanlaZa.ApplicationServices.EditorReactors* pObject, OdRxObjMod mod)
     {
         *((ulong*) (self)) = ((ulong) (pObject));
         return self;
     }
     internal unsafe static void ReleaseEditorReactorsRef(EditorReactorsRef* self)
     {
-        gso(((LanlaZa.ApplicationServices.EditorReactors*) (self)));
+        ReleaseEditorReactors(((LanlaZa.ApplicationServices.EditorReactors*) (self)));
     }
     internal unsafe static void ReleaseDocumentReactorsRef(DocumentReactorsRef* self)
     {
-        gtk(((LanlaZa.ApplicationServices.DocumentReactors*) (self)));
+        ReleaseDocumentReactors(((LanlaZa.ApplicationServices.DocumentReactors*) (self)));
     }
     internal unsafe static void FreeNativeChunk(void* p)
     {
@@ -534,32 +534,32 @@ internal partial class Module1
     }
     internal unsafe static void* DeleteDocManagerReactorsHolder(LanlaZa.ApplicationServices.DocManagerReactorsHolder* self, uint flags)
     {
-        gvv(self);
+        DestructDocManagerReactorsHolder(self);
         if ((flags & 1) != 0)
         {
             delete((void*) self, ((ulong) (8)));
         }
         return ((void*) (self));
     }
-    internal unsafe static LanlaZa.ApplicationServices.DocManagerReactors* GetDocManagerReactors(NativeBlock034* self)
+    internal unsafe static LanlaZa.ApplicationServices.DocManagerReactors* GetDocManagerReactors(DocManagerReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.DocManagerReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static LanlaZa.ApplicationServices.DocManagerReactors* GetDocManagerReactorsValue(NativeBlock034* self)
+    internal unsafe static LanlaZa.ApplicationServices.DocManagerReactors* GetDocManagerReactorsValue(DocManagerReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.DocManagerReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock034* AssignDocManagerReactors(NativeBlock034* self, LanlaZa.ApplicationServices.DocManagerReactors* pObject)
+    internal unsafe static DocManagerReactorsPtr* AssignDocManagerReactors(DocManagerReactorsPtr* self, LanlaZa.ApplicationServices.DocManagerReactors* pObject)
     {
-        gxi(self, pObject);
+        AssignDocManagerReactorsPtr(self, pObject);
         return self;
     }
-    internal unsafe static NativeBlock034* AssignDocManagerReactorsFrom(NativeBlock034* self, NativeBlock034* pObject)
+    internal unsafe static DocManagerReactorsPtr* AssignDocManagerReactorsFrom(DocManagerReactorsPtr* self, DocManagerReactorsPtr* pObject)
     {
-        gxi(self, ((LanlaZa.ApplicationServices.DocManagerReactors*) (*((ulong*) (pObject)))));
+        AssignDocManagerReactorsPtr(self, ((LanlaZa.ApplicationServices.DocManagerReactors*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static NativeBlock034* ResetDocManagerReactors(NativeBlock034* self)
+    internal unsafe static DocManagerReactorsPtr* ResetDocManagerReactors(DocManagerReactorsPtr* self)
     {
         *((ulong*) (self)) = 0L;
         return self;
@@ -611,11 +611,11 @@ internal partial class Module1
     {
         odrxFree(p);
     }
-    internal unsafe static LanlaZa.ApplicationServices.DocManagerReactors* GetDocManagerReactorsPointer(NativeBlock034* self)
+    internal unsafe static LanlaZa.ApplicationServices.DocManagerReactors* GetDocManagerReactorsPointer(DocManagerReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.DocManagerReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock034* ConstructDocManagerReactors(NativeBlock034* self, LanlaZa.ApplicationServices.DocManagerReactors* pObject, OdRxObjMod mod)
+    internal unsafe static DocManagerReactorsPtr* ConstructDocManagerReactors(DocManagerReactorsPtr* self, LanlaZa.ApplicationServices.DocManagerReactors* pObject, OdRxObjMod mod)
     {
         *((ulong*) (self)) = ((ulong) (pObject));
         return self;
@@ -626,7 +626,7 @@ internal partial class Module1
     }
     internal unsafe static void ReleaseDocManagerReactorsRef(DocManagerReactorsRef* self)
     {
-        gvr(((LanlaZa.ApplicationServices.DocManagerReactors*) (self)));
+        ReleaseDocManagerReactors(((LanlaZa.ApplicationServices.DocManagerReactors*) (self)));
     }
     internal unsafe static void FreeNativeSlab(void* p)
     {
@@ -656,13 +656,13 @@ internal partial class Module1
     }
     internal unsafe static void RaiseSystemVariableChanged(LanlaZa.ApplicationServices.Core.AppEditorReactors* self, OdDbDatabase* pDatabase, OdString* varName, bool success)
     {
-        System.String text = new System.String(fzw(varName));
+        System.String text = new System.String(OdStringChars(varName));
         LanlaZa.ApplicationServices.SystemVariableChangedEventArgs e = new LanlaZa.ApplicationServices.SystemVariableChangedEventArgs(success, text);
         LanlaZa.ApplicationServices.Core.Application.FireSystemVariableChanged(e);
     }
     internal unsafe static void RaiseSystemVariableChanging(LanlaZa.ApplicationServices.Core.AppEditorReactors* self, OdDbDatabase* pDatabase, OdString* varName)
     {
-        System.String text = new System.String(fzw(varName));
+        System.String text = new System.String(OdStringChars(varName));
         LanlaZa.ApplicationServices.SystemVariableChangingEventArgs e = new LanlaZa.ApplicationServices.SystemVariableChangingEventArgs(text);
         LanlaZa.ApplicationServices.Core.Application.FireSystemVariableChanging(e);
     }
@@ -701,7 +701,7 @@ internal partial class Module1
     }
     internal unsafe static void* DeleteAppEditorReactorsHolder(LanlaZa.ApplicationServices.Core.AppEditorReactorsHolder* self, uint flags)
     {
-        gyj(self);
+        DestructAppEditorReactorsHolder(self);
         if ((flags & 1) != 0)
         {
             delete((void*) self, ((ulong) (8)));
@@ -710,242 +710,242 @@ internal partial class Module1
     }
     internal unsafe static void* DeleteAppActivityTypeReactorHolder(LanlaZa.ApplicationServices.Core.AppActivityTypeReactorHolder* self, uint flags)
     {
-        gym(self);
+        DestructAppActivityTypeReactorHolder(self);
         if ((flags & 1) != 0)
         {
             delete((void*) self, ((ulong) (8)));
         }
         return ((void*) (self));
     }
-    internal unsafe static OdDbUCSTable* GetUcsTable(LongRecord045* self)
+    internal unsafe static OdDbUCSTable* GetUcsTable(UcsTablePtr* self)
     {
         return ((OdDbUCSTable*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord045* AssignUcsTable(LongRecord045* self, OdBaseObjectPtr* pObject)
+    internal unsafe static UcsTablePtr* AssignUcsTable(UcsTablePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hbf(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignUcsTablePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbDimStyleTable* GetDimStyleTable(NativeBlock108* self)
+    internal unsafe static OdDbDimStyleTable* GetDimStyleTable(DimStyleTablePtr* self)
     {
         return ((OdDbDimStyleTable*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock108* AssignDimStyleTable(NativeBlock108* self, OdBaseObjectPtr* pObject)
+    internal unsafe static DimStyleTablePtr* AssignDimStyleTable(DimStyleTablePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hbh(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignDimStyleTablePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbTextStyleTable* GetTextStyleTable(LongRecord043* self)
+    internal unsafe static OdDbTextStyleTable* GetTextStyleTable(TextStyleTablePtr* self)
     {
         return ((OdDbTextStyleTable*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord043* AssignTextStyleTable(LongRecord043* self, OdBaseObjectPtr* pObject)
+    internal unsafe static TextStyleTablePtr* AssignTextStyleTable(TextStyleTablePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hbj(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignTextStyleTablePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbLinetypeTable* GetLinetypeTable(NativeBlock136* self)
+    internal unsafe static OdDbLinetypeTable* GetLinetypeTable(LinetypeTablePtr* self)
     {
         return ((OdDbLinetypeTable*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock136* AssignLinetypeTable(NativeBlock136* self, OdBaseObjectPtr* pObject)
+    internal unsafe static LinetypeTablePtr* AssignLinetypeTable(LinetypeTablePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hbl(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignLinetypeTablePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbUCSTableRecord* GetUcsTableRecord(LongRecord046* self)
+    internal unsafe static OdDbUCSTableRecord* GetUcsTableRecord(UcsTableRecordPtr* self)
     {
         return ((OdDbUCSTableRecord*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord046* AssignUcsTableRecord(LongRecord046* self, OdBaseObjectPtr* pObject)
+    internal unsafe static UcsTableRecordPtr* AssignUcsTableRecord(UcsTableRecordPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hbn(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignUcsTableRecordPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbMlineStyle* GetMlineStyle(LongRecord006* self)
+    internal unsafe static OdDbMlineStyle* GetMlineStyle(MlineStylePtr* self)
     {
         return ((OdDbMlineStyle*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord006* AssignMlineStyle(LongRecord006* self, OdBaseObjectPtr* pObject)
+    internal unsafe static MlineStylePtr* AssignMlineStyle(MlineStylePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hbp(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignMlineStylePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbMaterial* GetMaterial(LongRecord005* self)
+    internal unsafe static OdDbMaterial* GetMaterial(MaterialPtr* self)
     {
         return ((OdDbMaterial*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord005* AssignMaterial(LongRecord005* self, OdBaseObjectPtr* pObject)
+    internal unsafe static MaterialPtr* AssignMaterial(MaterialPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hbr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignMaterialPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbLinetypeTableRecord* GetLinetypeTableRecord(NativeBlock138* self)
+    internal unsafe static OdDbLinetypeTableRecord* GetLinetypeTableRecord(LinetypeTableRecordPtr* self)
     {
         return ((OdDbLinetypeTableRecord*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock138* AssignLinetypeTableRecord(NativeBlock138* self, OdBaseObjectPtr* pObject)
+    internal unsafe static LinetypeTableRecordPtr* AssignLinetypeTableRecord(LinetypeTableRecordPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hbt(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignLinetypeTableRecordPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static NativeBlock032* AssignAppActivityTypeReactor(NativeBlock032* self, LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* pObject)
+    internal unsafe static AppActivityTypeReactorPtr* AssignAppActivityTypeReactor(AppActivityTypeReactorPtr* self, LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* pObject)
     {
-        hbw(self, pObject);
+        AssignAppActivityTypeReactorPtr(self, pObject);
         return self;
     }
-    internal unsafe static NativeBlock032* AssignAppActivityTypeReactorFrom(NativeBlock032* self, NativeBlock032* pObject)
+    internal unsafe static AppActivityTypeReactorPtr* AssignAppActivityTypeReactorFrom(AppActivityTypeReactorPtr* self, AppActivityTypeReactorPtr* pObject)
     {
-        hbw(self, ((LanlaZa.ApplicationServices.Core.AppActivityTypeReactor*) (*((ulong*) (pObject)))));
+        AssignAppActivityTypeReactorPtr(self, ((LanlaZa.ApplicationServices.Core.AppActivityTypeReactor*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static NativeBlock032* ResetAppActivityTypeReactor(NativeBlock032* self)
+    internal unsafe static AppActivityTypeReactorPtr* ResetAppActivityTypeReactor(AppActivityTypeReactorPtr* self)
     {
         *((ulong*) (self)) = 0L;
         return self;
     }
-    internal unsafe static LanlaZa.ApplicationServices.Core.AppEditorReactors* GetAppEditorReactors(NativeBlock033* self)
+    internal unsafe static LanlaZa.ApplicationServices.Core.AppEditorReactors* GetAppEditorReactors(AppEditorReactorsPtr* self)
     {
         return ((LanlaZa.ApplicationServices.Core.AppEditorReactors*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock033* AssignAppEditorReactors(NativeBlock033* self, LanlaZa.ApplicationServices.Core.AppEditorReactors* pObject)
+    internal unsafe static AppEditorReactorsPtr* AssignAppEditorReactors(AppEditorReactorsPtr* self, LanlaZa.ApplicationServices.Core.AppEditorReactors* pObject)
     {
-        hbz(self, pObject);
+        AssignAppEditorReactorsPtr(self, pObject);
         return self;
     }
-    internal unsafe static NativeBlock033* AssignAppEditorReactorsFrom(NativeBlock033* self, NativeBlock033* pObject)
+    internal unsafe static AppEditorReactorsPtr* AssignAppEditorReactorsFrom(AppEditorReactorsPtr* self, AppEditorReactorsPtr* pObject)
     {
-        hbz(self, ((LanlaZa.ApplicationServices.Core.AppEditorReactors*) (*((ulong*) (pObject)))));
+        AssignAppEditorReactorsPtr(self, ((LanlaZa.ApplicationServices.Core.AppEditorReactors*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static NativeBlock033* ResetAppEditorReactors(NativeBlock033* self)
+    internal unsafe static AppEditorReactorsPtr* ResetAppEditorReactors(AppEditorReactorsPtr* self)
     {
         *((ulong*) (self)) = 0L;
         return self;
     }
-    internal unsafe static ObjectPtrHandleOc* AssignOcObjectPtr(ObjectPtrHandleOc* self, OdBaseObjectPtr* pObject)
+    internal unsafe static ActivityTypeReactorPtr* AssignActivityReactor(ActivityTypeReactorPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hdd(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignActivityReactorPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbTableStyle* GetTableStyle(LongRecord041* self)
+    internal unsafe static OdDbTableStyle* GetTableStyle(TableStylePtr* self)
     {
         return ((OdDbTableStyle*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord041* AssignTableStyle(LongRecord041* self, OdBaseObjectPtr* pObject)
+    internal unsafe static TableStylePtr* AssignTableStyle(TableStylePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hdc(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignTableStylePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbTextStyleTableRecord* GetTextStyleTableRecord(LongRecord044* self)
+    internal unsafe static OdDbTextStyleTableRecord* GetTextStyleTableRecord(TextStyleTableRecordPtr* self)
     {
         return ((OdDbTextStyleTableRecord*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord044* AssignTextStyleTableRecord(LongRecord044* self, OdBaseObjectPtr* pObject)
+    internal unsafe static TextStyleTableRecordPtr* AssignTextStyleTableRecord(TextStyleTableRecordPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hdb(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignTextStyleTableRecordPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbMLeaderStyle* GetMLeaderStyle(LongRecord003* self)
+    internal unsafe static OdDbMLeaderStyle* GetMLeaderStyle(MLeaderStylePtr* self)
     {
         return ((OdDbMLeaderStyle*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord003* AssignMLeaderStyle(LongRecord003* self, OdBaseObjectPtr* pObject)
+    internal unsafe static MLeaderStylePtr* AssignMLeaderStyle(MLeaderStylePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hcz(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignMLeaderStylePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbLayout* GetLayout(NativeBlock133* self)
+    internal unsafe static OdDbLayout* GetLayout(LayoutPtr* self)
     {
         return ((OdDbLayout*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock133* AssignLayout(NativeBlock133* self, OdBaseObjectPtr* pObject)
+    internal unsafe static LayoutPtr* AssignLayout(LayoutPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hcy(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignLayoutPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbLayerTableRecord* GetLayerTableRecord(NativeBlock132* self)
+    internal unsafe static OdDbLayerTableRecord* GetLayerTableRecord(LayerTableRecordPtr* self)
     {
         return ((OdDbLayerTableRecord*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock132* AssignLayerTableRecord(NativeBlock132* self, OdBaseObjectPtr* pObject)
+    internal unsafe static LayerTableRecordPtr* AssignLayerTableRecord(LayerTableRecordPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hcw(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignLayerTableRecordPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbLayerTable* GetLayerTable(NativeBlock131* self)
+    internal unsafe static OdDbLayerTable* GetLayerTable(LayerTablePtr* self)
     {
         return ((OdDbLayerTable*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock131* AssignLayerTable(NativeBlock131* self, OdBaseObjectPtr* pObject)
+    internal unsafe static LayerTablePtr* AssignLayerTable(LayerTablePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hcu(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignLayerTablePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbDimStyleTableRecord* GetDimStyleTableRecord(NativeBlock109* self)
+    internal unsafe static OdDbDimStyleTableRecord* GetDimStyleTableRecord(DimStyleTableRecordPtr* self)
     {
         return ((OdDbDimStyleTableRecord*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock109* AssignDimStyleTableRecord(NativeBlock109* self, OdBaseObjectPtr* pObject)
+    internal unsafe static DimStyleTableRecordPtr* AssignDimStyleTableRecord(DimStyleTableRecordPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hcs(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignDimStyleTableRecordPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbDictionary* GetDictionary(NativeBlock105* self)
+    internal unsafe static OdDbDictionary* GetDictionary(DictionaryPtr* self)
     {
         return ((OdDbDictionary*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock105* AssignDictionary(NativeBlock105* self, OdBaseObjectPtr* pObject)
+    internal unsafe static DictionaryPtr* AssignDictionary(DictionaryPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hcq(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignDictionaryPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbDictionaryIterator* GetDictionaryIterator(NativeBlock106* self)
+    internal unsafe static OdDbDictionaryIterator* GetDictionaryIterator(DictionaryIteratorPtr* self)
     {
         return ((OdDbDictionaryIterator*) (*((ulong*) (self))));
     }
-    internal unsafe static OdDbBlockTableRecord* GetBlockTableRecord(NativeBlock092* self)
+    internal unsafe static OdDbBlockTableRecord* GetBlockTableRecord(BlockTableRecordPtr* self)
     {
         return ((OdDbBlockTableRecord*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock092* AssignBlockTableRecord(NativeBlock092* self, OdBaseObjectPtr* pObject)
+    internal unsafe static BlockTableRecordPtr* AssignBlockTableRecord(BlockTableRecordPtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hco(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignBlockTableRecordPtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbBlockTable* GetBlockTable(NativeBlock090* self)
+    internal unsafe static OdDbBlockTable* GetBlockTable(BlockTablePtr* self)
     {
         return ((OdDbBlockTable*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock090* AssignBlockTable(NativeBlock090* self, OdBaseObjectPtr* pObject)
+    internal unsafe static BlockTablePtr* AssignBlockTable(BlockTablePtr* self, OdBaseObjectPtr* pObject)
     {
         *((long*) (self)) = 0L;
-        hcm(self, ((OdRxObject*) (*((ulong*) (pObject)))));
+        AssignBlockTablePtr(self, ((OdRxObject*) (*((ulong*) (pObject)))));
         return self;
     }
-    internal unsafe static OdDbObject* GetDbObject(LongRecord008* self)
+    internal unsafe static OdDbObject* GetDbObject(DbObjectPtr* self)
     {
         return ((OdDbObject*) (*((ulong*) (self))));
     }
-    internal unsafe static LongRecord008* ResetDbObject(LongRecord008* self)
+    internal unsafe static DbObjectPtr* ResetDbObject(DbObjectPtr* self)
     {
         *((long*) (self)) = 0L;
         return self;
@@ -958,11 +958,11 @@ internal partial class Module1
     {
         odrxFree(p);
     }
-    internal unsafe static LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* GetAppActivityTypeReactor(NativeBlock032* self)
+    internal unsafe static LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* GetAppActivityTypeReactor(AppActivityTypeReactorPtr* self)
     {
         return ((LanlaZa.ApplicationServices.Core.AppActivityTypeReactor*) (*((ulong*) (self))));
     }
-    internal unsafe static NativeBlock032* ConstructAppActivityTypeReactor(NativeBlock032* self, LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* pObject, OdRxObjMod mod)
+    internal unsafe static AppActivityTypeReactorPtr* ConstructAppActivityTypeReactor(AppActivityTypeReactorPtr* self, LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* pObject, OdRxObjMod mod)
     {
         *((ulong*) (self)) = ((ulong) (pObject));
         return self;

@@ -37,12 +37,12 @@ using LanlaZa.IOHelper;
 
 partial class Module1
 {
-    internal static unsafe LanlaZa.ApplicationServices.Core.AppEditorReactors* ReadAppEditorReactorsPtr(NativeBlock033* holder)
+    internal static unsafe LanlaZa.ApplicationServices.Core.AppEditorReactors* ReadAppEditorReactorsPtr(AppEditorReactorsPtr* holder)
     {
         return (LanlaZa.ApplicationServices.Core.AppEditorReactors*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock033* StoreAppEditorReactorsPtr(NativeBlock033* holder, LanlaZa.ApplicationServices.Core.AppEditorReactors* pObject, OdRxObjMod mode)
+    internal static unsafe AppEditorReactorsPtr* StoreAppEditorReactorsPtr(AppEditorReactorsPtr* holder, LanlaZa.ApplicationServices.Core.AppEditorReactors* pObject, OdRxObjMod mode)
     {
         *(long*)holder = (long)pObject;
         return holder;
@@ -50,17 +50,17 @@ partial class Module1
 
     internal static unsafe void DeleteActivityTypeReactor(ActivityTypeReactorRef* reactor)
     {
-        ign((IcActivityTypeReactor*)reactor);
+        DestroyActivityTypeReactor((IcActivityTypeReactor*)reactor);
     }
 
     internal static unsafe void DeleteAppActivityTypeReactor(LanlaZa.ApplicationServices.Core.AppActivityTypeReactor* reactor)
     {
-        ign((IcActivityTypeReactor*)reactor);
+        DestroyActivityTypeReactor((IcActivityTypeReactor*)reactor);
     }
 
-    internal static unsafe void DeleteEditorReactors(EditorReactorsRef2* reactor)
+    internal static unsafe void DeleteEditorReactors(AppEditorReactorsRef* reactor)
     {
-        gxs((LanlaZa.ApplicationServices.Core.AppEditorReactors*)reactor);
+        ReleaseAppEditorReactors((LanlaZa.ApplicationServices.Core.AppEditorReactors*)reactor);
     }
 
     internal static unsafe void FreeNativeHandle(void* p)
@@ -120,22 +120,22 @@ partial class Module1
 
     internal static unsafe OdString* ClearOdString(OdString* str)
     {
-        ihk(str);
+        ConstructOdString(str);
         return str;
     }
 
-    internal static unsafe OdResBuf* ReadResBufHead(OpaqueBlock15* holder)
+    internal static unsafe OdResBuf* ReadResBufHead(ResBufPtr* holder)
     {
         return (OdResBuf*)(*(long*)holder);
     }
 
-    internal static unsafe OpaqueBlock15* AssignResBuf(OpaqueBlock15* holder, OpaqueBlock15* pObject)
+    internal static unsafe ResBufPtr* AssignResBuf(ResBufPtr* holder, ResBufPtr* pObject)
     {
-        hea(holder, *(long*)pObject);
+        AssignResBufPtr(holder, *(long*)pObject);
         return holder;
     }
 
-    internal static unsafe OdResBuf* ReadResBufTail(OpaqueBlock15* holder)
+    internal static unsafe OdResBuf* ReadResBufTail(ResBufPtr* holder)
     {
         return (OdResBuf*)(*(long*)holder);
     }
@@ -143,10 +143,10 @@ partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsOdStringEqual(OdString* str, sbyte* text)
     {
-        return iif(str, text) == 0;
+        return CompareOdStringToAnsi(str, text) == 0;
     }
 
-    internal static unsafe OpaqueBlock15* ResetResBuf(OpaqueBlock15* holder)
+    internal static unsafe ResBufPtr* ResetResBuf(ResBufPtr* holder)
     {
         *(long*)holder = 0L;
         return holder;
@@ -167,7 +167,7 @@ partial class Module1
         return id;
     }
 
-    internal static unsafe Icad.ErrorStatus OnInputPointFilter(InputPointFilter* filter, bool* changedPoint, OdGePoint3d* newPoint, bool* displayOsnapGlyph, bool* changedTooltipStr, IcString* newTooltipString, bool* retry, OdGiViewportDraw* drawContext, IcApDocument* document, [MarshalAs(UnmanagedType.U1)] bool pointComputed, int history, OdGePoint3d* lastPoint, OdGePoint3d* rawPoint, OdGePoint3d* grippedPoint, OdGePoint3d* cartesianSnappedPoint, OdGePoint3d* osnappedPoint, IcDb.OsnapMask osnapMask, CustomOsnapModeList* customOsnapModes, IcDb.OsnapMask osnapOverrides, CustomOsnapModeList* customOsnapOverrides, NativeHandle* pickedEntities, NestedPickedEntityList* nestedPickedEntities, NativeBlock47* gsSelectionMark, NativeHandle* keyPointEntities, NestedPickedEntityList* nestedKeyPointEntities, NativeBlock47* keyPointGsSelectionMark, NativeBlock13* alignmentPaths, OdGePoint3d* computedPoint, char* tooltipString)
+    internal static unsafe Icad.ErrorStatus OnInputPointFilter(InputPointFilter* filter, bool* changedPoint, OdGePoint3d* newPoint, bool* displayOsnapGlyph, bool* changedTooltipStr, IcString* newTooltipString, bool* retry, OdGiViewportDraw* drawContext, IcApDocument* document, [MarshalAs(UnmanagedType.U1)] bool pointComputed, int history, OdGePoint3d* lastPoint, OdGePoint3d* rawPoint, OdGePoint3d* grippedPoint, OdGePoint3d* cartesianSnappedPoint, OdGePoint3d* osnappedPoint, IcDb.OsnapMask osnapMask, CustomOsnapModeList* customOsnapModes, IcDb.OsnapMask osnapOverrides, CustomOsnapModeList* customOsnapOverrides, ObjectIdArray* pickedEntities, NestedPickedEntityList* nestedPickedEntities, Int32Array* gsSelectionMark, ObjectIdArray* keyPointEntities, NestedPickedEntityList* nestedKeyPointEntities, Int32Array* keyPointGsSelectionMark, NativeBlock13* alignmentPaths, OdGePoint3d* computedPoint, char* tooltipString)
     {
         return Icad.ErrorStatus.eInvalidInput;
     }
@@ -178,15 +178,15 @@ partial class Module1
         return Icad.ErrorStatus.eOk;
     }
 
-    internal static unsafe void NotifySelectionFilterInit(InputSelectionFilter* filter, int ssgetFlags, IcEdSelectionSetService* service, NativeHandle* selectionSet, NativeHandle* subSelectionSet)
+    internal static unsafe void NotifySelectionFilterInit(InputSelectionFilter* filter, int ssgetFlags, IcEdSelectionSetService* service, ObjectIdArray* selectionSet, ObjectIdArray* subSelectionSet)
     {
     }
 
-    internal static unsafe void NotifySelectionFilterRemove(InputSelectionFilter* filter, int ssgetFlags, IcEdSelectionSetService* service, NativeHandle* selectionSet, NativeHandle* subSelectionSet, NativeBlock48* removeIndexes, NativeBlock02* removeSubentIndexes)
+    internal static unsafe void NotifySelectionFilterRemove(InputSelectionFilter* filter, int ssgetFlags, IcEdSelectionSetService* service, ObjectIdArray* selectionSet, ObjectIdArray* subSelectionSet, Int32Array* removeIndexes, NativeBlock02* removeSubentIndexes)
     {
     }
 
-    internal static unsafe void NotifySelectionFilterEnd(InputSelectionFilter* filter, Icad.PromptStatus returnStatus, int ssgetFlags, IcEdSelectionSetService* service, NativeHandle* selectionSet)
+    internal static unsafe void NotifySelectionFilterEnd(InputSelectionFilter* filter, Icad.PromptStatus returnStatus, int ssgetFlags, IcEdSelectionSetService* service, ObjectIdArray* selectionSet)
     {
     }
 
@@ -229,7 +229,7 @@ partial class Module1
 
     internal static unsafe void* DestroyPointerFilterHolder(PointerFilterHolder* holder, uint flags)
     {
-        hgp(holder);
+        DestructPointerFilterHolder(holder);
         if ((flags & 1u) != 0)
         {
             delete((void*)holder, 16uL);
@@ -240,7 +240,7 @@ partial class Module1
 
     internal static unsafe void* DestroyPointerMonitorHolder(PointerMonitorHolder* holder, uint flags)
     {
-        hgr(holder);
+        DestructPointerMonitorHolder(holder);
         if ((flags & 1u) != 0)
         {
             delete((void*)holder, 16uL);
@@ -251,7 +251,7 @@ partial class Module1
 
     internal static unsafe void* DestroySelectionFilterHolder(SelectionFilterHolder* holder, uint flags)
     {
-        hgt(holder);
+        DestructSelectionFilterHolder(holder);
         if ((flags & 1u) != 0)
         {
             delete((void*)holder, 16uL);
@@ -260,44 +260,44 @@ partial class Module1
         return (void*)holder;
     }
 
-    internal static unsafe IcadDocManager* ReadDocManagerPtr(NativeBlock0252* holder)
+    internal static unsafe IcadDocManager* ReadDocManagerPtr(DocManagerPtr* holder)
     {
         return (IcadDocManager*)(*(long*)holder);
     }
 
-    internal static unsafe OdDbViewportTableRecord* ReadViewportRecordPtr(LongRecord055* holder)
+    internal static unsafe OdDbViewportTableRecord* ReadViewportRecordPtr(ViewportTableRecordPtr* holder)
     {
         return (OdDbViewportTableRecord*)(*(long*)holder);
     }
 
-    internal static unsafe LongRecord055* AssignViewportRecordPtr(LongRecord055* holder, OdBaseObjectPtr* pObject)
+    internal static unsafe ViewportTableRecordPtr* AssignViewportRecordPtr(ViewportTableRecordPtr* holder, OdBaseObjectPtr* pObject)
     {
         *(long*)holder = 0L;
-        hjd(holder, *(long*)pObject);
+        AssignViewportTableRecordPtr(holder, *(long*)pObject);
         return holder;
     }
 
-    internal static unsafe OdDbViewportTable* ReadViewportTablePtr(LongRecord054* holder)
+    internal static unsafe OdDbViewportTable* ReadViewportTablePtr(ViewportTablePtr* holder)
     {
         return (OdDbViewportTable*)(*(long*)holder);
     }
 
-    internal static unsafe LongRecord054* AssignViewportTablePtr(LongRecord054* holder, OdBaseObjectPtr* pObject)
+    internal static unsafe ViewportTablePtr* AssignViewportTablePtr(ViewportTablePtr* holder, OdBaseObjectPtr* pObject)
     {
         *(long*)holder = 0L;
-        hjf(holder, *(long*)pObject);
+        AssignDbViewportTablePtr(holder, *(long*)pObject);
         return holder;
     }
 
-    internal static unsafe OdDbAbstractViewportData* ReadViewportDataPtr(NativeBlock047* holder)
+    internal static unsafe OdDbAbstractViewportData* ReadViewportDataPtr(AbstractViewportDataPtr* holder)
     {
         return (OdDbAbstractViewportData*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock047* AssignViewportDataPtr(NativeBlock047* holder, OdRxObject* pObject)
+    internal static unsafe AbstractViewportDataPtr* AssignViewportDataPtr(AbstractViewportDataPtr* holder, OdRxObject* pObject)
     {
         *(long*)holder = 0L;
-        hjh(holder, pObject);
+        AssignAbstractViewportDataPtr(holder, pObject);
         return holder;
     }
 
@@ -338,80 +338,80 @@ partial class Module1
         return holder;
     }
 
-    internal static unsafe InputSelectionFilter* ReadSelectionFilterPtr(NativeBlock039* holder)
+    internal static unsafe InputSelectionFilter* ReadSelectionFilterPtr(InputSelectionFilterPtr* holder)
     {
         return (InputSelectionFilter*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock039* AssignSelectionFilterPtr(NativeBlock039* holder, InputSelectionFilter* pObject)
+    internal static unsafe InputSelectionFilterPtr* AssignSelectionFilterPtr(InputSelectionFilterPtr* holder, InputSelectionFilter* pObject)
     {
-        hjk(holder, pObject);
+        AssignInputSelectionFilterPtr(holder, pObject);
         return holder;
     }
 
-    internal static unsafe NativeBlock039* AssignSelectionFilterHolder(NativeBlock039* holder, NativeBlock039* pObject)
+    internal static unsafe InputSelectionFilterPtr* AssignSelectionFilterHolder(InputSelectionFilterPtr* holder, InputSelectionFilterPtr* pObject)
     {
-        hjk(holder, *(long*)pObject);
+        AssignInputSelectionFilterPtr(holder, *(long*)pObject);
         return holder;
     }
 
-    internal static unsafe NativeBlock039* ResetSelectionFilterHolder(NativeBlock039* holder)
+    internal static unsafe InputSelectionFilterPtr* ResetSelectionFilterHolder(InputSelectionFilterPtr* holder)
     {
         *(long*)holder = 0L;
         return holder;
     }
 
-    internal static unsafe InputPointMonitor* ReadPointMonitorPtr(NativeBlock038* holder)
+    internal static unsafe InputPointMonitor* ReadPointMonitorPtr(InputPointMonitorPtr* holder)
     {
         return (InputPointMonitor*)(*(long*)holder);
     }
 
-    internal static unsafe InputPointMonitor* ReadPointMonitorRef(NativeBlock038* holder)
+    internal static unsafe InputPointMonitor* ReadPointMonitorRef(InputPointMonitorPtr* holder)
     {
         return (InputPointMonitor*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock038* AssignPointMonitorPtr(NativeBlock038* holder, InputPointMonitor* pObject)
+    internal static unsafe InputPointMonitorPtr* AssignPointMonitorPtr(InputPointMonitorPtr* holder, InputPointMonitor* pObject)
     {
-        hjn(holder, pObject);
+        AssignInputPointMonitorPtr(holder, pObject);
         return holder;
     }
 
-    internal static unsafe NativeBlock038* AssignPointMonitorHolder(NativeBlock038* holder, NativeBlock038* pObject)
+    internal static unsafe InputPointMonitorPtr* AssignPointMonitorHolder(InputPointMonitorPtr* holder, InputPointMonitorPtr* pObject)
     {
-        hjn(holder, *(long*)pObject);
+        AssignInputPointMonitorPtr(holder, *(long*)pObject);
         return holder;
     }
 
-    internal static unsafe NativeBlock038* ResetPointMonitorHolder(NativeBlock038* holder)
+    internal static unsafe InputPointMonitorPtr* ResetPointMonitorHolder(InputPointMonitorPtr* holder)
     {
         *(long*)holder = 0L;
         return holder;
     }
 
-    internal static unsafe InputPointFilter* ReadPointFilterPtr(NativeBlock037* holder)
+    internal static unsafe InputPointFilter* ReadPointFilterPtr(InputPointFilterPtr* holder)
     {
         return (InputPointFilter*)(*(long*)holder);
     }
 
-    internal static unsafe InputPointFilter* ReadPointFilterRef(NativeBlock037* holder)
+    internal static unsafe InputPointFilter* ReadPointFilterRef(InputPointFilterPtr* holder)
     {
         return (InputPointFilter*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock037* AssignPointFilterPtr(NativeBlock037* holder, InputPointFilter* pObject)
+    internal static unsafe InputPointFilterPtr* AssignPointFilterPtr(InputPointFilterPtr* holder, InputPointFilter* pObject)
     {
-        hjq(holder, pObject);
+        AssignInputPointFilterPtr(holder, pObject);
         return holder;
     }
 
-    internal static unsafe NativeBlock037* AssignPointFilterHolder(NativeBlock037* holder, NativeBlock037* pObject)
+    internal static unsafe InputPointFilterPtr* AssignPointFilterHolder(InputPointFilterPtr* holder, InputPointFilterPtr* pObject)
     {
-        hjq(holder, *(long*)pObject);
+        AssignInputPointFilterPtr(holder, *(long*)pObject);
         return holder;
     }
 
-    internal static unsafe NativeBlock037* ResetPointFilterHolder(NativeBlock037* holder)
+    internal static unsafe InputPointFilterPtr* ResetPointFilterHolder(InputPointFilterPtr* holder)
     {
         *(long*)holder = 0L;
         return holder;
@@ -422,17 +422,17 @@ partial class Module1
         return (IcEdSelectionSet*)(*(long*)holder);
     }
 
-    internal static unsafe OdDbDatabase* ReadDatabasePtr(NativeBlock1032* holder)
+    internal static unsafe OdDbDatabase* ReadDatabasePtr(DatabasePtr* holder)
     {
         return (OdDbDatabase*)(*(long*)holder);
     }
 
-    internal static unsafe OdResBuf* ReadResBufValue(OpaqueBlock15* holder)
+    internal static unsafe OdResBuf* ReadResBufValue(ResBufPtr* holder)
     {
         return (OdResBuf*)(*(long*)holder);
     }
 
-    internal static unsafe OdResBuf* ReadResBufSlot(OpaqueBlock15* holder)
+    internal static unsafe OdResBuf* ReadResBufSlot(ResBufPtr* holder)
     {
         return (OdResBuf*)(*(long*)holder);
     }
@@ -452,34 +452,34 @@ partial class Module1
         odrxFree(p);
     }
 
-    internal static unsafe InputSelectionFilter* ReadSelectionFilterSlot(NativeBlock039* holder)
+    internal static unsafe InputSelectionFilter* ReadSelectionFilterSlot(InputSelectionFilterPtr* holder)
     {
         return (InputSelectionFilter*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock039* StoreSelectionFilterPtr(NativeBlock039* holder, InputSelectionFilter* pObject, OdRxObjMod mode)
+    internal static unsafe InputSelectionFilterPtr* StoreSelectionFilterPtr(InputSelectionFilterPtr* holder, InputSelectionFilter* pObject, OdRxObjMod mode)
     {
         *(long*)holder = (long)pObject;
         return holder;
     }
 
-    internal static unsafe InputPointMonitor* ReadPointMonitorSlot(NativeBlock038* holder)
+    internal static unsafe InputPointMonitor* ReadPointMonitorSlot(InputPointMonitorPtr* holder)
     {
         return (InputPointMonitor*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock038* StorePointMonitorPtr(NativeBlock038* holder, InputPointMonitor* pObject, OdRxObjMod mode)
+    internal static unsafe InputPointMonitorPtr* StorePointMonitorPtr(InputPointMonitorPtr* holder, InputPointMonitor* pObject, OdRxObjMod mode)
     {
         *(long*)holder = (long)pObject;
         return holder;
     }
 
-    internal static unsafe InputPointFilter* ReadPointFilterSlot(NativeBlock037* holder)
+    internal static unsafe InputPointFilter* ReadPointFilterSlot(InputPointFilterPtr* holder)
     {
         return (InputPointFilter*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock037* StorePointFilterPtr(NativeBlock037* holder, InputPointFilter* pObject, OdRxObjMod mode)
+    internal static unsafe InputPointFilterPtr* StorePointFilterPtr(InputPointFilterPtr* holder, InputPointFilter* pObject, OdRxObjMod mode)
     {
         *(long*)holder = (long)pObject;
         return holder;
@@ -487,17 +487,17 @@ partial class Module1
 
     internal static unsafe void DestroySelectionFilterObject(SelectionFilterObject* obj)
     {
-        hfa((InputSelectionFilter*)obj);
+        ReleaseInputSelectionFilter((InputSelectionFilter*)obj);
     }
 
     internal static unsafe void DestroyPointMonitorObject(PointMonitorObject* obj)
     {
-        hev((InputPointMonitor*)obj);
+        ReleaseInputPointMonitor((InputPointMonitor*)obj);
     }
 
     internal static unsafe void DestroyPointFilterObject(PointFilterObject* obj)
     {
-        heq((InputPointFilter*)obj);
+        ReleaseInputPointFilter((InputPointFilter*)obj);
     }
 
     internal static unsafe void FreeNativeSegment(void* p)
@@ -527,7 +527,7 @@ partial class Module1
 
     internal static unsafe SelectionSetHandle* AssignSelectionSetHolder(SelectionSetHandle* holder, SelectionSetHandle* pObject)
     {
-        hkk(holder, *(long*)pObject);
+        AssignSelectionSetPtr(holder, *(long*)pObject);
         return holder;
     }
 
@@ -629,21 +629,21 @@ partial class Module1
         return _Where;
     }
 
-    internal static unsafe NativeBlock132* ResetObjectRefHolder(NativeBlock132* holder)
+    internal static unsafe LayerTableRecordPtr* ResetObjectRefHolder(LayerTableRecordPtr* holder)
     {
         *(long*)holder = 0L;
         return holder;
     }
 
-    internal static unsafe OdDbEntity* ReadEntityPtr(NativeBlock115* holder)
+    internal static unsafe OdDbEntity* ReadEntityPtr(EntityPtr* holder)
     {
         return (OdDbEntity*)(*(long*)holder);
     }
 
-    internal static unsafe NativeBlock115* AssignEntityPtr(NativeBlock115* holder, OdBaseObjectPtr* pObject)
+    internal static unsafe EntityPtr* AssignEntityPtr(EntityPtr* holder, OdBaseObjectPtr* pObject)
     {
         *(long*)holder = 0L;
-        hkx(holder, *(long*)pObject);
+        AssignDbEntityPtr(holder, *(long*)pObject);
         return holder;
     }
 
@@ -770,12 +770,12 @@ partial class Module1
         return _Where;
     }
 
-    internal static unsafe NativeBlock07.Buffer* ComputeObjectIdBufferHeader(NativeBlock07* array)
+    internal static unsafe ObjectIdArray.Buffer* ComputeObjectIdBufferHeader(ObjectIdArray* array)
     {
-        return (NativeBlock07.Buffer*)(*(long*)array - 16L);
+        return (ObjectIdArray.Buffer*)(*(long*)array - 16L);
     }
 
-    internal static unsafe OdDbObjectId* ReadObjectIdPtr(NativeBlock07* array)
+    internal static unsafe OdDbObjectId* ReadObjectIdPtr(ObjectIdArray* array)
     {
         return (OdDbObjectId*)(*(long*)array);
     }
@@ -813,7 +813,7 @@ partial class Module1
     {
         long num = *(long*)source;
         *(long*)array = num;
-        ico(num - 16L);
+        AddRef(num - 16L);
         return array;
     }
 
@@ -823,40 +823,40 @@ partial class Module1
         return (OpaqueBlock48*)((long)(arrayIndex * 152uL) + *(long*)array);
     }
 
-    internal static unsafe void ReleaseIntArrayBuffer(NativeBlock48* array)
+    internal static unsafe void ReleaseIntArrayBuffer(Int32Array* array)
     {
-        hmb(*(long*)array - 16L);
+        ReleaseIntBuffer(*(long*)array - 16L);
     }
 
     [SpecialName]
-    internal static unsafe NativeBlock48* CopyIntArrayRef(NativeBlock48* array, NativeBlock48* source)
+    internal static unsafe Int32Array* CopyIntArrayRef(Int32Array* array, Int32Array* source)
     {
         long num = *(long*)source;
         *(long*)array = num;
-        ico(num - 16L);
+        AddRef(num - 16L);
         return array;
     }
 
-    internal static unsafe int* GetIntArrayElement(NativeBlock48* array, uint arrayIndex)
+    internal static unsafe int* GetIntArrayElement(Int32Array* array, uint arrayIndex)
     {
-        hmi(array, arrayIndex);
+        CheckIntIndex(array, arrayIndex);
         return (int*)((long)(arrayIndex * 4uL) + *(long*)array);
     }
 
-    internal static unsafe OdDbObjectId* GetObjectIdArrayElement(NativeHandle* array, uint arrayIndex)
+    internal static unsafe OdDbObjectId* GetObjectIdArrayElement(ObjectIdArray* array, uint arrayIndex)
     {
-        hmv(array, arrayIndex);
+        CheckObjectIdIndex(array, arrayIndex);
         return (OdDbObjectId*)((long)(arrayIndex * 8uL) + *(long*)array);
     }
 
-    internal static unsafe void ReleaseIntBufferRefs(NativeBlock48.Buffer* buffer)
+    internal static unsafe void ReleaseIntBufferRefs(Int32Array.Buffer* buffer)
     {
-        ico((OdRefCounter*)buffer);
+        AddRef((OdRefCounter*)buffer);
     }
 
     internal static unsafe void ReleaseArrayBufferRefs(NativeBlock39.Buffer* buffer)
     {
-        ico((OdRefCounter*)buffer);
+        AddRef((OdRefCounter*)buffer);
     }
 
     internal static unsafe OpaqueBlock48* ReadArrayBufferPtr(NativeBlock39* array)
@@ -864,12 +864,12 @@ partial class Module1
         return (OpaqueBlock48*)(*(long*)array);
     }
 
-    internal static unsafe NativeBlock48.Buffer* ComputeIntBufferHeader(NativeBlock48* array)
+    internal static unsafe Int32Array.Buffer* ComputeIntBufferHeader(Int32Array* array)
     {
-        return (NativeBlock48.Buffer*)(*(long*)array - 16L);
+        return (Int32Array.Buffer*)(*(long*)array - 16L);
     }
 
-    internal static unsafe int* ReadIntArrayPtr(NativeBlock48* array)
+    internal static unsafe int* ReadIntArrayPtr(Int32Array* array)
     {
         return (int*)(*(long*)array);
     }
@@ -884,13 +884,13 @@ partial class Module1
 
     internal static unsafe void ReleaseInvalidIndexError(OdError_InvalidIndex* error)
     {
-        ikd((OdError*)error);
+        DestroyOdError((OdError*)error);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsSharedBuffer(NativeBlock17* array)
     {
-        return ibv(*(long*)array - 16L) > 1;
+        return NumRefs(*(long*)array - 16L) > 1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -910,7 +910,7 @@ partial class Module1
 
     internal static unsafe void ReleaseSharedBufferRef(NativeBlock17.Buffer* buffer)
     {
-        ico((OdRefCounter*)buffer);
+        AddRef((OdRefCounter*)buffer);
     }
 
     internal static unsafe NativeBlock17.Buffer* ComputeSharedBufferHeader(NativeBlock17* array)
@@ -929,42 +929,42 @@ partial class Module1
 
     internal static unsafe void DestroyStdStringBuffer(std.bbf* container)
     {
-        hry((std.bsg*)container, (std.bsl*)container);
+        TidyStdContainer((std.bsg*)container, (std.bsl*)container);
     }
 
-    internal static unsafe OdDbSpatialFilter* ReadSpatialFilterPtr(LongRecord031* holder)
+    internal static unsafe OdDbSpatialFilter* ReadSpatialFilterPtr(SpatialFilterPtr* holder)
     {
         return (OdDbSpatialFilter*)(*(long*)holder);
     }
 
-    internal static unsafe OdDbSpatialFilter* ReadSpatialFilterRef(LongRecord031* holder)
+    internal static unsafe OdDbSpatialFilter* ReadSpatialFilterRef(SpatialFilterPtr* holder)
     {
         return (OdDbSpatialFilter*)(*(long*)holder);
     }
 
-    internal static unsafe LongRecord031* AssignSpatialFilterHolder(LongRecord031* holder, LongRecord031* pObject)
+    internal static unsafe SpatialFilterPtr* AssignSpatialFilterHolder(SpatialFilterPtr* holder, SpatialFilterPtr* pObject)
     {
-        hpx(holder, *(long*)pObject);
+        AssignSpatialFilterPtr(holder, *(long*)pObject);
         return holder;
     }
 
-    internal static unsafe LongRecord031* AssignSpatialFilterBase(LongRecord031* holder, OdBaseObjectPtr* pObject)
+    internal static unsafe SpatialFilterPtr* AssignSpatialFilterBase(SpatialFilterPtr* holder, OdBaseObjectPtr* pObject)
     {
         *(long*)holder = 0L;
-        hpw(holder, *(long*)pObject);
+        AssignSpatialFilterPtr(holder, *(long*)pObject);
         return holder;
     }
 
-    internal static unsafe LongRecord031* AssignSpatialFilterRx(LongRecord031* holder, OdRxObjectPtr* pObject)
+    internal static unsafe SpatialFilterPtr* AssignSpatialFilterRx(SpatialFilterPtr* holder, OdRxObjectPtr* pObject)
     {
         *(long*)holder = 0L;
-        hpw(holder, *(long*)pObject);
+        AssignSpatialFilterPtr(holder, *(long*)pObject);
         return holder;
     }
 
     internal static unsafe void DestroyStdVectorBuffer(std.bbe* container)
     {
-        hry((std.bsg*)container, (std.bsl*)container);
+        TidyStdContainer((std.bsg*)container, (std.bsl*)container);
     }
 
     internal static unsafe void ReleaseStdBufferBlock(StdBufferHolder* array)
@@ -972,7 +972,7 @@ partial class Module1
         hpq(*(long*)array - 16L);
     }
 
-    internal static unsafe OdDbPolyline* ReadPolylinePtr(LongRecord024* holder)
+    internal static unsafe OdDbPolyline* ReadPolylinePtr(PolylinePtr* holder)
     {
         return (OdDbPolyline*)(*(long*)holder);
     }
@@ -982,17 +982,17 @@ partial class Module1
         return (IcGsDwgDrawingSurface*)(*(long*)holder);
     }
 
-    internal static unsafe OdGePoint2d* GetPoint2dElement(NativeBlock16* array, uint arrayIndex)
+    internal static unsafe OdGePoint2d* GetPoint2dElement(Point2dArray* array, uint arrayIndex)
     {
-        hqm(array, arrayIndex);
+        CheckPoint2dIndex(array, arrayIndex);
         return (OdGePoint2d*)((long)(arrayIndex * 16uL) + *(long*)array);
     }
 
-    internal static unsafe void ReplacePoint2dRange(NativeBlock16* array)
+    internal static unsafe void ReplacePoint2dRange(Point2dArray* array)
     {
-        OdGePoint2d* end = hoz(array);
-        OdGePoint2d* new_last = hpa(array);
-        hqk(array, new_last, end);
+        OdGePoint2d* end = Point2dDataBegin(array);
+        OdGePoint2d* new_last = Point2dDataEnd(array);
+        ReversePoint2dRange(array, new_last, end);
     }
 
     internal static unsafe OdGiRasterImage* ReadRasterImagePtr(RasterImageHolder* holder)
@@ -1010,32 +1010,32 @@ partial class Module1
         return (OdEdCommand*)(*(long*)holder);
     }
 
-    internal static unsafe OdDbBlockReference* ReadBlockReferencePtr(NativeBlock089* holder)
+    internal static unsafe OdDbBlockReference* ReadBlockReferencePtr(BlockReferencePtr* holder)
     {
         return (OdDbBlockReference*)(*(long*)holder);
     }
 
-    internal static unsafe OdDbBlockReference* ReadBlockReferenceRef(NativeBlock089* holder)
+    internal static unsafe OdDbBlockReference* ReadBlockReferenceRef(BlockReferencePtr* holder)
     {
         return (OdDbBlockReference*)(*(long*)holder);
     }
 
-    internal static unsafe OdDbEntity* ReadEntityRef(NativeBlock115* holder)
+    internal static unsafe OdDbEntity* ReadEntityRef(EntityPtr* holder)
     {
         return (OdDbEntity*)(*(long*)holder);
     }
 
-    internal static unsafe byte* ReadBytePtr(NativeBlock55* holder)
+    internal static unsafe byte* ReadBytePtr(BytePtr* holder)
     {
         return (byte*)(*(long*)holder);
     }
 
     internal static unsafe void ReleaseStdBufferRefs(StdBufferHolder.Buffer* buffer)
     {
-        ico((OdRefCounter*)buffer);
+        AddRef((OdRefCounter*)buffer);
     }
 
-    internal static unsafe OdDbSpatialFilter* ReadSpatialFilterSlot(LongRecord031* holder)
+    internal static unsafe OdDbSpatialFilter* ReadSpatialFilterSlot(SpatialFilterPtr* holder)
     {
         return (OdDbSpatialFilter*)(*(long*)holder);
     }
@@ -1074,14 +1074,14 @@ partial class Module1
         return (StdBufferHolder.Buffer*)(*(long*)array - 16L);
     }
 
-    internal static unsafe OdGePoint2d* GetPoint2dBegin(NativeBlock16* array)
+    internal static unsafe OdGePoint2d* GetPoint2dBegin(Point2dArray* array)
     {
-        return hoz(array);
+        return Point2dDataBegin(array);
     }
 
-    internal static unsafe OdGePoint2d* GetPoint2dEnd(NativeBlock16* array)
+    internal static unsafe OdGePoint2d* GetPoint2dEnd(Point2dArray* array)
     {
-        return hpa(array);
+        return Point2dDataEnd(array);
     }
 
     internal static unsafe OdGiRasterImage* ReadRasterImageSlot(RasterImageHolder* holder)
@@ -1094,7 +1094,7 @@ partial class Module1
         return (OdEdCommand*)(*(long*)holder);
     }
 
-    internal static unsafe byte* ReadByteSlot(NativeBlock55* holder)
+    internal static unsafe byte* ReadByteSlot(BytePtr* holder)
     {
         return (byte*)(*(long*)holder);
     }
@@ -1112,13 +1112,13 @@ partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsStdBufferShared(StdBufferHolder* array)
     {
-        return ibv(*(long*)array - 16L) > 1;
+        return NumRefs(*(long*)array - 16L) > 1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsPoint2dBufferShared(NativeBlock16* array)
+    internal static unsafe bool IsPoint2dBufferShared(Point2dArray* array)
     {
-        return ibv(*(long*)array - 16L) > 1;
+        return NumRefs(*(long*)array - 16L) > 1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1129,7 +1129,7 @@ partial class Module1
 
     internal static unsafe void ReleaseIcString(IcString* pObject)
     {
-        ice(pObject);
+        DestroyIcString(pObject);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1145,7 +1145,7 @@ partial class Module1
 
     internal static unsafe void* DestroyIcStringHolder(IcString* str, uint flags)
     {
-        ice(str);
+        DestroyIcString(str);
         if ((flags & 1u) != 0)
         {
             delete((void*)str, 8uL);
@@ -1156,7 +1156,7 @@ partial class Module1
 
     internal static unsafe void AssignIcString(IcString* pObject, IcString* value)
     {
-        icf(pObject, value);
+        CopyIcString(pObject, value);
     }
 
     internal static unsafe IIcadDrawingIOHelper* ReadDrawingIOHelperPtr(std.bbj* holder)

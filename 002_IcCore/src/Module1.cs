@@ -8,7 +8,7 @@ internal static unsafe partial class Module1
 {
 	
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsShared(NativeHandle* self) => (ibv((OdRefCounter*)(*(long*)self - 16L)) > 1);
+	internal static bool IsShared(ObjectIdArray* self) => (NumRefs((OdRefCounter*)(*(long*)self - 16L)) > 1);
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool AlwaysTrue() => true;
 	internal static void delete(void* memory, void* _Where, cz.__clr_placement_new_t tag)
@@ -25,7 +25,7 @@ internal static unsafe partial class Module1
 	{
 	}
 
-	internal static NativeHandle.Buffer* GetSharedBufferHeader(NativeHandle* self) => (NativeHandle.Buffer*)(*(long*)self - 16L);
+	internal static ObjectIdArray.Buffer* GetSharedBufferHeader(ObjectIdArray* self) => (ObjectIdArray.Buffer*)(*(long*)self - 16L);
 	internal static void delete(void* memory, void* _Where, bo.__clr_placement_new_t tag)
 	{
 	}
@@ -53,7 +53,7 @@ internal static unsafe partial class Module1
 	internal static std.NativePointer* CastLfToLdAlt(std.NativeBaseAddress* self) => (std.NativePointer*)self;
 	internal static std.NativePointer* CastLaToLdAlt(std.NativeAllocBase* self) => (std.NativePointer*)self;
 	internal static ulong IdentityCount(ulong _Count) => _Count;
-	internal static sbyte* AllocateNativeBuffer(std.NativePointer* self, ulong _Count) => ((sbyte*)((_Count >= 4096ul) ? fuu(_Count) : ((_Count != 0ul) ? @new(_Count) : ((void*)0L))));
+	internal static sbyte* AllocateNativeBuffer(std.NativePointer* self, ulong _Count) => ((sbyte*)((_Count >= 4096ul) ? AllocateLargeAligned(_Count) : ((_Count != 0ul) ? @new(_Count) : ((void*)0L))));
 	internal static void AssignByte(sbyte* _Left, sbyte* _Right)
 	{
 		*_Left = *_Right;
@@ -120,12 +120,12 @@ internal static unsafe partial class Module1
 	internal static std.NativeCharSequence* ToLiFromLj(std.NativeContainerProxy* self) => (std.NativeCharSequence*)self;
 	internal static std.NativeCharSequence* ToLiFromKz(std.NativeRangeBase* self) => (std.NativeCharSequence*)self;
 	internal static void* AllocateBytes(ulong _Bytes) => @new(_Bytes);
-	internal static void* AllocateBytesChecked(ulong _Bytes) => ((_Bytes >= 4096ul) ? fuu(_Bytes) : ((_Bytes != 0ul) ? @new(_Bytes) : ((void*)null)));
+	internal static void* AllocateBytesChecked(ulong _Bytes) => ((_Bytes >= 4096ul) ? AllocateLargeAligned(_Bytes) : ((_Bytes != 0ul) ? @new(_Bytes) : ((void*)null)));
 	internal static ulong ScaleCountToBytes(ulong _Count)
 	{
 		if (_Count > 9223372036854775807ul)
 		{
-			fvh();
+			ThrowBadArrayNewLength();
 		}
 		return _Count * 2;
 	}
@@ -134,10 +134,10 @@ internal static unsafe partial class Module1
 	{
 		if (_Count > 9223372036854775807ul)
 		{
-			fvh();
+			ThrowBadArrayNewLength();
 		}
 		ulong byteCount = _Count * 2;
-		void* p = ((byteCount >= 4096ul) ? fuu(byteCount) : ((byteCount != 0ul) ? @new(byteCount) : ((void*)0L)));
+		void* p = ((byteCount >= 4096ul) ? AllocateLargeAligned(byteCount) : ((byteCount != 0ul) ? @new(byteCount) : ((void*)0L)));
 		return (char*)p;
 	}
 
@@ -188,7 +188,7 @@ internal static unsafe partial class Module1
 
 	internal static void* AllocateCountNoThrow(ulong count, std.nothrow_t* tag)
 	{
-		return fwc(count);
+		return NewArray(count);
 	}
 
 	internal static void FreeMemoryNoThrow(void* ptr, std.nothrow_t* tag)
@@ -241,12 +241,12 @@ internal static unsafe partial class Module1
 
 	internal static OdRxModule* odrxCreateModuleObject(HINSTANCE__** hModule)
 	{
-		if (cgi == null)
+		if (s_moduleObject == null)
 		{
-			cgi = (OdRxModule*)fwo(*hModule);
+			s_moduleObject = (OdRxModule*)CreateModuleObject(*hModule);
 			*hModule = null;
 		}
-		return cgi;
+		return s_moduleObject;
 	}
 
 	internal static void odrxGetAPIVersion(int* nMajorVersion, int* nMinorVersion, int* nMajorBuildVersion, int* nMinorBuildVersion)
@@ -259,22 +259,22 @@ internal static unsafe partial class Module1
 
 	internal static void deleteModuleObject()
 	{
-		cgi = null;
+		s_moduleObject = null;
 	}
 
 	internal static OdRxClass* GetRxClass()
 	{
-		return cgh;
+		return s_moduleClass;
 	}
 
 	internal static OdRxClass* GetFactoryRxClass(IcCoreMgdObjectFactoryBase* self)
 	{
-		return cgh;
+		return s_moduleClass;
 	}
 
 	internal static OdRxObject* CreateFactoryObject(IcCoreMgdObjectFactoryBase* self, OdRxClass* protocolClass)
 	{
-		return fxc(self, protocolClass);
+		return CreateObjectFromFactory(self, protocolClass);
 	}
 
 	internal static void FreeRawMemory(void* p)
@@ -284,12 +284,12 @@ internal static unsafe partial class Module1
 
 	internal static void ReleaseLu(lu* self)
 	{
-		ics((OdRxObject*)self);
+		DestroyRxObject((OdRxObject*)self);
 	}
 
 	internal static void ReleaseWrappersModule(BraratiaCoreManagedWrappersModule* self)
 	{
-		ics((OdRxObject*)self);
+		DestroyRxObject((OdRxObject*)self);
 	}
 
 	internal static void FreeBlock(void* p)
@@ -306,7 +306,7 @@ internal static unsafe partial class Module1
 
 	internal static void ReleaseRxModule(OdRxModule* self)
 	{
-		ics((OdRxObject*)self);
+		DestroyRxObject((OdRxObject*)self);
 	}
 
 	internal static OdRxModule* RxModuleIdentity(OdRxModule* self)
@@ -346,14 +346,14 @@ internal static unsafe partial class Module1
 
 	internal static void ReleaseObjectsListDrawable(IcMgObjectsListDrawable* self)
 	{
-		idb((IcEdObjectsListDrawable*)self);
+		DestroyObjectsListDrawable((IcEdObjectsListDrawable*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool AlwaysTrueJig(IcMgDrawJig* self) => true;
 	internal static IcMgDrawJig* CreateDrawJigWrapper(LanlaZa.EditorInput.DrawJig objDrawJig)
 	{
-		IcMgDrawJig* intPtr = (IcMgDrawJig*)fze(56uL);
+		IcMgDrawJig* intPtr = (IcMgDrawJig*)AllocateJigWrapper(56uL);
 		bool flag = false;
 		IcMgDrawJig* result;
 		try
@@ -365,7 +365,7 @@ internal static unsafe partial class Module1
 			}
 			else
 			{
-				result = fxx(intPtr, objDrawJig);
+				result = ConstructDrawJigWrapper(intPtr, objDrawJig);
 				flag = true;
 			}
 		}
@@ -383,10 +383,10 @@ internal static unsafe partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static LanlaZa.EditorInput.DrawJig GetDrawJigTarget(me* self) => (LanlaZa.EditorInput.DrawJig)((GCHandle)new IntPtr(*(long*)self)).Target;
+	internal static LanlaZa.EditorInput.DrawJig GetDrawJigTarget(DrawJigGCHandle* self) => (LanlaZa.EditorInput.DrawJig)((GCHandle)new IntPtr(*(long*)self)).Target;
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static me* SetDrawJigTarget(me* self, LanlaZa.EditorInput.DrawJig t)
+	internal static DrawJigGCHandle* SetDrawJigTarget(DrawJigGCHandle* self, LanlaZa.EditorInput.DrawJig t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(long*)self);
 		handle.Target = t;
@@ -395,7 +395,7 @@ internal static unsafe partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static void FreeDrawJigHandle(me* self)
+	internal static void FreeDrawJigHandle(DrawJigGCHandle* self)
 	{
 		((GCHandle)new IntPtr(*(long*)self)).Free();
 		*(long*)self = 0L;
@@ -403,41 +403,41 @@ internal static unsafe partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static me* AllocateDrawJigHandle(me* self)
+	internal static DrawJigGCHandle* AllocateDrawJigHandle(DrawJigGCHandle* self)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)self = (long)intPtr.ToPointer();
 		return self;
 	}
 
-	internal static LongRecord022* AssignPointObject(LongRecord022* self, OdDbPoint* pObject)
+	internal static DbPointPtr* AssignPointObject(DbPointPtr* self, OdDbPoint* pObject)
 	{
-		fyr(self, pObject);
+		AssignPointPtr(self, pObject);
 		return self;
 	}
 
-	internal static LongRecord022* AssignPointWrapper(LongRecord022* self, LongRecord022* pObject)
+	internal static DbPointPtr* AssignPointWrapper(DbPointPtr* self, DbPointPtr* pObject)
 	{
-		fyr(self, (OdDbPoint*)(*(long*)pObject));
+		AssignPointPtr(self, (OdDbPoint*)(*(long*)pObject));
 		return self;
 	}
 
-	internal static LongRecord022* ZeroPointWrapper(LongRecord022* self)
-	{
-		*(long*)self = 0L;
-		return self;
-	}
-
-	internal static mg* AssignDrawablePointer(mg* self, OdBaseObjectPtr* pObject)
+	internal static DbPointPtr* ZeroPointWrapper(DbPointPtr* self)
 	{
 		*(long*)self = 0L;
-		fyx(self, (OdGiDrawable*)(*(long*)pObject));
 		return self;
 	}
 
-	internal static OdDbPoint* GetPointObject(LongRecord022* self) => (OdDbPoint*)(*(long*)self);
+	internal static DrawablePtr* AssignDrawablePointer(DrawablePtr* self, OdBaseObjectPtr* pObject)
+	{
+		*(long*)self = 0L;
+		AssignDrawablePtr(self, (OdGiDrawable*)(*(long*)pObject));
+		return self;
+	}
+
+	internal static OdDbPoint* GetPointObject(DbPointPtr* self) => (OdDbPoint*)(*(long*)self);
 	internal static OdGiDrawable.DrawableType GetDrawableType(OdGiDrawable* drawable) => OdGiDrawable.DrawableType.kGeometry;
-	internal static OdGiDrawable* GetDrawableObject(mg* self) => (OdGiDrawable*)(*(long*)self);
+	internal static OdGiDrawable* GetDrawableObject(DrawablePtr* self) => (OdGiDrawable*)(*(long*)self);
 	internal static OdRxObject* GetBaseObject(OdBaseObjectPtr* self) => (OdRxObject*)(*(long*)self);
 
 	internal static OdBaseObjectPtr* ZeroBaseObject(OdBaseObjectPtr* self)
@@ -447,10 +447,10 @@ internal static unsafe partial class Module1
 	}
 
 	internal static OdRxObject* GetRxObjectPtr(OdRxObjectPtr* self) => (OdRxObject*)(*(long*)self);
-	internal static LongRecord022* AssignRxObjectToPoint(LongRecord022* self, OdRxObjectPtr* pObject)
+	internal static DbPointPtr* AssignRxObjectToPoint(DbPointPtr* self, OdRxObjectPtr* pObject)
 	{
 		*(long*)self = 0L;
-		fza(self, (OdRxObject*)(*(long*)pObject));
+		AssignPointPtr(self, (OdRxObject*)(*(long*)pObject));
 		return self;
 	}
 
@@ -461,7 +461,7 @@ internal static unsafe partial class Module1
 
 	internal static IcMgEntityJig* CreateEntityJigWrapper(OdDbEntity* objEntity, LanlaZa.EditorInput.EntityJig objEntityJig)
 	{
-		IcMgEntityJig* ptr = (IcMgEntityJig*)fze(96uL);
+		IcMgEntityJig* ptr = (IcMgEntityJig*)AllocateJigWrapper(96uL);
 		bool flag = false;
 		IcMgEntityJig* result;
 		try
@@ -473,7 +473,7 @@ internal static unsafe partial class Module1
 			}
 			else
 			{
-				result = fzh(ptr, objEntity, objEntityJig);
+				result = ConstructEntityJigWrapper(ptr, objEntity, objEntityJig);
 				flag = true;
 			}
 		}
@@ -486,10 +486,10 @@ internal static unsafe partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static LanlaZa.EditorInput.EntityJig GetEntityJigTarget(ne* self) => (LanlaZa.EditorInput.EntityJig)((GCHandle)new IntPtr(*(long*)self)).Target;
+	internal static LanlaZa.EditorInput.EntityJig GetEntityJigTarget(EntityJigGCHandle* self) => (LanlaZa.EditorInput.EntityJig)((GCHandle)new IntPtr(*(long*)self)).Target;
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static ne* SetEntityJigTarget(ne* self, LanlaZa.EditorInput.EntityJig t)
+	internal static EntityJigGCHandle* SetEntityJigTarget(EntityJigGCHandle* self, LanlaZa.EditorInput.EntityJig t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(long*)self);
 		handle.Target = t;
@@ -498,7 +498,7 @@ internal static unsafe partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static void FreeEntityJigHandle(ne* self)
+	internal static void FreeEntityJigHandle(EntityJigGCHandle* self)
 	{
 		((GCHandle)new IntPtr(*(long*)self)).Free();
 		*(long*)self = 0L;
@@ -506,7 +506,7 @@ internal static unsafe partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static ne* AllocateEntityJigHandle(ne* self)
+	internal static EntityJigGCHandle* AllocateEntityJigHandle(EntityJigGCHandle* self)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)self = (long)intPtr.ToPointer();
@@ -515,12 +515,12 @@ internal static unsafe partial class Module1
 
 	internal static char* GetStringChars(OdString* self)
 	{
-		return fzw(self);
+		return OdStringChars(self);
 	}
 
 	internal static void* DestroyPlotEngineWrapper(PlotEngineWrapper* self, uint flags)
 	{
-		gai((po*)self);
+		ReleasePlotEnginePtr((PlotEnginePtr*)self);
 		if ((flags & 1u) != 0)
 		{
 			delete(self, 16uL);
@@ -530,34 +530,34 @@ internal static unsafe partial class Module1
 
 	internal static void ReleasePlotEngine(PlotEngineWrapper* self)
 	{
-		gai((po*)self);
+		ReleasePlotEnginePtr((PlotEnginePtr*)self);
 	}
 
-	internal static BraratiaDocManager* GetDocManager(NativeBlock0252* self) => (BraratiaDocManager*)(*(long*)self);
-	internal static OdDbDatabase* GetDatabase(NativeBlock1032* self) => (OdDbDatabase*)(*(long*)self);
-	internal static NativeBlock1032* AssignDatabase(NativeBlock1032* self, OdRxObject* pObject)
+	internal static BraratiaDocManager* GetDocManager(DocManagerPtr* self) => (BraratiaDocManager*)(*(long*)self);
+	internal static OdDbDatabase* GetDatabase(DatabasePtr* self) => (OdDbDatabase*)(*(long*)self);
+	internal static DatabasePtr* AssignDatabase(DatabasePtr* self, OdRxObject* pObject)
 	{
 		*(long*)self = 0L;
-		gcc(self, pObject);
+		AssignDatabasePtr(self, pObject);
 		return self;
 	}
 
-	internal static BraratiaEdDbCommandContext* GetCommandContext(NativeBlock0272* self) => (BraratiaEdDbCommandContext*)(*(long*)self);
-	internal static IcGsWrap.IGripEntity* GetGripEntity(NativeBlock0052* self) => (IcGsWrap.IGripEntity*)(*(long*)self);
-	internal static IcActivityTypeReactor* GetActivityReactor(ObjectPtrHandleOc* self) => (IcActivityTypeReactor*)(*(long*)self);
-	internal static BraratiaInputEventReactor* GetInputReactor(NativeBlock0282* self) => (BraratiaInputEventReactor*)(*(long*)self);
-	internal static IcAnnoDisplayManager* GetAnnoDisplayManager(pp* self) => (IcAnnoDisplayManager*)(*(long*)self);
+	internal static BraratiaEdDbCommandContext* GetCommandContext(CommandContextPtr* self) => (BraratiaEdDbCommandContext*)(*(long*)self);
+	internal static IcGsWrap.IGripEntity* GetGripEntity(GripEntityPtr* self) => (IcGsWrap.IGripEntity*)(*(long*)self);
+	internal static IcActivityTypeReactor* GetActivityReactor(ActivityTypeReactorPtr* self) => (IcActivityTypeReactor*)(*(long*)self);
+	internal static BraratiaInputEventReactor* GetInputReactor(InputEventReactorPtr* self) => (BraratiaInputEventReactor*)(*(long*)self);
+	internal static IcAnnoDisplayManager* GetAnnoDisplayManager(AnnoDisplayManagerPtr* self) => (IcAnnoDisplayManager*)(*(long*)self);
 	internal static void CopyDoubles(double* pDestination, double* pSource, uint numElements)
 	{
 		memmove(pDestination, pSource, numElements * 8ul);
 	}
 
-	internal static OdDbDatabase* GetDatabaseFromPr(NativeBlock1032* self) => (OdDbDatabase*)(*(long*)self);
-	internal static OdGsView* GetGsView(OpaqueBlock07* self) => (OdGsView*)(*(long*)self);
+	internal static OdDbDatabase* GetDatabaseFromPr(DatabasePtr* self) => (OdDbDatabase*)(*(long*)self);
+	internal static OdGsView* GetGsView(GsViewPtr* self) => (OdGsView*)(*(long*)self);
 	[SpecialName]
 	internal static OdError_InvalidIndex* AssignInvalidIndexError(OdError_InvalidIndex* self, OdError_InvalidIndex* source)
 	{
-		ibu((OdError*)self, (OdError*)source);
+		AssignOdError((OdError*)self, (OdError*)source);
 		return self;
 	}
 
@@ -568,21 +568,21 @@ internal static unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsSharedPq(NativeBlock45* self) => (ibv((OdRefCounter*)(*(long*)self - 16L)) > 1);
-	internal static double* GetPqData(NativeBlock45* self) => (double*)(*(long*)self);
-	internal static void ReleasePqBuffer(NativeBlock45.Buffer* self)
+	internal static bool IsDoubleArrayShared(DoubleArray* self) => (NumRefs((OdRefCounter*)(*(long*)self - 16L)) > 1);
+	internal static double* GetDoubleArrayData(DoubleArray* self) => (double*)(*(long*)self);
+	internal static void AddRefDoubleBuffer(DoubleArray.Buffer* self)
 	{
-		ico((OdRefCounter*)self);
+		AddRef((OdRefCounter*)self);
 	}
 
-	internal static IcGsDrawingSurfaceBase* GetDrawingSurface(sx* self) => (IcGsDrawingSurfaceBase*)(*(long*)self);
+	internal static IcGsDrawingSurfaceBase* GetDrawingSurface(DrawingSurfaceBasePtr* self) => (IcGsDrawingSurfaceBase*)(*(long*)self);
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsNullBaseObject(OdBaseObjectPtr* self) => ((*(long*)self) == 0L);
 	internal static void NoOpDoubles(double* values, uint count)
 	{
 	}
 
-	internal static NativeBlock45.Buffer* GetPqBufferHeader(NativeBlock45* self) => (NativeBlock45.Buffer*)(*(long*)self - 16L);
+	internal static DoubleArray.Buffer* GetDoubleArrayBuffer(DoubleArray* self) => (DoubleArray.Buffer*)(*(long*)self - 16L);
 	internal static void delete(void* memory, void* _Where, ae.__clr_placement_new_t tag)
 	{
 	}
@@ -592,13 +592,13 @@ internal static unsafe partial class Module1
 		return _Where;
 	}
 
-	internal static IcPlPlotEngine* GetPlotEngine(po* self) => (IcPlPlotEngine*)(*(long*)self);
-	internal static IcPlPlotInfo* GetPlotInfo(NativeBlock0182* self) => (IcPlPlotInfo*)(*(long*)self);
-	internal static IcPlPlotConfig* GetPlotConfig(NativeBlock0162* self) => (IcPlPlotConfig*)(*(long*)self);
-	internal static NativeBlock0162* AssignPlotConfig(NativeBlock0162* self, OdRxObject* pObject)
+	internal static IcPlPlotEngine* GetPlotEngine(PlotEnginePtr* self) => (IcPlPlotEngine*)(*(long*)self);
+	internal static IcPlPlotInfo* GetPlotInfo(PlotInfoPtr* self) => (IcPlPlotInfo*)(*(long*)self);
+	internal static IcPlPlotConfig* GetPlotConfig(PlotConfigPtr* self) => (IcPlPlotConfig*)(*(long*)self);
+	internal static PlotConfigPtr* AssignPlotConfig(PlotConfigPtr* self, OdRxObject* pObject)
 	{
 		*(long*)self = 0L;
-		gdm(self, pObject);
+		AssignPlotConfigPtr(self, pObject);
 		return self;
 	}
 
@@ -610,7 +610,7 @@ internal static unsafe partial class Module1
 
 	internal static plotPageInfoWrapper* ReleasePlotPageInfo(plotPageInfoWrapper* self)
 	{
-		ifs((IcPlPlotPageInfo*)self);
+		DestroyPlotPageInfo((IcPlPlotPageInfo*)self);
 		return self;
 	}
 
@@ -700,7 +700,7 @@ internal static unsafe partial class Module1
 	internal static int InitCriticalSectionWin32(ATL.CComCriticalSection* self)
 	{
 		int result = 0;
-		if (ifu((_RTL_CRITICAL_SECTION*)self, 0u, 0u) == 0)
+		if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)self, 0u, 0u) == 0)
 		{
 			uint error = GetLastError();
 			result = (int)(((int)error <= 0) ? error : ((error & 0xFFFF) | 0x80070000));
@@ -779,7 +779,7 @@ internal static unsafe partial class Module1
 
 	internal static void RegisterStaticCleanup()
 	{
-		_atexit_m(&gha);
+		_atexit_m(&DestroyModuleStatics);
 	}
 
 	internal static ATL.IAtlStringMgr* AsStringMgrInterface(ATL.CAtlStringMgr* self)
@@ -789,7 +789,7 @@ internal static unsafe partial class Module1
 
 	internal static ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* InitializeStringMgrStatics(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* self)
 	{
-		ghi();
+		InitAtlStringMgrInstance();
 		return self;
 	}
 
@@ -800,7 +800,7 @@ internal static unsafe partial class Module1
 
 	internal static void InitializeStringMgr()
 	{
-		ghi();
+		InitAtlStringMgrInstance();
 	}
 
 	[SpecialName]
@@ -863,100 +863,100 @@ internal static unsafe partial class Module1
 	internal static OdGsCullingPrimitive.PrimitiveType GetBSpherePrimitiveType(OdGsCullingBSphere* self) => OdGsCullingPrimitive.PrimitiveType.kBSphere;
 	internal static void ReleaseSphere(OdGeSphere* self)
 	{
-		igd((OdGeEntity3d*)self);
+		DestroyGeEntity((OdGeEntity3d*)self);
 	}
 
 	internal static void ReleaseSurface(OdGeSurface* self)
 	{
-		igd((OdGeEntity3d*)self);
+		DestroyGeEntity((OdGeEntity3d*)self);
 	}
 
 	internal static OdGsCullingPrimitive.PrimitiveType GetOBBoxPrimitiveType(OdGsCullingOBBox* self) => OdGsCullingPrimitive.PrimitiveType.kOBox;
 	internal static void ReleaseBoundBlock(OdGeBoundBlock3d* self)
 	{
-		igd((OdGeEntity3d*)self);
+		DestroyGeEntity((OdGeEntity3d*)self);
 	}
 
 	internal static void ReleaseViewRefs(ViewRefs* self)
 	{
-		glm((NativeBlock47*)self);
+		DestroyInt32Array((Int32Array*)self);
 	}
 
-	internal static void ReleaseAaf(NativeBlock41* self)
+	internal static void ReleaseViewPropsArray(ViewPropsArray* self)
 	{
-		gnp((OdRefCounter*)(*(long*)self - 16L));
+		ReleaseViewPropsBuffer((OdRefCounter*)(*(long*)self - 16L));
 	}
 
 	[SpecialName]
-	internal static NativeBlock41* AssignAaf(NativeBlock41* self, NativeBlock41* source)
+	internal static ViewPropsArray* AssignViewPropsArray(ViewPropsArray* self, ViewPropsArray* source)
 	{
 		long buffer = (*(long*)source);
 		*(long*)self = buffer;
-		ico((OdRefCounter*)(buffer - 16L));
+		AddRef((OdRefCounter*)(buffer - 16L));
 		return self;
 	}
 
 	[SpecialName]
-	internal static NativeBlock47* AssignIy(NativeBlock47* self, NativeBlock47* source)
+	internal static Int32Array* AssignInt32Array(Int32Array* self, Int32Array* source)
 	{
 		long buffer = (*(long*)source);
 		*(long*)self = buffer;
-		ico((OdRefCounter*)(buffer - 16L));
+		AddRef((OdRefCounter*)(buffer - 16L));
 		return self;
 	}
 
 	[SpecialName]
-	internal static NativeBlock16* AssignXy(NativeBlock16* self, NativeBlock16* source)
+	internal static Point2dArray* AssignPoint2dArray(Point2dArray* self, Point2dArray* source)
 	{
 		long buffer = (*(long*)source);
 		*(long*)self = buffer;
-		ico((OdRefCounter*)(buffer - 16L));
+		AddRef((OdRefCounter*)(buffer - 16L));
 		return self;
 	}
 
-	internal static void ReleaseAcp(NativeBlock20* self)
+	internal static void ReleaseDashArray(LinetypeDashArray* self)
 	{
-		gnd((OdRefCounter*)(*(long*)self - 16L));
+		ReleaseDashBuffer((OdRefCounter*)(*(long*)self - 16L));
 	}
 
 	internal static void ReleaseKg(std.NativeSmartHandle* self)
 	{
-		goh(self);
+		ReleaseStdSmartPtr(self);
 	}
 
 	[SpecialName]
-	internal static NativeBlock45* AssignPq(NativeBlock45* self, NativeBlock45* source)
+	internal static DoubleArray* AssignDoubleArray(DoubleArray* self, DoubleArray* source)
 	{
 		long buffer = (*(long*)source);
 		*(long*)self = buffer;
-		ico((OdRefCounter*)(buffer - 16L));
+		AddRef((OdRefCounter*)(buffer - 16L));
 		return self;
 	}
 
 	[SpecialName]
-	internal static NativeHandle* AssignIw(NativeHandle* self, NativeHandle* source)
+	internal static ObjectIdArray* AssignObjectIdArray(ObjectIdArray* self, ObjectIdArray* source)
 	{
 		long buffer = (*(long*)source);
 		*(long*)self = buffer;
-		ico((OdRefCounter*)(buffer - 16L));
+		AddRef((OdRefCounter*)(buffer - 16L));
 		return self;
 	}
 
 	[SpecialName]
-	internal static NativeHandle2* AssignWf(NativeHandle2* self, NativeHandle2* source)
+	internal static DbStubPtrArray* AssignDbStubPtrArray(DbStubPtrArray* self, DbStubPtrArray* source)
 	{
 		long buffer = (*(long*)source);
 		*(long*)self = buffer;
-		ico((OdRefCounter*)(buffer - 16L));
+		AddRef((OdRefCounter*)(buffer - 16L));
 		return self;
 	}
 
 	[SpecialName]
-	internal static NativeBlock14* AssignAid(NativeBlock14* self, NativeBlock14* source)
+	internal static Curve3dPtrArray* AssignCurve3dPtrArray(Curve3dPtrArray* self, Curve3dPtrArray* source)
 	{
 		long buffer = (*(long*)source);
 		*(long*)self = buffer;
-		ico((OdRefCounter*)(buffer - 16L));
+		AddRef((OdRefCounter*)(buffer - 16L));
 		return self;
 	}
 
@@ -965,7 +965,7 @@ internal static unsafe partial class Module1
 	{
 		long buffer = (*(long*)source);
 		*(long*)self = buffer;
-		ico((OdRefCounter*)(buffer - 16L));
+		AddRef((OdRefCounter*)(buffer - 16L));
 		return self;
 	}
 }

@@ -1,4 +1,4 @@
-// Native types of IcCoreMgd's own C++/CLI half (reactor holders, GC-handle slots, decompiler-named blocks); opaque where no code reads their fields.
+// Native types of IcCoreMgd's own C++/CLI half (reactor holders, smart pointers, arrays, GC-handle slots, and blocks no code reads); opaque where no code reads their fields.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -124,7 +124,7 @@ internal unsafe partial struct EditorReactorsRef
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct EditorReactorsRef2
+internal unsafe partial struct AppEditorReactorsRef
 {
 }
 
@@ -154,85 +154,85 @@ internal unsafe partial struct LayerOverridesHandle
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord003
+internal unsafe partial struct MLeaderStylePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord005
+internal unsafe partial struct MaterialPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord006
+internal unsafe partial struct MlineStylePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord008
+internal unsafe partial struct DbObjectPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord022
+internal unsafe partial struct DbPointPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord024
+internal unsafe partial struct PolylinePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord031
+internal unsafe partial struct SpatialFilterPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord041
+internal unsafe partial struct TableStylePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord043
+internal unsafe partial struct TextStyleTablePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord044
+internal unsafe partial struct TextStyleTableRecordPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord045
+internal unsafe partial struct UcsTablePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord046
+internal unsafe partial struct UcsTableRecordPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord054
+internal unsafe partial struct ViewportTablePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct LongRecord055
+internal unsafe partial struct ViewportTableRecordPtr
 {
 }
 
@@ -268,19 +268,19 @@ internal unsafe partial struct NativeBaseAddress
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock0052
+internal unsafe partial struct GripEntityPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock0162
+internal unsafe partial struct PlotConfigPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock0182
+internal unsafe partial struct PlotInfoPtr
 {
 }
 
@@ -292,138 +292,127 @@ internal unsafe partial struct NativeBlock02
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock0252
+internal unsafe partial struct DocManagerPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock0272
+internal unsafe partial struct CommandContextPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock0282
+internal unsafe partial struct InputEventReactorPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock032
+internal unsafe partial struct AppActivityTypeReactorPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock033
+internal unsafe partial struct AppEditorReactorsPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock034
+internal unsafe partial struct DocManagerReactorsPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock035
+internal unsafe partial struct DocumentReactorsPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock036
+internal unsafe partial struct EditorReactorsPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock037
+internal unsafe partial struct InputPointFilterPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock038
+internal unsafe partial struct InputPointMonitorPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock039
+internal unsafe partial struct InputSelectionFilterPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock047
+internal unsafe partial struct AbstractViewportDataPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock07
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeBlock089
+internal unsafe partial struct BlockReferencePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock090
+internal unsafe partial struct BlockTablePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock092
+internal unsafe partial struct BlockTableRecordPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock1032
+internal unsafe partial struct DatabasePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock105
+internal unsafe partial struct DictionaryPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock106
+internal unsafe partial struct DictionaryIteratorPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock108
+internal unsafe partial struct DimStyleTablePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock109
+internal unsafe partial struct DimStyleTableRecordPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock115
+internal unsafe partial struct EntityPtr
 {
 }
 
@@ -435,37 +424,37 @@ internal unsafe partial struct NativeBlock13
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock131
+internal unsafe partial struct LayerTablePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock132
+internal unsafe partial struct LayerTableRecordPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock133
+internal unsafe partial struct LayoutPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock136
+internal unsafe partial struct LinetypeTablePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock138
+internal unsafe partial struct LinetypeTableRecordPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock14
+internal unsafe partial struct Curve3dPtrArray
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -476,7 +465,7 @@ internal unsafe partial struct NativeBlock14
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock16
+internal unsafe partial struct Point2dArray
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -498,7 +487,7 @@ internal unsafe partial struct NativeBlock17
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock20
+internal unsafe partial struct LinetypeDashArray
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -520,7 +509,7 @@ internal unsafe partial struct NativeBlock39
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock41
+internal unsafe partial struct ViewPropsArray
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -531,7 +520,7 @@ internal unsafe partial struct NativeBlock41
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock45
+internal unsafe partial struct DoubleArray
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -542,18 +531,7 @@ internal unsafe partial struct NativeBlock45
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock47
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct NativeBlock48
+internal unsafe partial struct Int32Array
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -575,7 +553,7 @@ internal unsafe partial struct NativeBlock52
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeBlock55
+internal unsafe partial struct BytePtr
 {
 }
 
@@ -587,7 +565,7 @@ internal unsafe partial struct NativeCharSequence
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeHandle2
+internal unsafe partial struct DbStubPtrArray
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
@@ -754,7 +732,7 @@ internal unsafe partial struct NativeRecord4W
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct NativeStateD
+internal unsafe partial struct PlotConfigInfoPtrArray
 {
 }
 
@@ -766,37 +744,37 @@ internal unsafe partial struct NestedPickedEntityList
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct ObjectPtrHandleOc
+internal unsafe partial struct ActivityTypeReactorPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct OpaqueBlock07
+internal unsafe partial struct GsViewPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct OpaqueBlock15
+internal unsafe partial struct ResBufPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct OpaqueBlock19
+internal unsafe partial struct RxDictionaryPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct OpaqueBlock25
+internal unsafe partial struct RxModulePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct OpaqueBlock31
+internal unsafe partial struct StreamBufPtr
 {
 }
 

@@ -625,7 +625,7 @@ internal partial class Module1
         return *(byte**)self;
     }
 
-    internal static unsafe ObjectIdArray* CopyObjectIdArray(ObjectIdArray* self, ObjectIdArray* source)
+    internal static unsafe DbStubPtrArray* CopyDbStubPtrArray(DbStubPtrArray* self, DbStubPtrArray* source)
     {
         long data = *(long*)source;
         *(long*)self = data;
@@ -633,7 +633,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void AddRefObjectIdBuffer(ObjectIdArray.Buffer* self)
+    internal static unsafe void AddRefDbStubPtrBuffer(DbStubPtrArray.Buffer* self)
     {
         AddRef((OdRefCounter*)self);
     }
@@ -702,12 +702,12 @@ internal partial class Module1
         return *(OdGiLayerOverrides**)self;
     }
 
-    internal static unsafe ObjectIdArray.Buffer* GetObjectIdArrayBuffer(ObjectIdArray* self)
+    internal static unsafe DbStubPtrArray.Buffer* GetDbStubPtrArrayBuffer(DbStubPtrArray* self)
     {
-        return (ObjectIdArray.Buffer*)(*(long*)self - 16);
+        return (DbStubPtrArray.Buffer*)(*(long*)self - 16);
     }
 
-    internal static unsafe OdDbStub** GetObjectIdArrayData(ObjectIdArray* self)
+    internal static unsafe OdDbStub** GetDbStubPtrArrayData(DbStubPtrArray* self)
     {
         return *(OdDbStub***)self;
     }

@@ -334,7 +334,7 @@ internal unsafe partial struct NativeValve2
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct ObjectIdArray
+internal unsafe partial struct DbStubPtrArray
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]

@@ -18,32 +18,21 @@ internal static unsafe partial class Module1
 
     internal static void icedUpdateDisplay() => HostApplication.UpdateDisplay();
 
-    // IcEdInputPoint accessors of an InputPointContext: pointComputed, osnapOverrides, osnapMask, history, drawContext.
-    internal static bool idi(IcEdInputPoint* inputPoint) => Objects.Get<InputPoint>(inputPoint).PointComputed;
-
-    internal static IcDb.OsnapMask idk(IcEdInputPoint* inputPoint) => (IcDb.OsnapMask)Objects.Get<InputPoint>(inputPoint).OsnapOverrides;
-
-    internal static IcDb.OsnapMask idl(IcEdInputPoint* inputPoint) => (IcDb.OsnapMask)Objects.Get<InputPoint>(inputPoint).OsnapMask;
-
-    internal static int idn(IcEdInputPoint* inputPoint) => Objects.Get<InputPoint>(inputPoint).History;
-
-    internal static OdGiViewportDraw* idp(IcEdInputPoint* inputPoint) => (OdGiViewportDraw*)Objects.Get<InputPoint>(inputPoint).DrawContext.Pointer;
-
     // ~IcActivityTypeReactor: the stand-in's reactor base class holds nothing to destroy.
-    internal static void ign(IcActivityTypeReactor* reactor)
+    internal static void DestroyActivityTypeReactor(IcActivityTypeReactor* reactor)
     {
     }
 
     // ~IcEdObjectsListDrawable, the base of the jigs' drawable: the stand-in's drawable holds nothing to destroy.
-    internal static void idb(IcEdObjectsListDrawable* drawable)
+    internal static void DestroyObjectsListDrawable(IcEdObjectsListDrawable* drawable)
     {
     }
 
     // IcEdJig: whether a drag is under way.
-    internal static int iip() => DragJig.IsDragging ? 1 : 0;
+    internal static int IsJigDragging() => DragJig.IsDragging ? 1 : 0;
 
     // The main window (HWND) and Win32 SetForegroundWindow.
-    internal static void* iih() => HostWindow.Main.Pointer.ToPointer();
+    internal static void* GetMainWindowHandle() => HostWindow.Main.Pointer.ToPointer();
 
     internal static int SetForegroundWindow(WindowHandle* hWnd)
     {
@@ -85,4 +74,18 @@ internal static unsafe partial class Module1
         Strings.Set(s_registryRoot, HostApplication.RegistryRoot);
         return Strings.Chars(s_registryRoot);
     }
+}
+
+// IcEdInputPoint accessors of an InputPointContext: pointComputed, osnapOverrides, osnapMask, history, drawContext.
+internal unsafe partial struct IcEdInputPoint
+{
+    internal static bool pointComputed(IcEdInputPoint* inputPoint) => Objects.Get<InputPoint>(inputPoint).PointComputed;
+
+    internal static IcDb.OsnapMask osnapOverrides(IcEdInputPoint* inputPoint) => (IcDb.OsnapMask)Objects.Get<InputPoint>(inputPoint).OsnapOverrides;
+
+    internal static IcDb.OsnapMask osnapMask(IcEdInputPoint* inputPoint) => (IcDb.OsnapMask)Objects.Get<InputPoint>(inputPoint).OsnapMask;
+
+    internal static int history(IcEdInputPoint* inputPoint) => Objects.Get<InputPoint>(inputPoint).History;
+
+    internal static OdGiViewportDraw* drawContext(IcEdInputPoint* inputPoint) => (OdGiViewportDraw*)Objects.Get<InputPoint>(inputPoint).DrawContext.Pointer;
 }

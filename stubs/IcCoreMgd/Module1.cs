@@ -10,16 +10,16 @@ internal static unsafe partial class Module1
     // C++ runtime heap: operator new, new[] (nothrow), the aligned allocator for large blocks, odrxFree; one Host allocator.
     internal static void* @new(ulong size) => Memory.Alloc(size);
 
-    internal static void* fwc(ulong size) => Memory.Alloc(size);
+    internal static void* NewArray(ulong size) => Memory.Alloc(size);
 
-    internal static void* fuu(ulong size) => Memory.Alloc(size);
+    internal static void* AllocateLargeAligned(ulong size) => Memory.Alloc(size);
 
     internal static void odrxFree(void* p) => Memory.Free(p);
 
     internal static void memmove(void* dest, void* src, ulong count) => Buffer.MemoryCopy(src, dest, count, count);
 
     // std::_Throw_bad_array_new_length
-    internal static void fvh() => throw new OutOfMemoryException("bad array new length");
+    internal static void ThrowBadArrayNewLength() => throw new OutOfMemoryException("bad array new length");
 
     // __CxxCallUnwindDelDtor: runs the operator delete of a half-constructed object while an exception unwinds.
     internal static void ___CxxCallUnwindDelDtor(delegate*<void*, void> deleteFunction, void* p) => deleteFunction(p);
@@ -54,7 +54,7 @@ internal static unsafe partial class Module1
     }
 
     // OdError::operator= and ~OdError.
-    internal static void ibu(OdError* dest, OdError* src)
+    internal static void AssignOdError(OdError* dest, OdError* src)
     {
         if (dest == src)
             return;
@@ -62,7 +62,7 @@ internal static unsafe partial class Module1
         __ExceptionPtrCopy(dest, src);
     }
 
-    internal static void ikd(OdError* error) => __ExceptionPtrDestroy(error);
+    internal static void DestroyOdError(OdError* error) => __ExceptionPtrDestroy(error);
 
     // Win32 / MFC / ATL.
     internal static void RaiseException(uint dwExceptionCode, uint dwExceptionFlags, uint nNumberOfArguments, object lpArguments) =>
@@ -75,7 +75,7 @@ internal static unsafe partial class Module1
     internal static uint GetLastError() => (uint)Marshal.GetLastWin32Error();
 
     // A critical section: its first 8 bytes hold a GCHandle to the monitor object the stand-in locks.
-    internal static int ifu(_RTL_CRITICAL_SECTION* section, uint spinCount, uint flags)
+    internal static int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* section, uint spinCount, uint flags)
     {
         *(IntPtr*)section = GCHandle.ToIntPtr(GCHandle.Alloc(new object()));
         return 1;
@@ -103,72 +103,71 @@ internal static unsafe partial class Module1
     internal static int VariantCopy(tagVARIANT* pvargDest, tagVARIANT* pvargSrc) => throw new NotSupportedException("engine internals: VariantCopy");
 
     // ATL: the CAtlStringMgr statics; the stand-in keeps no ATL string manager of its own.
-    internal static void ghi()
+    internal static void InitAtlStringMgrInstance()
     {
     }
 
     // OdRefCounter: ++ and numRefs (the int at the start of an OdArray header).
-    internal static void ico(OdRefCounter* counter) => Interlocked.Increment(ref *(int*)counter);
+    internal static void AddRef(OdRefCounter* counter) => Interlocked.Increment(ref *(int*)counter);
 
-    internal static void ico(long counter) => ico((OdRefCounter*)counter);
+    internal static void AddRef(long counter) => AddRef((OdRefCounter*)counter);
 
-    internal static int ibv(OdRefCounter* counter) => *(int*)counter;
+    internal static int NumRefs(OdRefCounter* counter) => *(int*)counter;
 
-    internal static int ibv(long counter) => ibv((OdRefCounter*)counter);
+    internal static int NumRefs(long counter) => NumRefs((OdRefCounter*)counter);
 
     // OdRxObject: release (the last reference deletes the engine object).
-    internal static void ics(OdRxObject* pObj) => Objects.ReleaseObject(pObj);
+    internal static void DestroyRxObject(OdRxObject* pObj) => Objects.ReleaseObject(pObj);
 
     // OdSmartPtr<T> assignment: the slot takes a reference to the new object and drops the one to the old.
-    internal static void hbf(LongRecord045* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hbh(NativeBlock108* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hbj(LongRecord043* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hbl(NativeBlock136* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hbn(LongRecord046* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hbp(LongRecord006* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hbr(LongRecord005* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hbt(NativeBlock138* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hcm(NativeBlock090* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hco(NativeBlock092* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hcq(NativeBlock105* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hcs(NativeBlock109* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hcu(NativeBlock131* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hcw(NativeBlock132* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hcy(NativeBlock133* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hcz(LongRecord003* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hdb(LongRecord044* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hdc(LongRecord041* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hdd(ObjectPtrHandleOc* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void gcc(NativeBlock1032* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void gdm(NativeBlock0162* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hjh(NativeBlock047* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void hjd(LongRecord055* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
-    internal static void hjf(LongRecord054* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
-    internal static void hkx(NativeBlock115* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
-    internal static void hpw(LongRecord031* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
-    internal static void hpx(LongRecord031* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
-    internal static void hkk(SelectionSetHandle* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
-    internal static void hea(OpaqueBlock15* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
-    internal static void fyr(LongRecord022* slot, OdDbPoint* pObj) => Objects.Assign(slot, pObj);
-    internal static void fza(LongRecord022* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
-    internal static void fyx(mg* slot, OdGiDrawable* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignUcsTablePtr(UcsTablePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignDimStyleTablePtr(DimStyleTablePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignTextStyleTablePtr(TextStyleTablePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignLinetypeTablePtr(LinetypeTablePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignUcsTableRecordPtr(UcsTableRecordPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignMlineStylePtr(MlineStylePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignMaterialPtr(MaterialPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignLinetypeTableRecordPtr(LinetypeTableRecordPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignBlockTablePtr(BlockTablePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignBlockTableRecordPtr(BlockTableRecordPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignDictionaryPtr(DictionaryPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignDimStyleTableRecordPtr(DimStyleTableRecordPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignLayerTablePtr(LayerTablePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignLayerTableRecordPtr(LayerTableRecordPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignLayoutPtr(LayoutPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignMLeaderStylePtr(MLeaderStylePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignTextStyleTableRecordPtr(TextStyleTableRecordPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignTableStylePtr(TableStylePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignActivityReactorPtr(ActivityTypeReactorPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignDatabasePtr(DatabasePtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignPlotConfigPtr(PlotConfigPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignAbstractViewportDataPtr(AbstractViewportDataPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignViewportTableRecordPtr(ViewportTableRecordPtr* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void AssignDbViewportTablePtr(ViewportTablePtr* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void AssignDbEntityPtr(EntityPtr* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void AssignSpatialFilterPtr(SpatialFilterPtr* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void AssignSelectionSetPtr(SelectionSetHandle* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void AssignResBufPtr(ResBufPtr* slot, long pObj) => Objects.Assign(slot, (void*)pObj);
+    internal static void AssignPointPtr(DbPointPtr* slot, OdDbPoint* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignPointPtr(DbPointPtr* slot, OdRxObject* pObj) => Objects.Assign(slot, pObj);
+    internal static void AssignDrawablePtr(DrawablePtr* slot, OdGiDrawable* pObj) => Objects.Assign(slot, pObj);
 
     // OdArray<T> buffers: index check, copy on write, begin/end, release of a buffer given its header or its array slot.
     internal static void hmf(NativeBlock39* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void hmi(NativeBlock48* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void hmv(NativeHandle* arr, uint index) => Arrays.CheckIndex(arr, index);
-    internal static void hqm(NativeBlock16* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckIntIndex(Int32Array* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckObjectIdIndex(ObjectIdArray* arr, uint index) => Arrays.CheckIndex(arr, index);
+    internal static void CheckPoint2dIndex(Point2dArray* arr, uint index) => Arrays.CheckIndex(arr, index);
 
-    internal static OdGePoint2d* hoz(NativeBlock16* arr)
+    internal static OdGePoint2d* Point2dDataBegin(Point2dArray* arr)
     {
         Arrays.CopyIfShared(arr, 16);
         return *(OdGePoint2d**)arr;
     }
 
-    internal static OdGePoint2d* hpa(NativeBlock16* arr) => hoz(arr) + Arrays.Length(arr);
+    internal static OdGePoint2d* Point2dDataEnd(Point2dArray* arr) => Point2dDataBegin(arr) + Arrays.Length(arr);
 
     /// <summary>Reverses the points from first up to last (std::reverse over the array's range).</summary>
-    internal static void hqk(NativeBlock16* arr, OdGePoint2d* last, OdGePoint2d* first) => Arrays.Reverse(first, last, sizeof(OdGePoint2d));
+    internal static void ReversePoint2dRange(Point2dArray* arr, OdGePoint2d* last, OdGePoint2d* first) => Arrays.Reverse(first, last, sizeof(OdGePoint2d));
 
     private static void ReleaseArray(void* arraySlot)
     {
@@ -177,26 +176,26 @@ internal static unsafe partial class Module1
     }
 
     internal static void hmd(long header) => Arrays.Release((int*)header);
-    internal static void hmb(long header) => Arrays.Release((int*)header);
+    internal static void ReleaseIntBuffer(long header) => Arrays.Release((int*)header);
     internal static void hpq(long header) => Arrays.Release((int*)header);
-    internal static void gnd(OdRefCounter* header) => Arrays.Release((int*)header);
-    internal static void gnp(OdRefCounter* header) => Arrays.Release((int*)header);
-    internal static void fsl(NativeHandle* arr) => ReleaseArray(arr);
-    internal static void glm(NativeBlock47* arr) => ReleaseArray(arr);
+    internal static void ReleaseDashBuffer(OdRefCounter* header) => Arrays.Release((int*)header);
+    internal static void ReleaseViewPropsBuffer(OdRefCounter* header) => Arrays.Release((int*)header);
+    internal static void DestroyObjectIdArray(ObjectIdArray* arr) => ReleaseArray(arr);
+    internal static void DestroyInt32Array(Int32Array* arr) => ReleaseArray(arr);
 
     // OdString (and IcString, laid out the same way): a slot pointing at zero-terminated UTF-16.
-    internal static void iby(OdString* s) => Strings.Free(s);
+    internal static void DestroyOdString(OdString* s) => Strings.Free(s);
 
-    internal static char* fzw(OdString* s) => Strings.Chars(s);
+    internal static char* OdStringChars(OdString* s) => Strings.Chars(s);
 
     // OdString's default constructor: the empty string (a null slot).
-    internal static void ihk(OdString* s) => *(char**)s = null;
+    internal static void ConstructOdString(OdString* s) => *(char**)s = null;
 
-    internal static int iif(OdString* s, sbyte* text) => string.CompareOrdinal(Strings.Get(s), new string(text));
+    internal static int CompareOdStringToAnsi(OdString* s, sbyte* text) => string.CompareOrdinal(Strings.Get(s), new string(text));
 
-    internal static void ice(IcString* s) => Strings.Free(s);
+    internal static void DestroyIcString(IcString* s) => Strings.Free(s);
 
-    internal static void icf(IcString* dest, IcString* src)
+    internal static void CopyIcString(IcString* dest, IcString* src)
     {
         if (dest != src)
             Strings.Set(dest, Strings.Get(src));
@@ -210,14 +209,14 @@ internal static unsafe partial class Module1
     }
 
     // ~OdGeEntity3d: the engine's geometry object goes with its last reference.
-    internal static void igd(OdGeEntity3d* pEnt) => ics((OdRxObject*)pEnt);
+    internal static void DestroyGeEntity(OdGeEntity3d* pEnt) => DestroyRxObject((OdRxObject*)pEnt);
 
     // Engine internals nothing here reaches.
-    internal static void goh(std.NativeSmartHandle* self) => throw new NotSupportedException("engine internals: std smart-pointer release");
+    internal static void ReleaseStdSmartPtr(std.NativeSmartHandle* self) => throw new NotSupportedException("engine internals: std smart-pointer release");
 
-    internal static void hry(std.bsg* self, std.bsl* al) => throw new NotSupportedException("engine internals: std container tidy");
+    internal static void TidyStdContainer(std.bsg* self, std.bsl* al) => throw new NotSupportedException("engine internals: std container tidy");
 
-    internal static OdRxObject* fxc(IcCoreMgdObjectFactoryBase* self, OdRxClass* protocolClass) =>
+    internal static OdRxObject* CreateObjectFromFactory(IcCoreMgdObjectFactoryBase* self, OdRxClass* protocolClass) =>
         throw new NotSupportedException("engine internals: object factory (the host stand-in has no Rx class registry)");
 
     internal static OdRxClass* oddbDwgClassMapDesc(int dwgType) => (OdRxClass*)RxClass.OfDwgType(dwgType).Pointer;

@@ -757,37 +757,37 @@ internal unsafe partial struct lu
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct me
+internal unsafe partial struct DrawJigGCHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct mg
+internal unsafe partial struct DrawablePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct ne
+internal unsafe partial struct EntityJigGCHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct po
+internal unsafe partial struct PlotEnginePtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct pp
+internal unsafe partial struct AnnoDisplayManagerPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal unsafe partial struct sx
+internal unsafe partial struct DrawingSurfaceBasePtr
 {
 }
 

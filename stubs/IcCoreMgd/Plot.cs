@@ -6,85 +6,8 @@ using Host;
 
 internal static unsafe partial class Module1
 {
-    // IcPlPlotEngine: beginGenerateGraphics, beginPage, destroy, endDocument, endGenerateGraphics, endPage, endPlot, isBackgroundPackaging.
-    internal static void iec(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).BeginGenerateGraphics();
-
-    internal static void ieb(IcPlPlotEngine* engine, IcPlPlotPageInfo* pageInfo, IcPlPlotInfo* plotInfo, bool lastPage, object parameters) =>
-        Objects.Get<PlotEngine>(engine).BeginPage(Objects.Get<PlotPageInfo>(pageInfo), Objects.Get<PlotInfo>(plotInfo), lastPage);
-
-    internal static void idz(IcPlPlotEngine* engine) => Objects.Get<PlotEngine>(engine).Destroy();
-
-    internal static void idy(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndDocument();
-
-    internal static void idx(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndGenerateGraphics();
-
-    internal static void idw(IcPlPlotEngine* engine, void* parameters) => Objects.Get<PlotEngine>(engine).EndPage();
-
-    internal static void idv(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndPlot();
-
-    internal static bool idu(IcPlPlotEngine* engine) => Objects.Get<PlotEngine>(engine).IsBackgroundPackaging;
-
-    // IcPlPlotInfo: isCompatibleDocument, setDeviceOverride, isValidated, mergeStatus, setOverrideSettings.
-    internal static bool ieu(IcPlPlotInfo* info, IcPlPlotInfo* other) => Objects.Get<PlotInfo>(info).IsCompatible(Objects.Get<PlotInfo>(other));
-
-    internal static void ies(IcPlPlotInfo* info, IcPlPlotConfig* config) => Objects.Get<PlotInfo>(info).DeviceOverride = Objects.Get<RxObject>(config);
-
-    internal static bool ier(IcPlPlotInfo* info) => Objects.Get<PlotInfo>(info).Validated;
-
-    internal static uint ien(IcPlPlotInfo* info) => Objects.Get<PlotInfo>(info).MergeStatus;
-
-    internal static void iel(IcPlPlotInfo* info, OdDbPlotSettings* settings) => Objects.Get<PlotInfo>(info).OverrideSettings = Objects.Get<RxObject>(settings);
-
-    // IcPlPlotPageInfo: entityCount, gradientCount, oleObjectCount, rasterCount, shadedViewportType; and its destructor.
-    internal static int ifr(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Entities.Count;
-
-    internal static int ifq(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbHatch");
-
-    internal static int ifp(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbOle2Frame");
-
-    internal static int ifo(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbRasterImage");
-
-    internal static int ifn(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).ShadedViewportType;
-
-    internal static void ifs(IcPlPlotPageInfo* info) => ics((OdRxObject*)info);
-
-    // IcPlPlotInfoValidator: the weights, the matching threshold and the media matching policy (get/set pairs).
-    internal static uint ifl(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).DimensionalWeight;
-
-    internal static void ifk(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).DimensionalWeight = value;
-
-    internal static uint ifj(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaBoundsWeight;
-
-    internal static void ifi(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaBoundsWeight = value;
-
-    internal static uint ifh(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaGroupWeight;
-
-    internal static void ifg(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaGroupWeight = value;
-
-    internal static IcPlPlotInfoValidator.MatchingPolicy iff(IcPlPlotInfoValidator* validator) => (IcPlPlotInfoValidator.MatchingPolicy)Objects.Get<PlotInfoValidator>(validator).MediaMatchingPolicy;
-
-    internal static void ife(IcPlPlotInfoValidator* validator, IcPlPlotInfoValidator.MatchingPolicy policy) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingPolicy = (int)policy;
-
-    internal static uint ifd(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingThreshold;
-
-    internal static void ifc(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingThreshold = value;
-
-    internal static uint ifb(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).PrintableBoundsWeight;
-
-    internal static void ifa(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).PrintableBoundsWeight = value;
-
-    internal static uint iez(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).SheetDimensionalWeight;
-
-    internal static void iey(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).SheetDimensionalWeight = value;
-
-    internal static uint iex(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).SheetMediaGroupWeight;
-
-    internal static void iew(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).SheetMediaGroupWeight = value;
-
-    // IcPlPlotConfigInfo: deviceType / setDeviceType.
-    internal static IcPlPlotConfigInfo.DeviceType img(IcPlPlotConfigInfo* info) => (IcPlPlotConfigInfo.DeviceType)Objects.Get<PlotConfigInfo>(info).DeviceType;
-
-    internal static void imf(IcPlPlotConfigInfo* info, IcPlPlotConfigInfo.DeviceType type) => Objects.Get<PlotConfigInfo>(info).DeviceType = (int)type;
+    // ~IcPlPlotPageInfo.
+    internal static void DestroyPlotPageInfo(IcPlPlotPageInfo* info) => DestroyRxObject((OdRxObject*)info);
 }
 
 // IcPlPlotFactory: the process plot state (0 not plotting, 2 in the foreground) and the objects it makes, each for the current drawing.
@@ -108,6 +31,23 @@ internal unsafe partial struct IcPlPlotFactory
 
 internal unsafe partial struct IcPlPlotEngine
 {
+    internal static void beginGenerateGraphics(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).BeginGenerateGraphics();
+
+    internal static void beginPage(IcPlPlotEngine* engine, IcPlPlotPageInfo* pageInfo, IcPlPlotInfo* plotInfo, bool lastPage, object parameters) =>
+        Objects.Get<PlotEngine>(engine).BeginPage(Objects.Get<PlotPageInfo>(pageInfo), Objects.Get<PlotInfo>(plotInfo), lastPage);
+
+    internal static void destroy(IcPlPlotEngine* engine) => Objects.Get<PlotEngine>(engine).Destroy();
+
+    internal static void endDocument(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndDocument();
+
+    internal static void endGenerateGraphics(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndGenerateGraphics();
+
+    internal static void endPage(IcPlPlotEngine* engine, void* parameters) => Objects.Get<PlotEngine>(engine).EndPage();
+
+    internal static void endPlot(IcPlPlotEngine* engine, object parameters) => Objects.Get<PlotEngine>(engine).EndPlot();
+
+    internal static bool isBackgroundPackaging(IcPlPlotEngine* engine) => Objects.Get<PlotEngine>(engine).IsBackgroundPackaging;
+
     internal static void beginPlot(IcPlPlotEngine* engine, IcPlPlotProgress* progress) =>
         Objects.Get<PlotEngine>(engine).BeginPlot(Objects.Get<PlotProgressDialog>(progress));
 
@@ -115,8 +55,41 @@ internal unsafe partial struct IcPlPlotEngine
         Objects.Get<PlotEngine>(engine).BeginDocument(Objects.Get<PlotInfo>(info), documentName, copies, plotToFile, fileName);
 }
 
+// IcPlPlotInfoValidator: the weights, the matching threshold and the media matching policy (get/set pairs), and validate.
 internal unsafe partial struct IcPlPlotInfoValidator
 {
+    internal static uint dimensionalWeight(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).DimensionalWeight;
+
+    internal static void setDimensionalWeight(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).DimensionalWeight = value;
+
+    internal static uint mediaBoundsWeight(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaBoundsWeight;
+
+    internal static void setMediaBoundsWeight(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaBoundsWeight = value;
+
+    internal static uint mediaGroupWeight(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaGroupWeight;
+
+    internal static void setMediaGroupWeight(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaGroupWeight = value;
+
+    internal static IcPlPlotInfoValidator.MatchingPolicy mediaMatchingPolicy(IcPlPlotInfoValidator* validator) => (IcPlPlotInfoValidator.MatchingPolicy)Objects.Get<PlotInfoValidator>(validator).MediaMatchingPolicy;
+
+    internal static void setMediaMatchingPolicy(IcPlPlotInfoValidator* validator, IcPlPlotInfoValidator.MatchingPolicy policy) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingPolicy = (int)policy;
+
+    internal static uint mediaMatchingThreshold(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingThreshold;
+
+    internal static void setMediaMatchingThreshold(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).MediaMatchingThreshold = value;
+
+    internal static uint printableBoundsWeight(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).PrintableBoundsWeight;
+
+    internal static void setPrintableBoundsWeight(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).PrintableBoundsWeight = value;
+
+    internal static uint sheetDimensionalWeight(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).SheetDimensionalWeight;
+
+    internal static void setSheetDimensionalWeight(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).SheetDimensionalWeight = value;
+
+    internal static uint sheetMediaGroupWeight(IcPlPlotInfoValidator* validator) => Objects.Get<PlotInfoValidator>(validator).SheetMediaGroupWeight;
+
+    internal static void setSheetMediaGroupWeight(IcPlPlotInfoValidator* validator, uint value) => Objects.Get<PlotInfoValidator>(validator).SheetMediaGroupWeight = value;
+
     internal static void validate(IcPlPlotInfoValidator* validator, IcPlPlotInfo* info) => Objects.Get<PlotInfoValidator>(validator).Validate(Objects.Get<PlotInfo>(info));
 }
 
@@ -156,4 +129,40 @@ internal unsafe partial struct IcPlPlotProgressDialog
     internal static string getPlotMsgString(IcPlPlotProgressDialog* dialog, int index) => Objects.Get<PlotProgressDialog>(dialog).Messages[index];
 
     internal static bool setPlotMsgString(IcPlPlotProgressDialog* dialog, int index, string message) => Objects.Get<PlotProgressDialog>(dialog).SetMessage(index, message);
+}
+
+// IcPlPlotInfo: isCompatibleDocument, setDeviceOverride, isValidated, mergeStatus, setOverrideSettings.
+internal unsafe partial struct IcPlPlotInfo
+{
+    internal static bool isCompatibleDocument(IcPlPlotInfo* info, IcPlPlotInfo* other) => Objects.Get<PlotInfo>(info).IsCompatible(Objects.Get<PlotInfo>(other));
+
+    internal static void setDeviceOverride(IcPlPlotInfo* info, IcPlPlotConfig* config) => Objects.Get<PlotInfo>(info).DeviceOverride = Objects.Get<RxObject>(config);
+
+    internal static bool isValidated(IcPlPlotInfo* info) => Objects.Get<PlotInfo>(info).Validated;
+
+    internal static uint mergeStatus(IcPlPlotInfo* info) => Objects.Get<PlotInfo>(info).MergeStatus;
+
+    internal static void setOverrideSettings(IcPlPlotInfo* info, OdDbPlotSettings* settings) => Objects.Get<PlotInfo>(info).OverrideSettings = Objects.Get<RxObject>(settings);
+}
+
+// IcPlPlotPageInfo: entityCount, gradientCount, oleObjectCount, rasterCount, shadedViewportType.
+internal unsafe partial struct IcPlPlotPageInfo
+{
+    internal static int entityCount(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Entities.Count;
+
+    internal static int gradientCount(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbHatch");
+
+    internal static int oleObjectCount(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbOle2Frame");
+
+    internal static int rasterCount(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).Count("AcDbRasterImage");
+
+    internal static int shadedViewportType(IcPlPlotPageInfo* info) => Objects.Get<PlotPageInfo>(info).ShadedViewportType;
+}
+
+// IcPlPlotConfigInfo: deviceType / setDeviceType.
+internal unsafe partial struct IcPlPlotConfigInfo
+{
+    internal static IcPlPlotConfigInfo.DeviceType deviceType(IcPlPlotConfigInfo* info) => (IcPlPlotConfigInfo.DeviceType)Objects.Get<PlotConfigInfo>(info).DeviceType;
+
+    internal static void setDeviceType(IcPlPlotConfigInfo* info, IcPlPlotConfigInfo.DeviceType type) => Objects.Get<PlotConfigInfo>(info).DeviceType = (int)type;
 }

@@ -51,13 +51,13 @@ namespace LanlaZa.ApplicationServices
 		internal static unsafe DocumentReactorsHolder* icApDocumentReactorsHolder_Create(DocumentReactorsHolder* holder, Document doc)
 		{
 			DocumentReactorsObject reactor = new DocumentReactorsObject(doc);
-			Module1.ConstructDocumentReactors((NativeBlock035*)holder, (DocumentReactors*)reactor.Pointer.ToPointer(), OdRxObjMod.kOdRxObjAttach);
+			Module1.ConstructDocumentReactors((DocumentReactorsPtr*)holder, (DocumentReactors*)reactor.Pointer.ToPointer(), OdRxObjMod.kOdRxObjAttach);
 			*(IcApDocument**)((byte*)holder + 8) = doc.GetImpObj();
 			Host.Objects.Get<Host.HostDocument>(doc.GetImpObj()).Reactors.Add(reactor);
 			return holder;
 		}
 
-		internal static unsafe void icApDocumentReactorsHolder__Finalize(DocumentReactorsHolder* holder) => Module1.gtp(holder);
+		internal static unsafe void icApDocumentReactorsHolder__Finalize(DocumentReactorsHolder* holder) => Module1.DestructDocumentReactorsHolder(holder);
 
 		internal static unsafe void icApDocumentReactorsHolder__delete(DocumentReactorsHolder* holder) => Module1.delete(holder, 16);
 
@@ -66,7 +66,7 @@ namespace LanlaZa.ApplicationServices
 		internal static unsafe EditorReactorsHolder* icEdEditorReactorsHolder_Create(EditorReactorsHolder* holder, Document doc)
 		{
 			EditorReactorsObject reactor = new EditorReactorsObject(doc);
-			Module1.ConstructEditorReactors((NativeBlock036*)holder, (EditorReactors*)reactor.Pointer.ToPointer(), OdRxObjMod.kOdRxObjAttach);
+			Module1.ConstructEditorReactors((EditorReactorsPtr*)holder, (EditorReactors*)reactor.Pointer.ToPointer(), OdRxObjMod.kOdRxObjAttach);
 			*(IcApDocument**)((byte*)holder + 8) = doc.GetImpObj();
 			Host.Objects.Get<Host.HostDocument>(doc.GetImpObj()).EditorReactors.Add(reactor);
 			return holder;
@@ -74,12 +74,12 @@ namespace LanlaZa.ApplicationServices
 
 		internal static unsafe void icEdEditorReactorsHolder_Veto(EditorReactorsHolder* holder)
 		{
-			EditorReactors* reactor = Module1.GetEditorReactors((NativeBlock036*)holder);
+			EditorReactors* reactor = Module1.GetEditorReactors((EditorReactorsPtr*)holder);
 			if (reactor != null)
 				Host.Objects.Get<Host.Reactor>(reactor).Vetoed = true;
 		}
 
-		internal static unsafe void icEdEditorReactorsHolder__Finalize(EditorReactorsHolder* holder) => Module1.gtr(holder);
+		internal static unsafe void icEdEditorReactorsHolder__Finalize(EditorReactorsHolder* holder) => Module1.DestructEditorReactorsHolder(holder);
 
 		internal static unsafe void icEdEditorReactorsHolder__delete(EditorReactorsHolder* holder) => Module1.delete(holder, 16);
 	}

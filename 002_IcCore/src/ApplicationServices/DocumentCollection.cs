@@ -692,7 +692,7 @@ namespace LanlaZa.ApplicationServices
             if (ptr != null)
             {
                 DocManagerReactorsHolder* ptr2 = ptr;
-                Module1.gvv(ptr2);
+                Module1.DestructDocManagerReactorsHolder(ptr2);
                 Module1.delete(ptr2, 8uL);
                 mobjDocManagerReactors = null;
             }
@@ -709,7 +709,7 @@ namespace LanlaZa.ApplicationServices
                     bool flag = default(bool);
                     try
                     {
-                        DocManagerReactorsHolder* ptr2 = ((ptr != null) ? Module1.gvu(ptr, this) : null);
+                        DocManagerReactorsHolder* ptr2 = ((ptr != null) ? Module1.ConstructDocManagerReactorsHolder(ptr, this) : null);
                         flag = true;
                         mobjDocManagerReactors = ptr2;
                     }

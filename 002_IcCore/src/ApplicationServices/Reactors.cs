@@ -1,5 +1,5 @@
-// Own native reactors (the objects the holders gvu, icApDocumentReactorsHolder_Create, icEdEditorReactorsHolder_Create, gyi
-// and gyl make): each derives from the host's reactor class, holds the GCHandle slot of its managed object and routes the
+// Own native reactors (the objects the holders ConstructDocManagerReactorsHolder, icApDocumentReactorsHolder_Create, icEdEditorReactorsHolder_Create, ConstructAppEditorReactorsHolder
+// and ConstructAppActivityTypeReactorHolder make): each derives from the host's reactor class, holds the GCHandle slot of its managed object and routes the
 // host's notifications into the managed Fire*/Raise* code.
 using System;
 using Host;

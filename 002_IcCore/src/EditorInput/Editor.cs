@@ -1531,7 +1531,7 @@ namespace LanlaZa.EditorInput {
 		internal unsafe void RemoveReactorsFilter() {
 			PointerFilterHolder* pPFilterHolder = m_PointFilterHolder;
 			if (null != pPFilterHolder) {
-				Module1.hgp(pPFilterHolder);
+				Module1.DestructPointerFilterHolder(pPFilterHolder);
 				Module1.delete((void*)pPFilterHolder, 16ul);
 				m_PointFilterHolder = (PointerFilterHolder*)0;
 			}
@@ -1544,7 +1544,7 @@ namespace LanlaZa.EditorInput {
 				bool isFailed = true;
 				try {
 					if (null != pPFilterHolder) {
-						PointerFilterHolder* pPFilterholder = Module1.hgo(pPFilterHolder, this);
+						PointerFilterHolder* pPFilterholder = Module1.ConstructPointerFilterHolder(pPFilterHolder, this);
 						isFailed = false;
 						m_PointFilterHolder = pPFilterholder;
 					} else {
@@ -1562,7 +1562,7 @@ namespace LanlaZa.EditorInput {
 		internal unsafe void RemoveReactorsMonitor() {
 			PointerMonitorHolder* pPMonitorHolder = m_PointMonitorHolder;
 			if (null != pPMonitorHolder) {
-				Module1.hgr(pPMonitorHolder);
+				Module1.DestructPointerMonitorHolder(pPMonitorHolder);
 				Module1.delete((void*)pPMonitorHolder, 16ul);
 				m_PointMonitorHolder = (PointerMonitorHolder*)0;
 			}
@@ -1575,7 +1575,7 @@ namespace LanlaZa.EditorInput {
 				bool isFailed = true;
 				try {
 					if (null != pPMonitorHolder) {
-						PointerMonitorHolder* pPMonitorholder = Module1.hgq(pPMonitorHolder, this);
+						PointerMonitorHolder* pPMonitorholder = Module1.ConstructPointerMonitorHolder(pPMonitorHolder, this);
 						isFailed = false;
 						m_PointMonitorHolder = pPMonitorholder;
 					} else {
@@ -1593,7 +1593,7 @@ namespace LanlaZa.EditorInput {
 		internal unsafe void RemoveReactorsSelection() {
 			SelectionFilterHolder* pPMonitorHolder = m_SelectionFilterHolder;
 			if (null != pPMonitorHolder) {
-				Module1.hgt(pPMonitorHolder);
+				Module1.DestructSelectionFilterHolder(pPMonitorHolder);
 				Module1.delete((void*)pPMonitorHolder, 16ul);
 				m_SelectionFilterHolder = (SelectionFilterHolder*)0;
 			}
@@ -1606,7 +1606,7 @@ namespace LanlaZa.EditorInput {
 				bool isFailed = true;
 				try {
 					if (null != pPMonitorHolder) {
-						SelectionFilterHolder* pPMonitorholder = Module1.hgs(pPMonitorHolder, this);
+						SelectionFilterHolder* pPMonitorholder = Module1.ConstructSelectionFilterHolder(pPMonitorHolder, this);
 						isFailed = false;
 						m_SelectionFilterHolder = pPMonitorholder;
 					} else {
@@ -2077,7 +2077,7 @@ namespace LanlaZa.EditorInput {
 		public bool IsDragging {
 			[return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
 			get {
-				bool retValue = Module1.iip() != 0;
+				bool retValue = Module1.IsJigDragging() != 0;
 				GC.KeepAlive(this);
 				return retValue;
 			}

@@ -1,4 +1,4 @@
-// Own native objects of the Editor and the jigs (what hgs, hgq, fxx and fzh make): each derives from the host's class,
+// Own native objects of the Editor and the jigs (what ConstructSelectionFilterHolder, ConstructPointerMonitorHolder, ConstructDrawJigWrapper and ConstructEntityJigWrapper make): each derives from the host's class,
 // holds the GCHandle slot of its managed object and routes the host's calls into the managed Fire*/Sampler/Update code.
 using System;
 using System.Runtime.InteropServices;
@@ -48,7 +48,7 @@ namespace LanlaZa.EditorInput
 	}
 
 	/// <summary>
-	/// IcMgDrawJig / IcMgEntityJig: the host's jig around a managed jig. Its block (made by fze) holds the GCHandle of this
+	/// IcMgDrawJig / IcMgEntityJig: the host's jig around a managed jig. Its block (made by AllocateJigWrapper) holds the GCHandle of this
 	/// object at 0, the slot of the managed jig at 8 and, for an entity jig, the entity at 16.
 	/// </summary>
 	internal abstract unsafe class JigObject : DragJig
@@ -75,18 +75,18 @@ namespace LanlaZa.EditorInput
 		internal DrawJigObject(IcMgDrawJig* block, DrawJig jig)
 			: base(block)
 		{
-			Module1.SetDrawJigTarget(Module1.AllocateDrawJigHandle((me*)(m_block + 8)), jig);
+			Module1.SetDrawJigTarget(Module1.AllocateDrawJigHandle((DrawJigGCHandle*)(m_block + 8)), jig);
 		}
 
-		protected override Jig Jig => Module1.GetDrawJigTarget((me*)(m_block + 8));
+		protected override Jig Jig => Module1.GetDrawJigTarget((DrawJigGCHandle*)(m_block + 8));
 
 		public override bool Update() => Module1.AlwaysTrueJig((IcMgDrawJig*)m_block);
 
 		public override bool WorldDraw(RxObject worldDraw) =>
-			Module1.GetDrawJigTarget((me*)(m_block + 8)).WorldDraw((WorldDraw)RXObject.Create(worldDraw.Pointer, false));
+			Module1.GetDrawJigTarget((DrawJigGCHandle*)(m_block + 8)).WorldDraw((WorldDraw)RXObject.Create(worldDraw.Pointer, false));
 
 		public override void ViewportDraw(RxObject viewportDraw) =>
-			Module1.GetDrawJigTarget((me*)(m_block + 8)).ViewportDraw((ViewportDraw)RXObject.Create(viewportDraw.Pointer, false));
+			Module1.GetDrawJigTarget((DrawJigGCHandle*)(m_block + 8)).ViewportDraw((ViewportDraw)RXObject.Create(viewportDraw.Pointer, false));
 	}
 
 	internal sealed unsafe class EntityJigObject : JigObject
@@ -94,12 +94,12 @@ namespace LanlaZa.EditorInput
 		internal EntityJigObject(IcMgEntityJig* block, OdDbEntity* entity, EntityJig jig)
 			: base(block)
 		{
-			Module1.SetEntityJigTarget(Module1.AllocateEntityJigHandle((ne*)(m_block + 8)), jig);
+			Module1.SetEntityJigTarget(Module1.AllocateEntityJigHandle((EntityJigGCHandle*)(m_block + 8)), jig);
 			*(OdDbEntity**)(m_block + 16) = entity;
 		}
 
-		protected override Jig Jig => Module1.GetEntityJigTarget((ne*)(m_block + 8));
+		protected override Jig Jig => Module1.GetEntityJigTarget((EntityJigGCHandle*)(m_block + 8));
 
-		public override bool Update() => Module1.GetEntityJigTarget((ne*)(m_block + 8)).Update();
+		public override bool Update() => Module1.GetEntityJigTarget((EntityJigGCHandle*)(m_block + 8)).Update();
 	}
 }

@@ -62,7 +62,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				ViewportDraw vd = RXObject.Create(new IntPtr(Module1.idp(m_pInputPoint)), false) as ViewportDraw;
+				ViewportDraw vd = RXObject.Create(new IntPtr(IcEdInputPoint.drawContext(m_pInputPoint)), false) as ViewportDraw;
 				GC.KeepAlive(this);
 				return vd;
 			}
@@ -72,7 +72,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				int PointHistoryBits = Module1.idn(m_pInputPoint);
+				int PointHistoryBits = IcEdInputPoint.history(m_pInputPoint);
 				GC.KeepAlive(this);
 				return(PointHistoryBits)PointHistoryBits;
 			}
@@ -82,7 +82,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				IcDb.OsnapMask res = Module1.idl(m_pInputPoint);
+				IcDb.OsnapMask res = IcEdInputPoint.osnapMask(m_pInputPoint);
 				GC.KeepAlive(this);
 				return(ObjectSnapMasks)res;
 			}
@@ -92,7 +92,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				IcDb.OsnapMask res = Module1.idk(m_pInputPoint);
+				IcDb.OsnapMask res = IcEdInputPoint.osnapOverrides(m_pInputPoint);
 				GC.KeepAlive(this);
 				return(ObjectSnapMasks)res;
 			}
@@ -102,7 +102,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				bool bRes = Module1.idi(m_pInputPoint);
+				bool bRes = IcEdInputPoint.pointComputed(m_pInputPoint);
 				GC.KeepAlive(this);
 				return bRes;
 			}

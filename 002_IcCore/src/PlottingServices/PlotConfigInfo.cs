@@ -46,8 +46,8 @@ namespace LanlaZa.PlottingServices
 		/// </value>
 		public unsafe DeviceType DeviceType
 		{
-			get { DeviceType retval = (DeviceType) Module1.img(GetImpObj()); GC.KeepAlive(this); return retval; }
-			set { Module1.imf(GetImpObj(), (IcPlPlotConfigInfo.DeviceType)value); GC.KeepAlive(this); }
+			get { DeviceType retval = (DeviceType) IcPlPlotConfigInfo.deviceType(GetImpObj()); GC.KeepAlive(this); return retval; }
+			set { IcPlPlotConfigInfo.setDeviceType(GetImpObj(), (IcPlPlotConfigInfo.DeviceType)value); GC.KeepAlive(this); }
 		}
 	}
 
@@ -65,13 +65,13 @@ namespace LanlaZa.PlottingServices
 	/// <seealso cref="ICollection{T}"/>
 	public sealed partial class PlotConfigInfoCollection : DisposableWrapper, ICollection
 	{
-		private unsafe NativeStateD* m_list;
+		private unsafe PlotConfigInfoPtrArray* m_list;
 
 		internal PlotConfigInfoCollection()
 		{
 		}
 
-		internal unsafe NativeStateD* GetImpObj()
+		internal unsafe PlotConfigInfoPtrArray* GetImpObj()
 		{
 			return m_list;
 		}

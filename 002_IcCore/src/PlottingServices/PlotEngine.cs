@@ -84,7 +84,7 @@ namespace LanlaZa.PlottingServices
 		/// <seealso cref="EndGenerateGraphics(Object)"/>
 		public unsafe void BeginGenerateGraphics(object parameters)
 		{
-			Module1.iec(GetImpObj(), null);
+			IcPlPlotEngine.beginGenerateGraphics(GetImpObj(), null);
 			GC.KeepAlive(this);
 		}
 
@@ -120,7 +120,7 @@ namespace LanlaZa.PlottingServices
 		/// </remarks>
 		public unsafe void BeginPage(PlotPageInfo pageInfo, PlotInfo plotInfo, [MarshalAs(UnmanagedType.U1)] bool lastPage, object parameters)
 		{
-			IcPlPlotEngine* pThis = GetImpObj(); IcPlPlotPageInfo* pPageInfo; IcPlPlotInfo* pPlotInfo; if (plotInfo != null) { pPlotInfo = plotInfo.GetImpObj(); } else { pPlotInfo = null; } if (pageInfo != null) { pPageInfo = pageInfo.GetImpObj(); } else { pPageInfo = null; } Module1.ieb(pThis, pPageInfo, pPlotInfo, lastPage, null); GC.KeepAlive(this);
+			IcPlPlotEngine* pThis = GetImpObj(); IcPlPlotPageInfo* pPageInfo; IcPlPlotInfo* pPlotInfo; if (plotInfo != null) { pPlotInfo = plotInfo.GetImpObj(); } else { pPlotInfo = null; } if (pageInfo != null) { pPageInfo = pageInfo.GetImpObj(); } else { pPageInfo = null; } IcPlPlotEngine.beginPage(pThis, pPageInfo, pPlotInfo, lastPage, null); GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -128,7 +128,7 @@ namespace LanlaZa.PlottingServices
 		/// </summary>
 		public unsafe void Destroy()
 		{
-			Module1.idz(GetImpObj()); GC.KeepAlive(this);
+			IcPlPlotEngine.destroy(GetImpObj()); GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -147,7 +147,7 @@ namespace LanlaZa.PlottingServices
 		/// </remarks>
 		public unsafe void EndDocument(object parameters)
 		{
-			Module1.idy(GetImpObj(), null); GC.KeepAlive(this);
+			IcPlPlotEngine.endDocument(GetImpObj(), null); GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -160,7 +160,7 @@ namespace LanlaZa.PlottingServices
 		/// <seealso cref="BeginGenerateGraphics(Object)"/>
 		public unsafe void EndGenerateGraphics(object parameters)
 		{
-			Module1.idx(GetImpObj(), null); GC.KeepAlive(this);
+			IcPlPlotEngine.endGenerateGraphics(GetImpObj(), null); GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -175,11 +175,11 @@ namespace LanlaZa.PlottingServices
 			PreviewEndPlotInfo previewParams = parameters as PreviewEndPlotInfo;
 			if (previewParams != null)
 			{
-				IcPlPlotEngine* pThis = GetImpObj(); ICPL_PREVIEWENDPLOT* pPreviewParams = previewParams.GetImpObj(); Module1.idw(pThis, (void*)pPreviewParams);
+				IcPlPlotEngine* pThis = GetImpObj(); ICPL_PREVIEWENDPLOT* pPreviewParams = previewParams.GetImpObj(); IcPlPlotEngine.endPage(pThis, (void*)pPreviewParams);
 			}
 			else
 			{
-				Module1.idw(GetImpObj(), null);
+				IcPlPlotEngine.endPage(GetImpObj(), null);
 			}
 			GC.KeepAlive(this);
 		}
@@ -193,7 +193,7 @@ namespace LanlaZa.PlottingServices
 		/// </param>
 		public unsafe void EndPlot(object parameters)
 		{
-			Module1.idv(GetImpObj(), null); GC.KeepAlive(this);
+			IcPlPlotEngine.endPlot(GetImpObj(), null); GC.KeepAlive(this);
 		}
 
 		/// <summary>Gets whether background packaging is being used by the plot engine.</summary>
@@ -213,7 +213,7 @@ namespace LanlaZa.PlottingServices
 		public unsafe bool IsBackgroundPackaging
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
-			get{ bool retval; retval = Module1.idu(GetImpObj()); GC.KeepAlive(this); return retval; }
+			get{ bool retval; retval = IcPlPlotEngine.isBackgroundPackaging(GetImpObj()); GC.KeepAlive(this); return retval; }
 		}
 	}
 }

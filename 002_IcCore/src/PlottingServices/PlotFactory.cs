@@ -38,7 +38,7 @@ namespace LanlaZa.PlottingServices
 		{
 			PlotEngineWrapper* wrapper = (PlotEngineWrapper*)Module1.@new(16uL);
 			*(IcPlPlotEngine**)wrapper = IcPlPlotFactory.createPublishEngine();
-			return new PlotEngine(wrapper, (IntPtr)Module1.GetPlotEngine((po*)wrapper), true);
+			return new PlotEngine(wrapper, (IntPtr)Module1.GetPlotEngine((PlotEnginePtr*)wrapper), true);
 		}
 
 		/// <summary>

@@ -36,7 +36,7 @@ namespace LanlaZa.PlottingServices
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool IsCompatibleDocument(PlotInfo info)
 		{
-			bool retval; IcPlPlotInfo* pThis = GetImpObj(); IcPlPlotInfo* pInfo = info.GetImpObj(); retval = Module1.ieu(pThis, pInfo); GC.KeepAlive(this); return retval;
+			bool retval; IcPlPlotInfo* pThis = GetImpObj(); IcPlPlotInfo* pInfo = info.GetImpObj(); retval = IcPlPlotInfo.isCompatibleDocument(pThis, pInfo); GC.KeepAlive(this); return retval;
 		}
 
 		/// <summary>
@@ -56,7 +56,7 @@ namespace LanlaZa.PlottingServices
 		/// </remarks>
 		public unsafe PlotConfig DeviceOverride
 		{
-			set{ IcPlPlotInfo* pThis = GetImpObj(); IcPlPlotConfig* config = value.GetImpObj(); Module1.ies(pThis, config); GC.KeepAlive(this); }
+			set{ IcPlPlotInfo* pThis = GetImpObj(); IcPlPlotConfig* config = value.GetImpObj(); IcPlPlotInfo.setDeviceOverride(pThis, config); GC.KeepAlive(this); }
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace LanlaZa.PlottingServices
 		public unsafe bool IsValidated
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
-			get{ bool retval; retval = Module1.ier(GetImpObj()); GC.KeepAlive(this); return retval; }
+			get{ bool retval; retval = IcPlPlotInfo.isValidated(GetImpObj()); GC.KeepAlive(this); return retval; }
 		}
 
 		/// <summary>
@@ -80,7 +80,7 @@ namespace LanlaZa.PlottingServices
 		/// <value>true if the plot info has been modified; false if it was not.</value>
 		public unsafe int MergeStatus
 		{
-			get{ uint retval = Module1.ien(GetImpObj()); GC.KeepAlive(this); return (int) retval; }
+			get{ uint retval = IcPlPlotInfo.mergeStatus(GetImpObj()); GC.KeepAlive(this); return (int) retval; }
 		}
 
 		/// <summary>
@@ -96,7 +96,7 @@ namespace LanlaZa.PlottingServices
 		/// </remarks>
 		public unsafe PlotSettings OverrideSettings
 		{
-			set{ void* pValue; IntPtr objRef1 = value.UnmanagedObject;  IcPlPlotInfo* pThis = GetImpObj(); pValue = objRef1.ToPointer(); Module1.iel(pThis, (OdDbPlotSettings*)pValue); GC.KeepAlive(this); }
+			set{ void* pValue; IntPtr objRef1 = value.UnmanagedObject;  IcPlPlotInfo* pThis = GetImpObj(); pValue = objRef1.ToPointer(); IcPlPlotInfo.setOverrideSettings(pThis, (OdDbPlotSettings*)pValue); GC.KeepAlive(this); }
 		}
 	}
 }

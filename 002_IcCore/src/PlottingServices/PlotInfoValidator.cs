@@ -62,13 +62,13 @@ namespace LanlaZa.PlottingServices
             get
             {
                 uint num;
-                num = Module1.ifl((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
+                num = IcPlPlotInfoValidator.dimensionalWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
                 GC.KeepAlive(this);
                 return (int)num;
             }
             set
             {
-                Module1.ifk((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
+                IcPlPlotInfoValidator.setDimensionalWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
                 GC.KeepAlive(this);
             }
         }
@@ -85,13 +85,13 @@ namespace LanlaZa.PlottingServices
             get
             {
                 uint num;
-                num = Module1.ifj((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
+                num = IcPlPlotInfoValidator.mediaBoundsWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
                 GC.KeepAlive(this);
                 return (int)num;
             }
             set
             {
-                Module1.ifi((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
+                IcPlPlotInfoValidator.setMediaBoundsWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
                 GC.KeepAlive(this);
             }
         }
@@ -108,13 +108,13 @@ namespace LanlaZa.PlottingServices
             get
             {
                 uint num;
-                num = Module1.ifh((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
+                num = IcPlPlotInfoValidator.mediaGroupWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
                 GC.KeepAlive(this);
                 return (int)num;
             }
             set
             {
-                Module1.ifg((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
+                IcPlPlotInfoValidator.setMediaGroupWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
                 GC.KeepAlive(this);
             }
         }
@@ -131,13 +131,13 @@ namespace LanlaZa.PlottingServices
             get
             {
                 IcPlPlotInfoValidator.MatchingPolicy num;
-                num = Module1.iff((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
+                num = IcPlPlotInfoValidator.mediaMatchingPolicy((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
                 GC.KeepAlive(this);
                 return (MatchingPolicy)num;
             }
             set
             {
-                Module1.ife((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (IcPlPlotInfoValidator.MatchingPolicy)value);
+                IcPlPlotInfoValidator.setMediaMatchingPolicy((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (IcPlPlotInfoValidator.MatchingPolicy)value);
                 GC.KeepAlive(this);
             }
         }
@@ -160,13 +160,13 @@ namespace LanlaZa.PlottingServices
             get
             {
                 uint num;
-                num = Module1.ifd((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
+                num = IcPlPlotInfoValidator.mediaMatchingThreshold((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
                 GC.KeepAlive(this);
                 return (int)num;
             }
             set
             {
-                Module1.ifc((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
+                IcPlPlotInfoValidator.setMediaMatchingThreshold((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
                 GC.KeepAlive(this);
             }
         }
@@ -183,13 +183,13 @@ namespace LanlaZa.PlottingServices
             get
             {
                 uint num;
-                num = Module1.ifb((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
+                num = IcPlPlotInfoValidator.printableBoundsWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
                 GC.KeepAlive(this);
                 return (int)num;
             }
             set
             {
-                Module1.ifa((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
+                IcPlPlotInfoValidator.setPrintableBoundsWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
                 GC.KeepAlive(this);
             }
         }
@@ -209,13 +209,13 @@ namespace LanlaZa.PlottingServices
             get
             {
                 uint num;
-                num = Module1.iez((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
+                num = IcPlPlotInfoValidator.sheetDimensionalWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
                 GC.KeepAlive(this);
                 return (int)num;
             }
             set
             {
-                Module1.iey((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
+                IcPlPlotInfoValidator.setSheetDimensionalWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
                 GC.KeepAlive(this);
             }
         }
@@ -232,13 +232,13 @@ namespace LanlaZa.PlottingServices
             get
             {
                 uint num;
-                num = Module1.iex((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
+                num = IcPlPlotInfoValidator.sheetMediaGroupWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer());
                 GC.KeepAlive(this);
                 return (int)num;
             }
             set
             {
-                Module1.iew((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
+                IcPlPlotInfoValidator.setSheetMediaGroupWeight((IcPlPlotInfoValidator*)this.mUnmanagedPointer.ToPointer(), (uint)value);
                 GC.KeepAlive(this);
             }
         }

@@ -37,7 +37,7 @@ namespace LanlaZa.PlottingServices
 		/// <value>Entity count.</value>
 		public unsafe int EntityCount
 		{
-			get{ int retval; retval = Module1.ifr(GetImpObj()); GC.KeepAlive(this); return retval; }
+			get{ int retval; retval = IcPlPlotPageInfo.entityCount(GetImpObj()); GC.KeepAlive(this); return retval; }
 		}
 
 		/// <summary>Gets the number of gradient objects in this plot page.</summary>
@@ -45,7 +45,7 @@ namespace LanlaZa.PlottingServices
 		/// <value>Gradient Count.</value>
 		public unsafe int GradientCount
 		{
-			get{ int retval; retval = Module1.ifq(GetImpObj()); GC.KeepAlive(this); return retval; }
+			get{ int retval; retval = IcPlPlotPageInfo.gradientCount(GetImpObj()); GC.KeepAlive(this); return retval; }
 		}
 
 		/// <summary>Gets the number of ole objects in this plot page.</summary>
@@ -53,7 +53,7 @@ namespace LanlaZa.PlottingServices
 		/// <value>Ole object count.</value>
 		public unsafe int OleObjectCount
 		{
-			get{ int retval; retval = Module1.ifp(GetImpObj()); GC.KeepAlive(this); return retval; }
+			get{ int retval; retval = IcPlPlotPageInfo.oleObjectCount(GetImpObj()); GC.KeepAlive(this); return retval; }
 		}
 
 		/// <summary>Gets the number of raster objects in this plot page.</summary>
@@ -62,7 +62,7 @@ namespace LanlaZa.PlottingServices
 		///
 		public unsafe int RasterCount
 		{
-			get{ int retval; retval = Module1.ifo(GetImpObj()); GC.KeepAlive(this); return retval; }
+			get{ int retval; retval = IcPlPlotPageInfo.rasterCount(GetImpObj()); GC.KeepAlive(this); return retval; }
 		}
 
 		/// <summary>Gets the type of shaded viewport in this plot page.</summary>
@@ -77,7 +77,7 @@ namespace LanlaZa.PlottingServices
 		/// </remarks>
 		public unsafe int ShadedViewportType
 		{
-			get{ int retval; retval = Module1.ifn(GetImpObj()); GC.KeepAlive(this); return retval; }
+			get{ int retval; retval = IcPlPlotPageInfo.shadedViewportType(GetImpObj()); GC.KeepAlive(this); return retval; }
 		}
 	}
 }

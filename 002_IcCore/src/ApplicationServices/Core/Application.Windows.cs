@@ -21,7 +21,7 @@ namespace LanlaZa.ApplicationServices.Core
         /// </summary>
         internal static unsafe POINT ConvertToPixelCoords(Point point)
         {
-            Vector scale = LanlaZa.Windows.Window.GetDeviceIndependentScale(new IntPtr(Module1.iih()));
+            Vector scale = LanlaZa.Windows.Window.GetDeviceIndependentScale(new IntPtr(Module1.GetMainWindowHandle()));
             return new POINT((int)Math.Round(point.X * scale.X), (int)Math.Round(point.Y * scale.Y));
         }
 

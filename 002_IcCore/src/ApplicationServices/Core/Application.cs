@@ -316,7 +316,7 @@ namespace LanlaZa.ApplicationServices.Core
                 AppEditorReactorsHolder* pHolderTemp = m_pEditorReactorsHolder;
                 if (null != pHolderTemp)
                 {
-                    Module1.gyj(pHolderTemp);
+                    Module1.DestructAppEditorReactorsHolder(pHolderTemp);
                     Module1.delete((void*)pHolderTemp, 8ul);
                 }
                 m_pEditorReactorsHolder = null;
@@ -334,7 +334,7 @@ namespace LanlaZa.ApplicationServices.Core
                 {
                     if (null != pHolder)
                     {
-                        pConstructed = Module1.gyi(pHolder);
+                        pConstructed = Module1.ConstructAppEditorReactorsHolder(pHolder);
                     }
                     bConstructed = true;
                 }
@@ -359,7 +359,7 @@ namespace LanlaZa.ApplicationServices.Core
                 AppActivityTypeReactorHolder* pHolderTemp = m_pActivityTypeHolder;
                 if (null != pHolderTemp)
                 {
-                    Module1.gym(pHolderTemp);
+                    Module1.DestructAppActivityTypeReactorHolder(pHolderTemp);
                     Module1.delete((void*)pHolderTemp, 8ul);
                 }
                 m_pActivityTypeHolder = null;
@@ -377,7 +377,7 @@ namespace LanlaZa.ApplicationServices.Core
                 {
                     if (null != pHolder)
                     {
-                        pConstructed = Module1.gyl(pHolder);
+                        pConstructed = Module1.ConstructAppActivityTypeReactorHolder(pHolder);
                     }
                     bConstructed = true;
                 }
@@ -416,7 +416,7 @@ namespace LanlaZa.ApplicationServices.Core
             if (null != owner.ToPointer())
                 return owner;
 
-            IntPtr ownerTemp = new IntPtr(Module1.iih());
+            IntPtr ownerTemp = new IntPtr(Module1.GetMainWindowHandle());
             return ownerTemp;
         }
 
@@ -561,7 +561,7 @@ namespace LanlaZa.ApplicationServices.Core
             IntPtr impSafeOwner;
             IntPtr impMainHwnd = owner;
             if (null == impMainHwnd.ToPointer())
-                impSafeOwner = impMainHwnd = new IntPtr(Module1.iih());
+                impSafeOwner = impMainHwnd = new IntPtr(Module1.GetMainWindowHandle());
             else
                 impSafeOwner = impMainHwnd;
 
@@ -596,7 +596,7 @@ namespace LanlaZa.ApplicationServices.Core
         {
             get
             {
-                IntPtr hWnd = new IntPtr(Module1.iih());
+                IntPtr hWnd = new IntPtr(Module1.GetMainWindowHandle());
                 return LanlaZa.Windows.Window.FromHandle(hWnd);
             }
         }
