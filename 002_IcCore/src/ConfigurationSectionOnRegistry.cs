@@ -9,8 +9,8 @@ using LanlaZa.ApplicationServices;
 /// </summary>
 internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSection
 {
-	unsafe HKEY__* m_RoothKey = null;
-	RegistryKey m_hKey = null;
+	unsafe HKEY__* m_hRootKey = null;
+	RegistryKey m_rootRegKey = null;
 	RegistryKey m_RegKey = null;
 	bool m_readOnly = false;
 
@@ -38,7 +38,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
 	{
     SetRegistryKey(hKey);
     m_readOnly = readOnly;
-		m_RegKey = m_hKey;
+		m_RegKey = m_rootRegKey;
 	}
 
 	/// <summary>
@@ -52,7 +52,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
 	{
     SetRegistryKey(hKey);
 		m_readOnly = readOnly;
-		m_RegKey = m_hKey.CreateSubKey(name);
+		m_RegKey = m_rootRegKey.CreateSubKey(name);
 	}
 
 	private void throwIfReadOnly ()
@@ -115,7 +115,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
 	{ 
 		if (m_readOnly)
 			throw new InvalidOperationException ("The object is read-only.");
-		return new ConfigurationSectionOnRegistry (m_RoothKey, m_RegKey.CreateSubKey(name), false);
+		return new ConfigurationSectionOnRegistry (m_hRootKey, m_RegKey.CreateSubKey(name), false);
 	}
 
 	/// <summary>
@@ -152,7 +152,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
 		try
 		{
 			result = new ConfigurationSectionOnRegistry (
-				m_RoothKey, m_RegKey.OpenSubKey (name, !IsReadOnly) ?? throw new ArgumentException (name), IsReadOnly);
+				m_hRootKey, m_RegKey.OpenSubKey (name, !IsReadOnly) ?? throw new ArgumentException (name), IsReadOnly);
 		}
 		catch { }	// if reading fails, then object == null
 		return result;
@@ -174,8 +174,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
       {
         Type type = defaultValue.GetType();
         TypeConverter converter = TypeDescriptor.GetConverter(type);
-				String str = value.ToString ();
-				value = converter.ConvertFromInvariantString(str);
+				value = converter.ConvertFromInvariantString(value.ToString ());
 			}
 		}
 		if (value == null)
@@ -195,8 +194,7 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
 		if (m_RegKey != null)
 		{
 			TypeConverter converter = TypeDescriptor.GetConverter (value.GetType ());
-			Object obj = converter.ConvertToInvariantString (value);
-			m_RegKey.SetValue (name, obj);
+			m_RegKey.SetValue (name, converter.ConvertToInvariantString (value));
 		}
 	}
 

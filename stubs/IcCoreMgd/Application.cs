@@ -1,5 +1,5 @@
 // Stand-in for the CAD program's application, editor, view and window functions that IcCoreMgd calls (not rebuilt):
-// each forwards to stubs/Host, or is a job's behaviour the stand-in does not have yet, and says which.
+// each forwards to stubs/Host.
 using System;
 using Host;
 

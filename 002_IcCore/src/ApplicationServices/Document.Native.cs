@@ -40,7 +40,7 @@ namespace LanlaZa.ApplicationServices
 		{
 			int es = IcadDocManager.lockDocument(GetImpObj(), (int)DocumentLockMode.Write, "");
 			GC.KeepAlive(this);
-			if (es != 0)
+			if ((ErrorStatus)es != ErrorStatus.OK)
 				throw new Teigha.Runtime.Exception((ErrorStatus)es);
 			return new DocumentLock(this);
 		}

@@ -491,37 +491,37 @@ namespace LanlaZa.ApplicationServices
 
 		internal unsafe void SetReactors()
 		{
-			EditorReactorsHolder* tmp;
-			DocumentReactorsHolder* tmp2;
+			EditorReactorsHolder* pEditorHolder;
+			DocumentReactorsHolder* pDocumentHolder;
 
 			if(mobjEditorReactorsHolder == null)
 			{
 				RemoveReactors();
-				tmp2 = icApDocumentReactorsHolder__new();
+				pDocumentHolder = icApDocumentReactorsHolder__new();
 				try
 				{
-					if(tmp2 != null)
-						mobjDocumentReactorsHolder = icApDocumentReactorsHolder_Create(tmp2, this);
+					if(pDocumentHolder != null)
+						mobjDocumentReactorsHolder = icApDocumentReactorsHolder_Create(pDocumentHolder, this);
 					else
 						mobjDocumentReactorsHolder = null;
 				}
 				catch
 				{
-					icApDocumentReactorsHolder__delete(tmp2);
+					icApDocumentReactorsHolder__delete(pDocumentHolder);
 					throw;
 				}
 
-				tmp = icEdEditorReactorsHolder__new();
+				pEditorHolder = icEdEditorReactorsHolder__new();
 				try
 				{
-					if(tmp != null)
-						mobjEditorReactorsHolder = icEdEditorReactorsHolder_Create(tmp, this);
+					if(pEditorHolder != null)
+						mobjEditorReactorsHolder = icEdEditorReactorsHolder_Create(pEditorHolder, this);
 					else
 						mobjEditorReactorsHolder = null;
 				}
 				catch
 				{
-					icEdEditorReactorsHolder__delete(tmp);
+					icEdEditorReactorsHolder__delete(pEditorHolder);
 					throw;
 				}
 			}
@@ -547,22 +547,21 @@ namespace LanlaZa.ApplicationServices
 		}
 		internal static unsafe Document Create(IcApDocument* doc)
 		{
-			Document tmpObj;
+			Document document;
 
 			DocumentCollection docs = Core.Application.DocumentManager;
-			tmpObj = docs.LookupDocument(doc);
-			if(tmpObj == null)
+			document = docs.LookupDocument(doc);
+			if(document == null)
 			{
-				tmpObj = new Document(doc);
-				docs.AddDocument(doc, tmpObj);
+				document = new Document(doc);
+				docs.AddDocument(doc, document);
 			}
-			return tmpObj;
+			return document;
 		}
 
 		internal unsafe IcApDocument* GetImpObj()
 		{
-			IntPtr unmanagedObject = UnmanagedObject;
-			return (IcApDocument*) unmanagedObject.ToPointer();
+			return (IcApDocument*) UnmanagedObject.ToPointer();
 		}
 
 		internal unsafe void Veto()
@@ -598,16 +597,16 @@ namespace LanlaZa.ApplicationServices
 			get { return m_userData; }
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			try
 			{
-				if(A_0)
+				if(disposing)
 					NativeDispose();
 			}
 			finally
 			{
-				base.Dispose(A_0);
+				base.Dispose(disposing);
 			}
 		}
 	}

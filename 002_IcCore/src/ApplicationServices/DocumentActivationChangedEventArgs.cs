@@ -24,9 +24,9 @@ namespace LanlaZa.ApplicationServices
 			[return:MarshalAs(UnmanagedType.U1)]
 			get { return mblnNewValue; }
 		}
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if(A_0)
+			if(disposing)
 				NativeDispose();
 		}
 		public void Dispose()

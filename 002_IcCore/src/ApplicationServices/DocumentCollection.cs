@@ -62,8 +62,7 @@ namespace LanlaZa.ApplicationServices
                 documentCollectionEventHandler = (m_pDocumentActivated = (DocumentCollectionEventHandler)Delegate.Remove(documentCollectionEventHandler, value));
                 if (!wasEmpty && documentCollectionEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -109,8 +108,7 @@ namespace LanlaZa.ApplicationServices
                 documentActivationChangedEventHandler = (m_pDocumentActivationChanged = (DocumentActivationChangedEventHandler)Delegate.Remove(documentActivationChangedEventHandler, value));
                 if (!wasEmpty && documentActivationChangedEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -156,8 +154,7 @@ namespace LanlaZa.ApplicationServices
                 documentCollectionEventHandler = (m_pDocumentBecameCurrent = (DocumentCollectionEventHandler)Delegate.Remove(documentCollectionEventHandler, value));
                 if (!wasEmpty && documentCollectionEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -203,8 +200,7 @@ namespace LanlaZa.ApplicationServices
                 documentCollectionEventHandler = (m_pDocumentCreated = (DocumentCollectionEventHandler)Delegate.Remove(documentCollectionEventHandler, value));
                 if (!wasEmpty && documentCollectionEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -250,8 +246,7 @@ namespace LanlaZa.ApplicationServices
                 documentCollectionEventHandler = (m_pDocumentCreateStarted = (DocumentCollectionEventHandler)Delegate.Remove(documentCollectionEventHandler, value));
                 if (!wasEmpty && documentCollectionEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -297,8 +292,7 @@ namespace LanlaZa.ApplicationServices
                 documentCollectionEventHandler = (m_pDocumentCreationCanceled = (DocumentCollectionEventHandler)Delegate.Remove(documentCollectionEventHandler, value));
                 if (!wasEmpty && documentCollectionEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -344,8 +338,7 @@ namespace LanlaZa.ApplicationServices
                 documentDestroyedEventHandler = (m_pDocumentDestroyed = (DocumentDestroyedEventHandler)Delegate.Remove(documentDestroyedEventHandler, value));
                 if (!wasEmpty && documentDestroyedEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -391,8 +384,7 @@ namespace LanlaZa.ApplicationServices
                 documentLockModeChangedEventHandler = (m_pDocumentLockModeChanged = (DocumentLockModeChangedEventHandler)Delegate.Remove(documentLockModeChangedEventHandler, value));
                 if (!wasEmpty && documentLockModeChangedEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -438,8 +430,7 @@ namespace LanlaZa.ApplicationServices
                 documentLockModeChangeVetoedEventHandler = (m_pDocumentLockModeChangeVetoed = (DocumentLockModeChangeVetoedEventHandler)Delegate.Remove(documentLockModeChangeVetoedEventHandler, value));
                 if (!wasEmpty && documentLockModeChangeVetoedEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -485,8 +476,7 @@ namespace LanlaZa.ApplicationServices
                 documentLockModeWillChangeEventHandler = (m_pDocumentLockModeWillChange = (DocumentLockModeWillChangeEventHandler)Delegate.Remove(documentLockModeWillChangeEventHandler, value));
                 if (!wasEmpty && documentLockModeWillChangeEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -532,8 +522,7 @@ namespace LanlaZa.ApplicationServices
                 documentCollectionEventHandler = (m_pDocumentToBeActivated = (DocumentCollectionEventHandler)Delegate.Remove(documentCollectionEventHandler, value));
                 if (!wasEmpty && documentCollectionEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -579,8 +568,7 @@ namespace LanlaZa.ApplicationServices
                 documentCollectionEventHandler = (m_pDocumentToBeDeactivated = (DocumentCollectionEventHandler)Delegate.Remove(documentCollectionEventHandler, value));
                 if (!wasEmpty && documentCollectionEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -626,8 +614,7 @@ namespace LanlaZa.ApplicationServices
                 documentCollectionEventHandler = (m_pDocumentToBeDestroyed = (DocumentCollectionEventHandler)Delegate.Remove(documentCollectionEventHandler, value));
                 if (!wasEmpty && documentCollectionEventHandler == null)
                 {
-                    int num = (intRefCountDocManager = intRefCountDocManager - 1);
-                    if (num <= 0)
+                    if (--intRefCountDocManager <= 0)
                     {
                         RemoveReactorsDocManager();
                     }
@@ -688,10 +675,10 @@ namespace LanlaZa.ApplicationServices
 
         internal unsafe void RemoveReactorsDocManager()
         {
-            DocManagerReactorsHolder* ptr = mobjDocManagerReactors;
-            if (ptr != null)
+            DocManagerReactorsHolder* pHolder = mobjDocManagerReactors;
+            if (pHolder != null)
             {
-                DocManagerReactorsHolder* ptr2 = ptr;
+                DocManagerReactorsHolder* ptr2 = pHolder;
                 Module1.DestructDocManagerReactorsHolder(ptr2);
                 Module1.delete(ptr2, 8uL);
                 mobjDocManagerReactors = null;
@@ -703,21 +690,21 @@ namespace LanlaZa.ApplicationServices
         {
             if (mobjDocManagerReactors == null)
             {
-                DocManagerReactorsHolder* ptr = (DocManagerReactorsHolder*)Module1.@new(8uL);
+                DocManagerReactorsHolder* pHolder = (DocManagerReactorsHolder*)Module1.@new(8uL);
                 checked
                 {
-                    bool flag = default(bool);
+                    bool bConstructed = default(bool);
                     try
                     {
-                        DocManagerReactorsHolder* ptr2 = ((ptr != null) ? Module1.ConstructDocManagerReactorsHolder(ptr, this) : null);
-                        flag = true;
-                        mobjDocManagerReactors = ptr2;
+                        DocManagerReactorsHolder* pConstructed = ((pHolder != null) ? Module1.ConstructDocManagerReactorsHolder(pHolder, this) : null);
+                        bConstructed = true;
+                        mobjDocManagerReactors = pConstructed;
                     }
                     finally
                     {
-                        if (!flag)
+                        if (!bConstructed)
                         {
-                            Module1.delete(ptr, 8uL);
+                            Module1.delete(pHolder, 8uL);
                         }
                     }
                 }

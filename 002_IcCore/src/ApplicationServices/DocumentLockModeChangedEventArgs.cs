@@ -71,10 +71,10 @@ namespace LanlaZa.ApplicationServices
 
 		public void Veto()
 		{
-			DocumentCollection DM = Core.Application.DocumentManager;
-			if (DM != null)
+			DocumentCollection documentManager = Core.Application.DocumentManager;
+			if (documentManager != null)
 			{
-				DM.Veto();
+				documentManager.Veto();
 			}
 		}
 

@@ -18,9 +18,7 @@ namespace LanlaZa.ApplicationServices
             string key = new string(Module1.getRegistryICADRootL());
             checked
             {
-                IConfigurationSection result;
-                result = new ConfigurationSectionOnRegistry(-2147483647L, key + "\\Profiles\\" + Core.Application.GetSystemVariable("CPROFILE"), false);
-                return result;
+                return new ConfigurationSectionOnRegistry(ConfigurationSectionOnRegistry.HKEY_CURRENT_USER, key + "\\Profiles\\" + Core.Application.GetSystemVariable("CPROFILE"), false);
             }
         }
 
@@ -29,9 +27,7 @@ namespace LanlaZa.ApplicationServices
             string key = new string(Module1.getRegistryICADRootL());
             checked
             {
-                IConfigurationSection result;
-                result = new ConfigurationSectionOnRegistry(-2147483647L, key + "\\Profiles\\" + Core.Application.GetSystemVariable("CPROFILE") + "\\Dialogs\\" + dialog.GetType().FullName, false);
-                return result;
+                return new ConfigurationSectionOnRegistry(ConfigurationSectionOnRegistry.HKEY_CURRENT_USER, key + "\\Profiles\\" + Core.Application.GetSystemVariable("CPROFILE") + "\\Dialogs\\" + dialog.GetType().FullName, false);
             }
         }
 
@@ -40,9 +36,7 @@ namespace LanlaZa.ApplicationServices
             string key = new string(Module1.getRegistryICADRootL());
             checked
             {
-                IConfigurationSection result;
-                result = new ConfigurationSectionOnRegistry(-2147483647L, key, false);
-                return result;
+                return new ConfigurationSectionOnRegistry(ConfigurationSectionOnRegistry.HKEY_CURRENT_USER, key, false);
             }
         }
     }

@@ -1522,8 +1522,7 @@ namespace LanlaZa.EditorInput {
 		}
 
 		internal static Editor Create(_ApplicationServices.Document objDocument) {
-			Editor retObject = new Editor(objDocument);
-			return retObject;
+			return new Editor(objDocument);
 		}
 
 
@@ -1532,7 +1531,7 @@ namespace LanlaZa.EditorInput {
 			PointerFilterHolder* pPFilterHolder = m_PointFilterHolder;
 			if (null != pPFilterHolder) {
 				Module1.DestructPointerFilterHolder(pPFilterHolder);
-				Module1.delete((void*)pPFilterHolder, 16ul);
+				Module1.delete(pPFilterHolder, 16ul);
 				m_PointFilterHolder = (PointerFilterHolder*)0;
 			}
 			GC.KeepAlive(this);
@@ -1544,16 +1543,16 @@ namespace LanlaZa.EditorInput {
 				bool isFailed = true;
 				try {
 					if (null != pPFilterHolder) {
-						PointerFilterHolder* pPFilterholder = Module1.ConstructPointerFilterHolder(pPFilterHolder, this);
+						PointerFilterHolder* pConstructed = Module1.ConstructPointerFilterHolder(pPFilterHolder, this);
 						isFailed = false;
-						m_PointFilterHolder = pPFilterholder;
+						m_PointFilterHolder = pConstructed;
 					} else {
 						m_PointFilterHolder = (PointerFilterHolder*)0;
 						isFailed = false;
 					}
 				} finally {
 					if (isFailed)
-						Module1.delete((void*)pPFilterHolder, 16ul);
+						Module1.delete(pPFilterHolder, 16ul);
 				}
 			}
 			GC.KeepAlive(this);
@@ -1563,7 +1562,7 @@ namespace LanlaZa.EditorInput {
 			PointerMonitorHolder* pPMonitorHolder = m_PointMonitorHolder;
 			if (null != pPMonitorHolder) {
 				Module1.DestructPointerMonitorHolder(pPMonitorHolder);
-				Module1.delete((void*)pPMonitorHolder, 16ul);
+				Module1.delete(pPMonitorHolder, 16ul);
 				m_PointMonitorHolder = (PointerMonitorHolder*)0;
 			}
 			GC.KeepAlive(this);
@@ -1575,26 +1574,26 @@ namespace LanlaZa.EditorInput {
 				bool isFailed = true;
 				try {
 					if (null != pPMonitorHolder) {
-						PointerMonitorHolder* pPMonitorholder = Module1.ConstructPointerMonitorHolder(pPMonitorHolder, this);
+						PointerMonitorHolder* pConstructed = Module1.ConstructPointerMonitorHolder(pPMonitorHolder, this);
 						isFailed = false;
-						m_PointMonitorHolder = pPMonitorholder;
+						m_PointMonitorHolder = pConstructed;
 					} else {
 						m_PointMonitorHolder = (PointerMonitorHolder*)0;
 						isFailed = false;
 					}
 				} finally {
 					if (isFailed)
-						Module1.delete((void*)pPMonitorHolder, 16ul);
+						Module1.delete(pPMonitorHolder, 16ul);
 				}
 			}
 			GC.KeepAlive(this);
 		}
 
 		internal unsafe void RemoveReactorsSelection() {
-			SelectionFilterHolder* pPMonitorHolder = m_SelectionFilterHolder;
-			if (null != pPMonitorHolder) {
-				Module1.DestructSelectionFilterHolder(pPMonitorHolder);
-				Module1.delete((void*)pPMonitorHolder, 16ul);
+			SelectionFilterHolder* pSFilterHolder = m_SelectionFilterHolder;
+			if (null != pSFilterHolder) {
+				Module1.DestructSelectionFilterHolder(pSFilterHolder);
+				Module1.delete(pSFilterHolder, 16ul);
 				m_SelectionFilterHolder = (SelectionFilterHolder*)0;
 			}
 			GC.KeepAlive(this);
@@ -1602,20 +1601,20 @@ namespace LanlaZa.EditorInput {
 		internal unsafe void SetReactorsSelection() {
 			if (null == m_SelectionFilterHolder) {
 				RemoveReactorsSelection();
-				SelectionFilterHolder* pPMonitorHolder = (SelectionFilterHolder*)Module1.@new(16ul);
+				SelectionFilterHolder* pSFilterHolder = (SelectionFilterHolder*)Module1.@new(16ul);
 				bool isFailed = true;
 				try {
-					if (null != pPMonitorHolder) {
-						SelectionFilterHolder* pPMonitorholder = Module1.ConstructSelectionFilterHolder(pPMonitorHolder, this);
+					if (null != pSFilterHolder) {
+						SelectionFilterHolder* pConstructed = Module1.ConstructSelectionFilterHolder(pSFilterHolder, this);
 						isFailed = false;
-						m_SelectionFilterHolder = pPMonitorholder;
+						m_SelectionFilterHolder = pConstructed;
 					} else {
 						m_SelectionFilterHolder = (SelectionFilterHolder*)0;
 						isFailed = false;
 					}
 				} finally {
 					if (isFailed)
-						Module1.delete((void*)pPMonitorHolder, 16ul);
+						Module1.delete(pSFilterHolder, 16ul);
 				}
 			}
 			GC.KeepAlive(this);
@@ -1986,8 +1985,7 @@ namespace LanlaZa.EditorInput {
 		/// </summary>
 		/// <param name="value">The new current view.</param>
 		public unsafe void SetCurrentView(Teigha.DatabaseServices.ViewTableRecord value) {
-			IntPtr unmanagedObject = value.UnmanagedObject;
-			Module1.icedSetCurrentView((OdDbViewTableRecord*)unmanagedObject.ToPointer(), 0);
+			Module1.icedSetCurrentView((OdDbViewTableRecord*)value.UnmanagedObject.ToPointer(), 0);
 			GC.KeepAlive(this);
 		}
 

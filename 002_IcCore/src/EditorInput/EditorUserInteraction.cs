@@ -43,9 +43,7 @@ namespace LanlaZa.EditorInput
 				throw new ArgumentException("Window is not active");
 			}
 
-			IntPtr ptrOwner = wiHelper.Owner;
-
-			mptrOwner = ptrOwner;
+			mptrOwner = wiHelper.Owner;
 			mblnDisposed = false;
 			mobjWindow = window;
 			mblnEnable = IsWindowEnabled(mptrOwner);

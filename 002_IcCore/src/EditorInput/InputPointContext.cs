@@ -72,9 +72,9 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				int PointHistoryBits = IcEdInputPoint.history(m_pInputPoint);
+				int history = IcEdInputPoint.history(m_pInputPoint);
 				GC.KeepAlive(this);
-				return(PointHistoryBits)PointHistoryBits;
+				return(PointHistoryBits)history;
 			}
 		}
 

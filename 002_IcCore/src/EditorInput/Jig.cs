@@ -16,7 +16,7 @@ namespace LanlaZa.EditorInput
         protected unsafe Jig()
         {
             this.m_pImp = null;
-            this.m_prompt = null;
+            this.m_prompts = null;
         }
         protected virtual DynamicDimensionDataCollection GetDynamicDimensionData(double dimScale)
         {
@@ -40,11 +40,11 @@ namespace LanlaZa.EditorInput
         {
             get
             {
-                if (this.m_prompt == null)
+                if (this.m_prompts == null)
                 {
-                    this.m_prompt = new JigPrompts(this);
+                    this.m_prompts = new JigPrompts(this);
                 }
-                return this.m_prompt;
+                return this.m_prompts;
             }
         }
 
@@ -68,6 +68,6 @@ namespace LanlaZa.EditorInput
 
         private unsafe IcEdJig* m_pImp;
 
-        private JigPrompts m_prompt;
+        private JigPrompts m_prompts;
     }
 }

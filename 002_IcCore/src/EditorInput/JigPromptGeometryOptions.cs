@@ -10,7 +10,7 @@ namespace LanlaZa.EditorInput
 
         private void Initialize()
         {
-            this.m_useRobberBand = true;
+            this.m_useRubberBand = true;
             this.m_RubberBandColorIndex = 255;
         }
 
@@ -20,7 +20,7 @@ namespace LanlaZa.EditorInput
             bool flag = false;
             try
             {
-                this.m_useRobberBand = true;
+                this.m_useRubberBand = true;
                 this.m_RubberBandColorIndex = 255;
                 flag = true;
             }
@@ -38,7 +38,7 @@ namespace LanlaZa.EditorInput
             bool flag = false;
             try
             {
-                this.m_useRobberBand = true;
+                this.m_useRubberBand = true;
                 this.m_RubberBandColorIndex = 255;
                 flag = true;
             }
@@ -56,7 +56,7 @@ namespace LanlaZa.EditorInput
             bool flag = false;
             try
             {
-                this.m_useRobberBand = true;
+                this.m_useRubberBand = true;
                 this.m_RubberBandColorIndex = 255;
                 flag = true;
             }
@@ -97,11 +97,11 @@ namespace LanlaZa.EditorInput
         {
             get
             {
-                return this.m_useRobberBand;
+                return this.m_useRubberBand;
             }
             set
             {
-                this.m_useRobberBand = value;
+                this.m_useRubberBand = value;
             }
         }
 
@@ -140,7 +140,7 @@ namespace LanlaZa.EditorInput
 
         private bool m_useBasePoint;
 
-        private bool m_useRobberBand;
+        private bool m_useRubberBand;
 
         private int m_RubberBandColorIndex;
     }

@@ -13,7 +13,7 @@ namespace LanlaZa.EditorInput
             try
             {
                 this.m_cursorType = CursorType.Crosshair;
-                this.m_uic = UserInputControls.Accept3dCoordinates;
+                this.m_userInputControls = UserInputControls.Accept3dCoordinates;
                 flag = true;
             }
             finally
@@ -32,7 +32,7 @@ namespace LanlaZa.EditorInput
             try
             {
                 this.m_cursorType = CursorType.Crosshair;
-                this.m_uic = UserInputControls.Accept3dCoordinates;
+                this.m_userInputControls = UserInputControls.Accept3dCoordinates;
                 flag = true;
             }
             finally
@@ -51,7 +51,7 @@ namespace LanlaZa.EditorInput
             try
             {
                 this.m_cursorType = CursorType.Crosshair;
-                this.m_uic = UserInputControls.Accept3dCoordinates;
+                this.m_userInputControls = UserInputControls.Accept3dCoordinates;
                 flag = true;
             }
             finally
@@ -109,7 +109,7 @@ namespace LanlaZa.EditorInput
         protected internal void CommonInit()
         {
             this.m_cursorType = CursorType.Crosshair;
-            this.m_uic = UserInputControls.Accept3dCoordinates;
+            this.m_userInputControls = UserInputControls.Accept3dCoordinates;
         }
 
         public CursorType Cursor
@@ -128,11 +128,11 @@ namespace LanlaZa.EditorInput
         {
             get
             {
-                return this.m_uic;
+                return this.m_userInputControls;
             }
             set
             {
-                this.m_uic = value;
+                this.m_userInputControls = value;
             }
         }
 
@@ -157,6 +157,6 @@ namespace LanlaZa.EditorInput
 
         private CursorType m_cursorType;
 
-        private UserInputControls m_uic;
+        private UserInputControls m_userInputControls;
     }
 }

@@ -35,7 +35,7 @@ namespace LanlaZa.EditorInput
 		{
 			int num;
 			int num1 = 0;
-			if ((userInputControls & 1) == 0)
+			if ((userInputControls & (int)UserInputControls.GovernedByOrthoMode) == 0)
 			{
 				num = 4194304;
 			}
@@ -44,47 +44,47 @@ namespace LanlaZa.EditorInput
 				num = 0;
 			}
 			num1 = num;
-			if ((userInputControls & 2) == 0)
+			if ((userInputControls & (int)UserInputControls.NullResponseAccepted) == 0)
 			{
 				num1 = num1 + 256;
 			}
-			if ((userInputControls & 4) != 0)
+			if ((userInputControls & (int)UserInputControls.DontEchoCancelForCtrlC) != 0)
 			{
 				num1 = num1 + 262144;
 			}
-			if ((userInputControls & 8) != 0)
+			if ((userInputControls & (int)UserInputControls.DontUpdateLastPoint) != 0)
 			{
 				num1 = num1 + 524288;
 			}
-			if ((userInputControls & 16) != 0)
+			if ((userInputControls & (int)UserInputControls.NoDwgLimitsChecking) != 0)
 			{
 				num1 = num1 + 8;
 			}
-			if ((userInputControls & 32) != 0)
+			if ((userInputControls & (int)UserInputControls.NoZeroResponseAccepted) != 0)
 			{
 				num1 = num1 + 2;
 			}
-			if ((userInputControls & 64) != 0)
+			if ((userInputControls & (int)UserInputControls.NoNegativeResponseAccepted) != 0)
 			{
 				num1 = num1 + 4;
 			}
-			if ((userInputControls & 128) == 0)
+			if ((userInputControls & (int)UserInputControls.Accept3dCoordinates) == 0)
 			{
 				num1 = num1 + 64;
 			}
-			if ((userInputControls & 256) != 0)
+			if ((userInputControls & (int)UserInputControls.AcceptMouseUpAsPoint) != 0)
 			{
 				num1 = num1 + 131072;
 			}
-			if ((userInputControls & 1024) == 0)
+			if ((userInputControls & (int)UserInputControls.InitialBlankTerminatesInput) == 0)
 			{
 				num1 = num1 + 1;
 			}
-			if ((userInputControls & 2048) != 0)
+			if ((userInputControls & (int)UserInputControls.AcceptOtherInputString) != 0)
 			{
 				num1 = num1 + 128;
 			}
-			if ((userInputControls & 32768) != 0)
+			if ((userInputControls & (int)UserInputControls.UseBasePointElevation) != 0)
 			{
 				num1 = num1 + 65536;
 			}

@@ -64,12 +64,12 @@ namespace LanlaZa.EditorInput
 			}
 		}
 
-		internal PromptCornerOptions(Point3d pointIn, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords)
+		internal PromptCornerOptions(Point3d basePoint, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords)
 		{
 			bool flag = false;
 			try
 			{
-				this.m_basePoint = pointIn;
+				this.m_basePoint = basePoint;
 				flag = true;
 			}
 			finally

@@ -12,13 +12,13 @@ namespace LanlaZa.EditorInput
 
 		private bool m_useBasePoint;
 
-		internal PromptDistanceOptions(Point3d pointIn, [MarshalAs(UnmanagedType.U1)] bool useBasePoint, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords)
+		internal PromptDistanceOptions(Point3d basePoint, [MarshalAs(UnmanagedType.U1)] bool useBasePoint, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords)
 		{
 			bool flag = false;
 			try
 			{
 				this.m_useBasePoint = useBasePoint;
-				this.m_basePoint = pointIn;
+				this.m_basePoint = basePoint;
 				flag = true;
 			}
 			finally

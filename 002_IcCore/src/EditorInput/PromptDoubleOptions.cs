@@ -37,7 +37,7 @@ namespace LanlaZa.EditorInput
 		{
 		}
 
-		internal PromptDoubleOptions(double defval, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords, defval)
+		internal PromptDoubleOptions(double defaultValue, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords, defaultValue)
 		{
 		}
 

@@ -80,7 +80,7 @@ namespace LanlaZa.EditorInput
 
 		internal unsafe PromptResult DoIt()
 		{
-			callback = m_callback;
+			s_dragCallback = m_callback;
 			DragSamplerType sampler = new DragSamplerType(Sample);
 			Point3d value;
 			string result;
@@ -89,14 +89,14 @@ namespace LanlaZa.EditorInput
 			return new PromptPointResult(status, result, value);
 		}
 
-		// The drag's sampler: the callback's answer for the point, its matrix written back: moved (5100), no change (5000) or cancel.
+		// The drag's sampler: the callback's answer for the point, its matrix written back: moved (PromptStatus.OK), no change (PromptStatus.None) or cancel (PromptStatus.Cancel).
 		unsafe private static int Sample(double* pt, DragSampleInfo* mt)
 		{
-			SamplerStatus status = callback(new Point3d(pt[0], pt[1], pt[2]), ref *(Matrix3d*)mt);
-			return status == SamplerStatus.OK ? 5100 : status == SamplerStatus.NoChange ? 5000 : -5002;
+			SamplerStatus status = s_dragCallback(new Point3d(pt[0], pt[1], pt[2]), ref *(Matrix3d*)mt);
+			return status == SamplerStatus.OK ? (int)PromptStatus.OK : status == SamplerStatus.NoChange ? (int)PromptStatus.None : (int)PromptStatus.Cancel;
 		}
 
 		unsafe private delegate int DragSamplerType(double* pt, DragSampleInfo* mt);
-		unsafe internal static DragCallback callback = null;
+		unsafe internal static DragCallback s_dragCallback = null;
 	}
 }

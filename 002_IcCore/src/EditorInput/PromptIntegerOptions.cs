@@ -50,8 +50,8 @@ namespace LanlaZa.EditorInput
 			bool flag = false;
 			try
 			{
-				this.m_lowerLimit = -2147483648;
-				this.m_upperLimit = 2147483647;
+				this.m_lowerLimit = int.MinValue;
+				this.m_upperLimit = int.MaxValue;
 				flag = true;
 			}
 			finally
@@ -68,8 +68,8 @@ namespace LanlaZa.EditorInput
 			bool flag = false;
 			try
 			{
-				this.m_lowerLimit = -2147483648;
-				this.m_upperLimit = 2147483647;
+				this.m_lowerLimit = int.MinValue;
+				this.m_upperLimit = int.MaxValue;
 				flag = true;
 			}
 			finally
@@ -81,10 +81,10 @@ namespace LanlaZa.EditorInput
 			}
 		}
 
-		internal PromptIntegerOptions(int defVal, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords, defVal)
+		internal PromptIntegerOptions(int defaultValue, string promptString, int initGetFlags, string keywords) : base(promptString, initGetFlags, keywords, defaultValue)
 		{
-			this.m_lowerLimit = -2147483648;
-			this.m_upperLimit = 2147483647;
+			this.m_lowerLimit = int.MinValue;
+			this.m_upperLimit = int.MaxValue;
 		}
 
 		public int DefaultValue

@@ -44,12 +44,12 @@ namespace LanlaZa.EditorInput
 			}
 		}
 
-		internal PromptNestedEntityOptions(string promptString, [MarshalAs(UnmanagedType.U1)] bool pickFlag, int initGetFlags, string pKeywords) : base(promptString, initGetFlags, pKeywords)
+		internal PromptNestedEntityOptions(string promptString, [MarshalAs(UnmanagedType.U1)] bool useNonInteractivePickPoint, int initGetFlags, string pKeywords) : base(promptString, initGetFlags, pKeywords)
 		{
 			bool flag = false;
 			try
 			{
-				this.UseNonInteractivePickPoint = pickFlag;
+				this.UseNonInteractivePickPoint = useNonInteractivePickPoint;
 				flag = true;
 			}
 			finally

@@ -8,14 +8,14 @@ namespace LanlaZa.EditorInput
 	{
 		private ObjectId[] m_containers;
 
-		private Matrix3d m_mat;
+		private Matrix3d m_transform;
 
-		internal PromptNestedEntityResult(PromptStatus status, string result, ObjectId value, Point3d pickPoint, Matrix3d mat, ObjectId[] containers) : base(status, result, value, pickPoint)
+		internal PromptNestedEntityResult(PromptStatus status, string result, ObjectId value, Point3d pickPoint, Matrix3d transform, ObjectId[] containers) : base(status, result, value, pickPoint)
 		{
 			bool flag = false;
 			try
 			{
-				this.m_mat = mat;
+				this.m_transform = transform;
 				this.m_containers = containers;
 				flag = true;
 			}
@@ -43,7 +43,7 @@ namespace LanlaZa.EditorInput
 			object[] args = new object[3];
 			string baseText = base.ToString(provider);
 			args[0] = baseText;
-			string matrixText = this.m_mat.ToString(provider);
+			string matrixText = this.m_transform.ToString(provider);
 			args[1] = matrixText;
 			ObjectId[] containers = this.m_containers;
 			args[2] = ((containers != null) ? containers.ToString() : "");
@@ -54,7 +54,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				return this.m_mat;
+				return this.m_transform;
 			}
 		}
 	}

@@ -31,8 +31,8 @@ namespace LanlaZa.EditorInput
 		{
 		}
 
-		/// <param name="defVal">The default value, boxed as the prompt's value type (double or int); null if none.</param>
-		internal PromptNumericalOptions(string promptString, int initGetFlags, string keywords, object defVal) : base(promptString, initGetFlags, keywords, defVal)
+		/// <param name="defaultValue">The default value, boxed as the prompt's value type (double or int); null if none.</param>
+		internal PromptNumericalOptions(string promptString, int initGetFlags, string keywords, object defaultValue) : base(promptString, initGetFlags, keywords, defaultValue)
 		{
 			this.m_allowZero = (initGetFlags & 2) == 0;
 			this.m_allowNegative = (initGetFlags & 4) == 0;

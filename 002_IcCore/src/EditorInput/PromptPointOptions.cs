@@ -34,7 +34,7 @@ namespace LanlaZa.EditorInput
 		{
 		}
 
-		internal PromptPointOptions(Point3d pointIn, [MarshalAs(UnmanagedType.U1)] bool useBasePoint, string promptString, int initGetFlags, string keywords) : base(pointIn, promptString, initGetFlags, keywords)
+		internal PromptPointOptions(Point3d basePoint, [MarshalAs(UnmanagedType.U1)] bool useBasePoint, string promptString, int initGetFlags, string keywords) : base(basePoint, promptString, initGetFlags, keywords)
 		{
 			bool flag = false;
 			try

@@ -24,22 +24,22 @@ namespace LanlaZa.EditorInput
 		{
 			switch (retcode)
 			{
-				case 5100:
+				case (int)PromptStatus.OK:
 					m_status = PromptStatus.OK;
 					break;
-				case 5000:
+				case (int)PromptStatus.None:
 					m_status = PromptStatus.None;
 					break;
-				case -5005:
+				case (int)PromptStatus.Keyword:
 					m_status = PromptStatus.Keyword;
 					break;
-				case -5002:
+				case (int)PromptStatus.Cancel:
 					m_status = PromptStatus.Cancel;
 					break;
-				case 5027:
+				case (int)PromptStatus.Modeless:
 					m_status = PromptStatus.Modeless;
 					break;
-				case 5028:
+				case (int)PromptStatus.Other:
 					m_status = PromptStatus.Other;
 					break;
 				default:

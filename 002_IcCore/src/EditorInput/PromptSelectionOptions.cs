@@ -35,29 +35,29 @@ namespace LanlaZa.EditorInput
     public PromptSelectionOptions()
     { }
 
-    internal PromptSelectionOptions(string pPrompt, int initGetFlags, string pKeywords, string pSSControls)
+    internal PromptSelectionOptions(string pPrompt, int initGetFlags, string pKeywords, string selectionModes)
 		{
 			if (pKeywords != null)
 				this.SetKeywords(pPrompt, pKeywords);
-      if (pSSControls.IndexOf(":D") >= 0)
+      if (selectionModes.IndexOf(":D") >= 0)
         this.m_allowDuplicates = true;
-      if (pSSControls.IndexOf(":A") >= 0)
+      if (selectionModes.IndexOf(":A") >= 0)
         this.m_singlePickInSpace = true;
-      if (pSSControls.IndexOf(":E") >= 0)
+      if (selectionModes.IndexOf(":E") >= 0)
         this.m_everythingInAperture = true;
-      if (pSSControls.IndexOf(":N") >= 0)
+      if (selectionModes.IndexOf(":N") >= 0)
         this.m_prepareOptionalDetails = true;
-      if (pSSControls.IndexOf(":S") >= 0)
+      if (selectionModes.IndexOf(":S") >= 0)
         this.m_singleOnly = true;
-      if (pSSControls.IndexOf(":U") >= 0)
+      if (selectionModes.IndexOf(":U") >= 0)
         this.m_allowSubSelections = true;
-      if (pSSControls.IndexOf(":V") >= 0)
+      if (selectionModes.IndexOf(":V") >= 0)
         this.m_forceSubSelections = true;
-			if (pSSControls.IndexOf (":L") >= 0)
+			if (selectionModes.IndexOf (":L") >= 0)
 				this.m_rejectObjectsOnLockedLayers = true;
-			if (pSSControls.IndexOf (":C") >= 0)
+			if (selectionModes.IndexOf (":C") >= 0)
 				this.m_rejectObjectInNonCurrentSpace = true;
-			if (pSSControls.IndexOf (":P") >= 0)
+			if (selectionModes.IndexOf (":P") >= 0)
 				this.m_rejectPaperspaceViewport = true;
 		}
 	  #endregion

@@ -26,16 +26,16 @@ namespace LanlaZa.EditorInput
 			m_status = PromptStatus.Error;
 			switch (intCode)
 			{
-				case -5002:
+				case (int)PromptStatus.Cancel:
 					m_status = PromptStatus.Cancel;
 					break;
-				case 5000:
+				case (int)PromptStatus.None:
 					m_status = PromptStatus.None;
 					break;
-				case 5027:
+				case (int)PromptStatus.Modeless:
 					m_status = PromptStatus.Modeless;
 					break;
-				case 5100:
+				case (int)PromptStatus.OK:
 					m_status = PromptStatus.OK;
 					break;
 				default: break;

@@ -22,12 +22,12 @@ namespace LanlaZa.EditorInput
 		private SelectedSubObject[]	m_subentities = null;
 
 		/// <summary />
-		public SelectedObject(ObjectId id, System.Collections.Generic.List<ObjectId> idsList, ValueType mtrEcsToWcs, SelectionMethod method, IntPtr gsMarker)
+		public SelectedObject(ObjectId id, System.Collections.Generic.List<ObjectId> containers, ValueType transform, SelectionMethod method, IntPtr gsMarker)
 		{
 			m_id = id;
 			m_method = method;
 			m_gsMarker = gsMarker;
-			m_details = new SelectionDetails(idsList, mtrEcsToWcs);
+			m_details = new SelectionDetails(containers, transform);
 			m_subentities = null;
 		}
 
@@ -79,7 +79,7 @@ namespace LanlaZa.EditorInput
 				for (int i = 0; i < m_subentities.Length; ++i)
 				{
 					sb.Append(",");
-					SelectedSubObject subentitySelection = m_subentities[i] as SelectedSubObject;
+					SelectedSubObject subentitySelection = m_subentities[i];
 					if (subentitySelection != null)
 						sb.Append(subentitySelection.ToString(provider));
 				}
@@ -105,7 +105,7 @@ namespace LanlaZa.EditorInput
 		/// </summary>
 		public unsafe Int32 GraphicsSystemMarker
 		{
-			get { Int32 id = (int)m_gsMarker.ToPointer(); GC.KeepAlive(this); return id; }
+			get { Int32 marker = (int)m_gsMarker.ToPointer(); GC.KeepAlive(this); return marker; }
 		}
 		/// <summary>
 		/// The GraphicsSystem Marker of the selected entity.

@@ -82,7 +82,7 @@ namespace LanlaZa.EditorInput
     /// </summary>
     public unsafe Int32 GraphicsSystemMarker
     {
-      get { Int32 id = (int)m_gsMarker.ToPointer(); GC.KeepAlive(this); return id; }
+      get { Int32 marker = (int)m_gsMarker.ToPointer(); GC.KeepAlive(this); return marker; }
     }
     /// <summary>
     /// The GraphicsSystem Marker of the selected entity.

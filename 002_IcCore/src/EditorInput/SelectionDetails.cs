@@ -11,7 +11,7 @@ namespace LanlaZa.EditorInput
 	{
 		private ObjectId[] m_containers;
 
-		private Matrix3d m_mat;
+		private Matrix3d m_transform;
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
@@ -21,10 +21,10 @@ namespace LanlaZa.EditorInput
 			}
 		}
 
-		internal SelectionDetails(List<ObjectId> idsList, ValueType mtrEcsToWcs)
+		internal SelectionDetails(List<ObjectId> containers, ValueType transform)
 		{
-			this.m_mat = (Matrix3d)mtrEcsToWcs;
-			this.m_containers = idsList.ToArray();
+			this.m_transform = (Matrix3d)transform;
+			this.m_containers = containers.ToArray();
 		}
 
 		public ObjectId[] GetContainers()
@@ -36,7 +36,7 @@ namespace LanlaZa.EditorInput
 		{
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("(");
-			stringBuilder.Append(this.m_mat.ToString(provider));
+			stringBuilder.Append(this.m_transform.ToString(provider));
 			ObjectId[] containers = this.m_containers;
 			int i = 0;
 			if (0 < containers.Length)
@@ -71,7 +71,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				return this.m_mat;
+				return this.m_transform;
 			}
 		}
 

@@ -15,7 +15,7 @@ namespace LanlaZa.EditorInput
 		private AdsName m_adsName;
 		private int m_count;
 		private ObjectId[] m_ids;
-		private ArrayList m_imp;
+		private ArrayList m_selectedObjects;
 
 		SelectionMethod GetSelectionMethod(IcEdSelectionSetEnums.SelectionSetMethod selectionMode)
 		{
@@ -59,14 +59,14 @@ namespace LanlaZa.EditorInput
 			bool okay = false;
 			try
 			{
-				m_imp = new ArrayList();
+				m_selectedObjects = new ArrayList();
 				m_ids = ids;
 				m_count = ids.Length;
 
 				m_adsName = new AdsName();
 
 				for (int i = 0; i < m_count; i++)
-					m_imp.Add(new SelectedObject(ids[i], SelectionMethod.Unavailable, IntPtr.Zero));
+					m_selectedObjects.Add(new SelectedObject(ids[i], SelectionMethod.Unavailable, IntPtr.Zero));
 
 				okay = true;
 			}
@@ -80,7 +80,7 @@ namespace LanlaZa.EditorInput
 			bool okay = false;
 			try
 			{
-				m_imp = new ArrayList();
+				m_selectedObjects = new ArrayList();
 				m_adsName = new AdsName();
 
 				int length = IcDwgSelectionSetResultInterface.length(result);
@@ -105,10 +105,10 @@ namespace LanlaZa.EditorInput
 						List<ObjectId> containers = new List<ObjectId>();
 						Matrix3d xform;
 						IcDwgSelectionSetResultInterface.details(result, i, containers, out xform);
-						m_imp.Add(new SelectedObject(id, containers, xform, method, IntPtr.Zero));
+						m_selectedObjects.Add(new SelectedObject(id, containers, xform, method, IntPtr.Zero));
 					}
 					else
-						m_imp.Add(new SelectedObject(id, method, IntPtr.Zero));
+						m_selectedObjects.Add(new SelectedObject(id, method, IntPtr.Zero));
 				}
 				m_ids = ids.ToArray();
 				m_count = m_ids.Length;
@@ -143,7 +143,7 @@ namespace LanlaZa.EditorInput
 			{
 				if(index >= 0 && index < m_count)
 				{
-					return (SelectedObject)m_imp[index];
+					return (SelectedObject)m_selectedObjects[index];
 				}
 				else return null;
 			}

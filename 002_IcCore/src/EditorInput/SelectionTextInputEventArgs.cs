@@ -8,7 +8,7 @@ namespace LanlaZa.EditorInput
     #region Private Data Members
     private ObjectId[] m_ids;
     private string m_input;
-    private string m_msg;
+    private string m_errorMessage;
     #endregion
     #region Constructors
     internal SelectionTextInputEventArgs(string input)
@@ -19,7 +19,7 @@ namespace LanlaZa.EditorInput
     #region Public Member Functions
     public void AddObjects(ObjectId[] ids)
     {
-      if (null != m_msg)
+      if (null != m_errorMessage)
         throw new InvalidOperationException();
       m_ids = ids;
     }
@@ -27,7 +27,7 @@ namespace LanlaZa.EditorInput
     {
       if (null != m_ids)
         throw new InvalidOperationException();
-      m_msg = errorMessage;
+      m_errorMessage = errorMessage;
     }
     #endregion
     #region Properties
@@ -41,7 +41,7 @@ namespace LanlaZa.EditorInput
     }
     internal string ErrorMessage
     {
-      get { return m_msg; }
+      get { return m_errorMessage; }
     }
     #endregion
   }

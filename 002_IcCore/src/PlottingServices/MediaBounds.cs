@@ -55,8 +55,7 @@ namespace LanlaZa.PlottingServices
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsEqualTo(MediaBounds a)
 		{
-			Tolerance tol = Tolerance.Global;
-			return this.IsEqualTo(a, tol);
+			return this.IsEqualTo(a, Tolerance.Global);
 		}
 
 		public string ToString(IFormatProvider provider)

@@ -38,8 +38,7 @@ namespace LanlaZa.PlottingServices
 
 		internal unsafe IcPlPlotConfig* GetImpObj()
 		{
-			IntPtr pThis = this.UnmanagedObject;
-			return (IcPlPlotConfig*)pThis.ToPointer();
+			return (IcPlPlotConfig*)UnmanagedObject.ToPointer();
 		}
 	}
 }

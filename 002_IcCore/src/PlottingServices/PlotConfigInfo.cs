@@ -32,8 +32,7 @@ namespace LanlaZa.PlottingServices
 		
 		internal unsafe IcPlPlotConfigInfo* GetImpObj()
 		{
-			IntPtr pThis = this.UnmanagedObject;
-			return (IcPlPlotConfigInfo*) pThis.ToPointer();
+			return (IcPlPlotConfigInfo*) UnmanagedObject.ToPointer();
 		}
 
 

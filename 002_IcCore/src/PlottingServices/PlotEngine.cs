@@ -16,14 +16,14 @@ namespace LanlaZa.PlottingServices
 	/// </remarks>
 	public sealed class PlotEngine : DisposableWrapper
 	{
-		private unsafe PlotEngineWrapper* mPlotEngine;
+		private unsafe PlotEngineWrapper* mPlotEngineWrapper;
 
 		internal unsafe PlotEngine(PlotEngineWrapper* wrapper, IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{
 			bool success = false;
 			try
 			{
-				this.mPlotEngine = wrapper;
+				this.mPlotEngineWrapper = wrapper;
 				success = true;
 			}
 			finally
@@ -35,14 +35,13 @@ namespace LanlaZa.PlottingServices
 
 		internal unsafe IcPlPlotEngine* GetImpObj()
 		{
-			IntPtr pThis = this.UnmanagedObject;
-			return (IcPlPlotEngine*)pThis.ToPointer();
+			return (IcPlPlotEngine*)UnmanagedObject.ToPointer();
 		}
 
 		protected sealed override unsafe void DeleteUnmanagedObject()
 		{
-			Module1.DestroyPlotEngineWrapper(mPlotEngine, 1u);
-			mPlotEngine = null;
+			Module1.DestroyPlotEngineWrapper(mPlotEngineWrapper, 1u);
+			mPlotEngineWrapper = null;
 		}
 
 		/// <summary>
@@ -54,7 +53,7 @@ namespace LanlaZa.PlottingServices
 		/// </param>
 		public unsafe void BeginPlot(PlotProgress plotProgress, object parameters)
 		{
-			IcPlPlotProgress* pProgress = plotProgress != null ? plotProgress.GetImpObj() : null; IcPlPlotEngine.beginPlot(GetImpObj(), pProgress); GC.KeepAlive(this);
+			IcPlPlotEngine.beginPlot(GetImpObj(), plotProgress != null ? plotProgress.GetImpObj() : null); GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -175,7 +174,7 @@ namespace LanlaZa.PlottingServices
 			PreviewEndPlotInfo previewParams = parameters as PreviewEndPlotInfo;
 			if (previewParams != null)
 			{
-				IcPlPlotEngine* pThis = GetImpObj(); ICPL_PREVIEWENDPLOT* pPreviewParams = previewParams.GetImpObj(); IcPlPlotEngine.endPage(pThis, (void*)pPreviewParams);
+				IcPlPlotEngine.endPage(GetImpObj(), previewParams.GetImpObj());
 			}
 			else
 			{

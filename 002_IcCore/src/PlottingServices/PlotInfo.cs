@@ -24,8 +24,7 @@ namespace LanlaZa.PlottingServices
 
 		internal unsafe IcPlPlotInfo* GetImpObj()
 		{
-			IntPtr pThis = this.UnmanagedObject;
-			return (IcPlPlotInfo*)pThis.ToPointer();
+			return (IcPlPlotInfo*)UnmanagedObject.ToPointer();
 		}
 
 		/// <summary>
@@ -36,7 +35,7 @@ namespace LanlaZa.PlottingServices
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool IsCompatibleDocument(PlotInfo info)
 		{
-			bool retval; IcPlPlotInfo* pThis = GetImpObj(); IcPlPlotInfo* pInfo = info.GetImpObj(); retval = IcPlPlotInfo.isCompatibleDocument(pThis, pInfo); GC.KeepAlive(this); return retval;
+			bool retval; retval = IcPlPlotInfo.isCompatibleDocument(GetImpObj(), info.GetImpObj()); GC.KeepAlive(this); return retval;
 		}
 
 		/// <summary>
@@ -56,7 +55,7 @@ namespace LanlaZa.PlottingServices
 		/// </remarks>
 		public unsafe PlotConfig DeviceOverride
 		{
-			set{ IcPlPlotInfo* pThis = GetImpObj(); IcPlPlotConfig* config = value.GetImpObj(); IcPlPlotInfo.setDeviceOverride(pThis, config); GC.KeepAlive(this); }
+			set{ IcPlPlotInfo.setDeviceOverride(GetImpObj(), value.GetImpObj()); GC.KeepAlive(this); }
 		}
 
 		/// <summary>
@@ -96,7 +95,7 @@ namespace LanlaZa.PlottingServices
 		/// </remarks>
 		public unsafe PlotSettings OverrideSettings
 		{
-			set{ void* pValue; IntPtr objRef1 = value.UnmanagedObject;  IcPlPlotInfo* pThis = GetImpObj(); pValue = objRef1.ToPointer(); IcPlPlotInfo.setOverrideSettings(pThis, (OdDbPlotSettings*)pValue); GC.KeepAlive(this); }
+			set{ IcPlPlotInfo.setOverrideSettings(GetImpObj(), (OdDbPlotSettings*)value.UnmanagedObject.ToPointer()); GC.KeepAlive(this); }
 		}
 	}
 }

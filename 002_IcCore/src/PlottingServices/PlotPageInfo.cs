@@ -28,8 +28,7 @@ namespace LanlaZa.PlottingServices
 	
 		internal unsafe IcPlPlotPageInfo* GetImpObj()
 		{
-			IntPtr pThis = this.UnmanagedObject;
-			return (IcPlPlotPageInfo*)pThis.ToPointer();
+			return (IcPlPlotPageInfo*)UnmanagedObject.ToPointer();
 		}
 
 		/// <summary>Gets the number of entities objects in this plot page.</summary>

@@ -19,8 +19,7 @@ namespace LanlaZa.PlottingServices
 
 		internal unsafe IcPlPlotProgress* GetImpObj()
 		{
-			IntPtr pThis = this.UnmanagedObject;
-			return (IcPlPlotProgress*)pThis.ToPointer();
+			return (IcPlPlotProgress*)UnmanagedObject.ToPointer();
 		}
 
 		/// <summary>Gets or sets the lower end of the plot progress range.</summary>

@@ -24,8 +24,7 @@ namespace LanlaZa.PlottingServices
 
 		internal unsafe IcPlPlotProgressDialog* GetImpObj()
 		{
-			IntPtr pThis = this.UnmanagedObject;
-			return (IcPlPlotProgressDialog*)pThis.ToPointer();
+			return (IcPlPlotProgressDialog*)UnmanagedObject.ToPointer();
 		}
 
 	    /// <summary>
@@ -39,7 +38,7 @@ namespace LanlaZa.PlottingServices
 	    [System.Runtime.CompilerServices.SpecialName]
 	    public string get_Item(PlotMessageIndex index)
 	    {
-		    return getPlotMsgString(index);
+		    return GetPlotMsgString(index);
 	    }
 
 
@@ -55,7 +54,7 @@ namespace LanlaZa.PlottingServices
 	    [System.Runtime.CompilerServices.SpecialName]
 	    public void set_Item(PlotMessageIndex index, string strMessage)
 	    {
-		    setPlotMsgString(index, strMessage);
+		    SetPlotMsgString(index, strMessage);
 	    }
 
 
@@ -69,10 +68,10 @@ namespace LanlaZa.PlottingServices
 	    [System.Runtime.CompilerServices.IndexerName("PlotMsgString")]
 	    public string this[PlotMessageIndex index] {
 		    get {
-			    return getPlotMsgString(index);
+			    return GetPlotMsgString(index);
 		    }
 		    set {
-			    setPlotMsgString(index, value);
+			    SetPlotMsgString(index, value);
 		    }
 	    }
     }

@@ -18,8 +18,7 @@ namespace LanlaZa.PlottingServices
 
 		internal unsafe ICPL_PREVIEWENDPLOT* GetImpObj()
 		{
-			IntPtr pThis = this.UnmanagedObject;
-			return (ICPL_PREVIEWENDPLOT*)pThis.ToPointer();
+			return (ICPL_PREVIEWENDPLOT*)UnmanagedObject.ToPointer();
 		}
 
 		public unsafe PreviewEndPlotStatus Status

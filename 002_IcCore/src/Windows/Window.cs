@@ -55,8 +55,7 @@ namespace LanlaZa.Windows {
             CWnd* wnd = this.GetWnd();
             if (wnd != null)
                 return GetDeviceIndependentScale(UnmanagedObject);
-            var scale = new Vector(1.0, 1.0);
-            return scale;
+            return new Vector(1.0, 1.0);
         }
         #endregion
 
@@ -84,12 +83,12 @@ namespace LanlaZa.Windows {
         {
             set 
             {
-                CWnd *hWnd = this.GetWnd();
-                if (hWnd != null)
+                CWnd *wnd = this.GetWnd();
+                if (wnd != null)
                 {
                     //convert values to pixels for services layer
                     var pixelPoint = Application.ConvertToPixelCoords(value);
-                    hWnd->SetWindowPos(null, pixelPoint.x, pixelPoint.y, 0, 0, 
+                    wnd->SetWindowPos(null, pixelPoint.x, pixelPoint.y, 0, 0, 
                         (uint)(NativeMethods.WndSWP.SWP_NOACTIVATE 
                             | NativeMethods.WndSWP.SWP_NOSIZE 
                             | NativeMethods.WndSWP.SWP_NOZORDER)); // 21
@@ -105,12 +104,12 @@ namespace LanlaZa.Windows {
         {
             set
             {
-                CWnd* hWnd = this.GetWnd();
-                if (hWnd != null)
+                CWnd* wnd = this.GetWnd();
+                if (wnd != null)
                 {
-                    var pixelPoint = new Point(value.Width, value.Height);
-                    var pixelSize = Application.ConvertToPixelCoords(pixelPoint);
-                    hWnd->SetWindowPos(null, 0, 0, pixelSize.x, pixelSize.y, 
+                    var sizeAsPoint = new Point(value.Width, value.Height);
+                    var pixelSize = Application.ConvertToPixelCoords(sizeAsPoint);
+                    wnd->SetWindowPos(null, 0, 0, pixelSize.x, pixelSize.y, 
                         (uint)(NativeMethods.WndSWP.SWP_NOACTIVATE 
                             | NativeMethods.WndSWP.SWP_NOMOVE 
                             | NativeMethods.WndSWP.SWP_NOZORDER)); // 22

@@ -317,7 +317,7 @@ namespace LanlaZa.ApplicationServices.Core
                 if (null != pHolderTemp)
                 {
                     Module1.DestructAppEditorReactorsHolder(pHolderTemp);
-                    Module1.delete((void*)pHolderTemp, 8ul);
+                    Module1.delete(pHolderTemp, 8ul);
                 }
                 m_pEditorReactorsHolder = null;
             }
@@ -342,7 +342,7 @@ namespace LanlaZa.ApplicationServices.Core
                 {
                     if (!bConstructed)
                     {
-                        Module1.delete((void*)pHolder, 8ul);
+                        Module1.delete(pHolder, 8ul);
                     }
                 }
                 m_pEditorReactorsHolder = pConstructed;
@@ -360,7 +360,7 @@ namespace LanlaZa.ApplicationServices.Core
                 if (null != pHolderTemp)
                 {
                     Module1.DestructAppActivityTypeReactorHolder(pHolderTemp);
-                    Module1.delete((void*)pHolderTemp, 8ul);
+                    Module1.delete(pHolderTemp, 8ul);
                 }
                 m_pActivityTypeHolder = null;
             }
@@ -385,7 +385,7 @@ namespace LanlaZa.ApplicationServices.Core
                 {
                     if (!bConstructed)
                     {
-                        Module1.delete((void*)pHolder, 8ul);
+                        Module1.delete(pHolder, 8ul);
                     }
                 }
                 m_pActivityTypeHolder = pConstructed;
@@ -416,8 +416,7 @@ namespace LanlaZa.ApplicationServices.Core
             if (null != owner.ToPointer())
                 return owner;
 
-            IntPtr ownerTemp = new IntPtr(Module1.GetMainWindowHandle());
-            return ownerTemp;
+            return new IntPtr(Module1.GetMainWindowHandle());
         }
 
         protected static void AddModelessWindow(WeakReference form)
@@ -596,8 +595,7 @@ namespace LanlaZa.ApplicationServices.Core
         {
             get
             {
-                IntPtr hWnd = new IntPtr(Module1.GetMainWindowHandle());
-                return LanlaZa.Windows.Window.FromHandle(hWnd);
+                return LanlaZa.Windows.Window.FromHandle(new IntPtr(Module1.GetMainWindowHandle()));
             }
         }
 
