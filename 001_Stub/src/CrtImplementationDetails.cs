@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using System.Security;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	[Serializable]
 	internal class Exception : System.Exception
@@ -77,9 +77,9 @@ namespace b
 
 		public override string ToString()
 		{
-			string str = ((InnerException == null) ? string.Empty : InnerException.ToString());
-			string text = ((NestedException == null) ? string.Empty : NestedException.ToString());
-			return string.Format(formatString, GetType(), (Message == null) ? string.Empty : Message, str ?? string.Empty, text ?? string.Empty);
+			string inner = ((InnerException == null) ? string.Empty : InnerException.ToString());
+			string nested = ((NestedException == null) ? string.Empty : NestedException.ToString());
+			return string.Format(formatString, GetType(), (Message == null) ? string.Empty : Message, inner ?? string.Empty, nested ?? string.Empty);
 		}
 
 		[SecurityCritical]

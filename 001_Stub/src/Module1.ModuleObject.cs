@@ -4,45 +4,45 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    internal static OdRxModule* ehd;
+    internal static OdRxModule* s_moduleObject;
 
-    internal static OdRxClass* ehh;
+    internal static OdRxClass* s_moduleClass;
 
-    internal static OdRxModule* her(HINSTANCE__* hModule)
+    internal static OdRxModule* CreateModuleObject(HINSTANCE__* hModule)
     {
         Host.RxObject module = new Host.RxObject("OdRxModule");
-        ehh = (OdRxClass*)module.Class.Pointer.ToPointer();
+        s_moduleClass = (OdRxClass*)module.Class.Pointer.ToPointer();
         return (OdRxModule*)module.Pointer.ToPointer();
     }
 
-    internal static void hgw()
+    internal static void ShutdownHandler()
     {
         ShutdownStatics();
     }
 
-    internal static void hja()
+    internal static void ShutdownHandler2()
     {
-        ShutdownStaticsI();
+        ShutdownStatics2();
     }
 
-    internal static void hkp()
+    internal static void ShutdownHandler3()
     {
-        ShutdownStaticsAj();
+        ShutdownStatics3();
     }
 
-    internal static void hot()
+    internal static void ShutdownHandler4()
     {
-        ShutdownStaticsAo();
+        ShutdownStatics4();
     }
 
-    internal static void hqm()
+    internal static void ShutdownHandler5()
     {
-        ShutdownStaticsQ();
+        ShutdownStatics5();
     }
 
-    internal static void hzp()
+    internal static void ShutdownHandler6()
     {
-        ShutdownStaticsZ();
+        ShutdownStatics6();
     }
 }
 
@@ -66,19 +66,19 @@ internal struct ayh
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct SizedBlob033
+internal struct CommandContextPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct SizedBlob039
+internal struct ToolPaletteReactorPtr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct SizedBlob102
+internal struct DatabasePtr
 {
 }
 
@@ -90,25 +90,25 @@ internal struct SizedBlob113
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct bfy
+internal struct StringSlot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct bfz
+internal struct UriSlot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct bga
+internal struct ControlSlot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct bgb
+internal struct VisualSlot
 {
 }
 
@@ -123,7 +123,7 @@ internal struct Wedge
     }
 }
 
-namespace af
+namespace PlacementTag1
 {
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     [NativeCppClass]
@@ -132,7 +132,7 @@ namespace af
     }
 }
 
-namespace aj
+namespace PlacementTag3
 {
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     [NativeCppClass]
@@ -141,7 +141,7 @@ namespace aj
     }
 }
 
-namespace ao
+namespace PlacementTag4
 {
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     [NativeCppClass]
@@ -150,7 +150,7 @@ namespace ao
     }
 }
 
-namespace i
+namespace PlacementTag2
 {
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     [NativeCppClass]
@@ -159,7 +159,7 @@ namespace i
     }
 }
 
-namespace u
+namespace PlacementTag6
 {
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     [NativeCppClass]
@@ -168,7 +168,7 @@ namespace u
     }
 }
 
-namespace z
+namespace PlacementTag5
 {
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     [NativeCppClass]

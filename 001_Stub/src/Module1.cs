@@ -26,12 +26,12 @@ internal unsafe partial class Module1
 
     internal static OdRxModule* odrxCreateModuleObject(HINSTANCE__** hModule)
     {
-        if (ehd == null)
+        if (s_moduleObject == null)
         {
-            ehd = (OdRxModule*)her(*hModule);
+            s_moduleObject = CreateModuleObject(*hModule);
             *hModule = null;
         }
-        return ehd;
+        return s_moduleObject;
     }
 
     internal static void odrxGetAPIVersion(
@@ -49,22 +49,22 @@ internal unsafe partial class Module1
 
     internal static void deleteModuleObject()
     {
-        ehd = null;
+        s_moduleObject = null;
     }
 
     internal static OdRxClass* GetRxClass()
     {
-        return ehh;
+        return s_moduleClass;
     }
 
     internal static OdRxClass* GetRxClassFromFactory(IcMgdObjectFactoryBase* self)
     {
-        return ehh;
+        return s_moduleClass;
     }
 
-    internal static OdRxObject* CreateObjectFromFactory(IcMgdObjectFactoryBase* self, OdRxClass* protocolClass)
+    internal static OdRxObject* CreateFactoryObject(IcMgdObjectFactoryBase* self, OdRxClass* protocolClass)
     {
-        return hfj(self, protocolClass);
+        return CreateObjectFromFactory(self, protocolClass);
     }
 
     internal static void FreeBuffer(void* p)
@@ -74,7 +74,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseRxObject(ayh* self)
     {
-        jek((OdRxObject*)self);
+        DestroyRxObject((OdRxObject*)self);
     }
 
     internal static OdRxModule* ToRxModule(OdRxModule* self)
@@ -84,12 +84,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseWrappersModule(IcadManagedWrappersModule* self)
     {
-        jek((OdRxObject*)self);
+        DestroyRxObject((OdRxObject*)self);
     }
 
     internal static void ReleaseRxModule(OdRxModule* self)
     {
-        jek((OdRxObject*)self);
+        DestroyRxObject((OdRxObject*)self);
     }
 
     internal static void FreeRawBlock(void* p)
@@ -97,24 +97,24 @@ internal unsafe partial class Module1
         odrxFree(p);
     }
 
-    internal static void* @new(ulong size, void* _Where, af.__clr_placement_new_t tag)
+    internal static void* @new(ulong size, void* _Where, PlacementTag1.__clr_placement_new_t tag)
     {
         return _Where;
     }
 
-    internal static void delete(void* block, void* where, af.__clr_placement_new_t tag)
+    internal static void delete(void* block, void* where, PlacementTag1.__clr_placement_new_t tag)
     {
     }
 
     internal static void RegisterShutdownHandler()
     {
-        delegate*<void> handler = &hgw;
+        delegate*<void> handler = &ShutdownHandler;
         _atexit_m(handler);
     }
 
     internal static void ShutdownStatics()
     {
-        gef();
+        DestroyModuleStatics();
     }
 
     internal static OdRxObject* GetObjectFromPtr(OdBaseObjectPtr* self)
@@ -122,7 +122,7 @@ internal unsafe partial class Module1
         return *(OdRxObject**)self;
     }
 
-    internal static IcadEdDbCommandContext* GetContextPointer(SizedBlob033* self)
+    internal static IcadEdDbCommandContext* GetContextPointer(CommandContextPtr* self)
     {
         return *(IcadEdDbCommandContext**)self;
     }
@@ -132,16 +132,16 @@ internal unsafe partial class Module1
     {
         byte* data = *(byte**)source;
         *(byte**)self = data;
-        jde((OdRefCounter*)(data - 16));
+        AddRef((OdRefCounter*)(data - 16));
         return self;
     }
 
     internal static void ReleaseRefBuffer(Wedge.Buffer* buffer)
     {
-        jde((OdRefCounter*)buffer);
+        AddRef((OdRefCounter*)buffer);
     }
 
-    internal static IcadEdDbCommandContext* GetContextHandle(SizedBlob033* self)
+    internal static IcadEdDbCommandContext* GetContextHandle(CommandContextPtr* self)
     {
         return *(IcadEdDbCommandContext**)self;
     }
@@ -156,57 +156,57 @@ internal unsafe partial class Module1
         return *(SizedBlob113**)self;
     }
 
-    internal static void* @new(ulong size, void* _Where, i.__clr_placement_new_t tag)
+    internal static void* @new(ulong size, void* _Where, PlacementTag2.__clr_placement_new_t tag)
     {
         return _Where;
     }
 
-    internal static void delete(void* block, void* where, i.__clr_placement_new_t tag)
+    internal static void delete(void* block, void* where, PlacementTag2.__clr_placement_new_t tag)
     {
     }
 
-    internal static void RegisterShutdownHandlerI()
+    internal static void RegisterShutdownHandler2()
     {
-        delegate*<void> handler = &hja;
+        delegate*<void> handler = &ShutdownHandler2;
         _atexit_m(handler);
     }
 
-    internal static void ShutdownStaticsI()
+    internal static void ShutdownStatics2()
     {
-        gef();
+        DestroyModuleStatics();
     }
 
-    internal static void* @new(ulong size, void* _Where, aj.__clr_placement_new_t tag)
+    internal static void* @new(ulong size, void* _Where, PlacementTag3.__clr_placement_new_t tag)
     {
         return _Where;
     }
 
-    internal static void delete(void* block, void* where, aj.__clr_placement_new_t tag)
+    internal static void delete(void* block, void* where, PlacementTag3.__clr_placement_new_t tag)
     {
     }
 
-    internal static void RegisterShutdownHandlerAj()
+    internal static void RegisterShutdownHandler3()
     {
-        delegate*<void> handler = &hkp;
+        delegate*<void> handler = &ShutdownHandler3;
         _atexit_m(handler);
     }
 
-    internal static void ShutdownStaticsAj()
+    internal static void ShutdownStatics3()
     {
-        gef();
+        DestroyModuleStatics();
     }
 
     internal static void ResetBbxContainer(std.bbx* self)
     {
-        hll((std.bcl*)self, (std.bco*)self);
+        TidyStdContainer((std.bcl*)self, (std.bco*)self);
     }
 
     internal static void ResetBbqContainer(std.bbq* self)
     {
-        hll((std.bcl*)self, (std.bco*)self);
+        TidyStdContainer((std.bcl*)self, (std.bco*)self);
     }
 
-    internal static OdDbDatabase* GetDatabasePtr(SizedBlob102* self)
+    internal static OdDbDatabase* GetDatabasePtr(DatabasePtr* self)
     {
         return *(OdDbDatabase**)self;
     }
@@ -240,7 +240,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static OdDbDatabase* GetDatabaseAlt(SizedBlob102* self)
+    internal static OdDbDatabase* GetDatabaseAlt(DatabasePtr* self)
     {
         return *(OdDbDatabase**)self;
     }
@@ -274,14 +274,14 @@ internal unsafe partial class Module1
     {
         if (_Count > 384307168202282325UL)
         {
-            gaf();
+            ThrowBadArrayNewLength();
         }
 
         ulong size = _Count * 48UL;
         void* result;
         if (size >= 4096UL)
         {
-            result = gmp(size);
+            result = AllocateLargeAligned(size);
         }
         else if (size != 0UL)
         {
@@ -335,7 +335,7 @@ internal unsafe partial class Module1
     {
         if (_Count > 384307168202282325UL)
         {
-            gaf();
+            ThrowBadArrayNewLength();
         }
 
         return _Count * 48UL;
@@ -382,13 +382,13 @@ internal unsafe partial class Module1
     internal static std.bck* CopyConstructNode(std.bbq* self, std.bcc* _Val, std.bbq._Copy_tag copyTag, std.eu unusedTag)
     {
         std.bck* head = *(std.bck**)self;
-        return hmw((std.bco*)self, head, _Val);
+        return BuyNode((std.bco*)self, head, _Val);
     }
 
     internal static std.bck* CreateNodeFromValue(std.bbq* self, std.bcc* value)
     {
         std.bck* head = *(std.bck**)self;
-        return hmw((std.bco*)self, head, value);
+        return BuyNode((std.bco*)self, head, value);
     }
 
     internal static std.bcc* IdentityBccArg(std.bcc* _Arg)
@@ -418,32 +418,32 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void* @new(ulong size, void* _Where, ao.__clr_placement_new_t tag)
+    internal static void* @new(ulong size, void* _Where, PlacementTag4.__clr_placement_new_t tag)
     {
         return _Where;
     }
 
-    internal static void delete(void* block, void* where, ao.__clr_placement_new_t tag)
+    internal static void delete(void* block, void* where, PlacementTag4.__clr_placement_new_t tag)
     {
     }
 
-    internal static void RegisterShutdownHandlerAo()
+    internal static void RegisterShutdownHandler4()
     {
-        delegate*<void> handler = &hot;
+        delegate*<void> handler = &ShutdownHandler4;
         _atexit_m(handler);
     }
 
-    internal static void ShutdownStaticsAo()
+    internal static void ShutdownStatics4()
     {
-        gef();
+        DestroyModuleStatics();
     }
 
-    internal static void* @new(ulong size, void* _Where, z.__clr_placement_new_t tag)
+    internal static void* @new(ulong size, void* _Where, PlacementTag5.__clr_placement_new_t tag)
     {
         return _Where;
     }
 
-    internal static void delete(void* block, void* where, z.__clr_placement_new_t tag)
+    internal static void delete(void* block, void* where, PlacementTag5.__clr_placement_new_t tag)
     {
     }
 
@@ -461,25 +461,25 @@ internal unsafe partial class Module1
         return @new(nSize);
     }
 
-    internal static void RegisterShutdownHandlerQ()
+    internal static void RegisterShutdownHandler5()
     {
-        delegate*<void> handler = &hqm;
+        delegate*<void> handler = &ShutdownHandler5;
         _atexit_m(handler);
     }
 
-    internal static void ShutdownStaticsQ()
+    internal static void ShutdownStatics5()
     {
-        gef();
+        DestroyModuleStatics();
     }
 
     internal static int CreateRectRegion(CRgn* self, int x1, int y1, int x2, int y2)
     {
-        return jev((CGdiObject*)self, (void*)CreateRectRgn(x1, y1, x2, y2));
+        return AttachGdiObject((CGdiObject*)self, CreateRectRgn(x1, y1, x2, y2));
     }
 
     internal static void OnWindowSizeChanged(CWnd* self, uint nType, int cx, int cy)
     {
-        jfh(self);
+        CWndDefault(self);
     }
 
     internal static void DoNoDataExchange(CWnd* self, CDataExchange* pDX)
@@ -488,12 +488,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseBfo(std.bfo* self)
     {
-        huk((std.bgc*)self);
+        TidyStdContainer((std.bgc*)self);
     }
 
     internal static AFX_MSGMAP* GetMessageMap(CMgdIcadToolPalette* self)
     {
-        return hrx();
+        return GetPaletteThisMessageMap();
     }
 
     internal static at.__l2.bex* InitBexFromPalette(at.__l2.bex* self, CMgdIcadToolPalette* _This)
@@ -502,58 +502,58 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static std.bl.__l2.bey* InitBeyFromObject(std.bl.__l2.bey* self, SizedBlob039* source)
+    internal static std.bl.__l2.bey* InitBeyFromObject(std.bl.__l2.bey* self, ToolPaletteReactorPtr* source)
     {
-        *(SizedBlob039**)self = source;
+        *(ToolPaletteReactorPtr**)self = source;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEqualBftNode(std.bft* self, std.bft* _Right)
+    internal static bool IsNotEqualReactorPtrListIterator(std.ReactorPtrListIterator* self, std.ReactorPtrListIterator* _Right)
     {
         return *(void**)self != *(void**)_Right;
     }
 
-    internal static SizedBlob039* GetBftValue(std.bft* self)
+    internal static ToolPaletteReactorPtr* GetReactorPtrListIteratorValue(std.ReactorPtrListIterator* self)
     {
-        return (SizedBlob039*)(*(byte**)self + 16);
+        return (ToolPaletteReactorPtr*)(*(byte**)self + 16);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsSameObject(SizedBlob039* self, SizedBlob039* pObject)
+    internal static bool IsSameObject(ToolPaletteReactorPtr* self, ToolPaletteReactorPtr* pObject)
     {
         return *(void**)self == *(void**)pObject;
     }
 
-    internal static IcadToolPaletteReactor* GetToolPaletteReactor(SizedBlob039* self)
+    internal static IcadToolPaletteReactor* GetToolPaletteReactor(ToolPaletteReactorPtr* self)
     {
         return *(IcadToolPaletteReactor**)self;
     }
 
-    internal static IcadToolPaletteReactor* GetToolPaletteReactorAlt(SizedBlob039* self)
+    internal static IcadToolPaletteReactor* GetToolPaletteReactorAlt(ToolPaletteReactorPtr* self)
     {
         return *(IcadToolPaletteReactor**)self;
     }
 
-    internal static void InsertObjectIntoList(std.bfs* self, SizedBlob039* _Val)
+    internal static void InsertObjectIntoList(std.ReactorPtrList* self, ToolPaletteReactorPtr* _Val)
     {
-        hvp(self, *(std.bfu**)self, _Val);
+        InsertBefore(self, *(std.ReactorPtrListNode**)self, _Val);
     }
 
-    internal static std.bft* CopyListHead(std.bfs* self, std.bft* iterator)
+    internal static std.ReactorPtrListIterator* CopyListHead(std.ReactorPtrList* self, std.ReactorPtrListIterator* iterator)
     {
         *(void**)iterator = *(void**)self;
         return iterator;
     }
 
-    internal static void ClearObjectList(std.bfs* self)
+    internal static void ClearObjectList(std.ReactorPtrList* self)
     {
-        hui(self);
+        TidyStdContainer(self);
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeStringHandle(bfy* self)
+    internal static void FreeStringHandle(StringSlot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Free();
@@ -562,7 +562,7 @@ internal unsafe partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static bfy* AllocStringHandle(bfy* self)
+    internal static StringSlot* AllocStringHandle(StringSlot* self)
     {
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(void**)self = handle.ToPointer();
@@ -571,7 +571,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeUriHandle(bfz* self)
+    internal static void FreeUriHandle(UriSlot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Free();
@@ -580,7 +580,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static bfz* AllocUriHandle(bfz* self)
+    internal static UriSlot* AllocUriHandle(UriSlot* self)
     {
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(void**)self = handle.ToPointer();
@@ -589,7 +589,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeControlHandle(bga* self)
+    internal static void FreeControlHandle(ControlSlot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Free();
@@ -598,7 +598,7 @@ internal unsafe partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static bga* AllocControlHandle(bga* self)
+    internal static ControlSlot* AllocControlHandle(ControlSlot* self)
     {
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(void**)self = handle.ToPointer();
@@ -607,7 +607,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeVisualHandle(bgb* self)
+    internal static void FreeVisualHandle(VisualSlot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Free();
@@ -616,7 +616,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static bgb* AllocVisualHandle(bgb* self)
+    internal static VisualSlot* AllocVisualHandle(VisualSlot* self)
     {
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(void**)self = handle.ToPointer();
@@ -625,49 +625,49 @@ internal unsafe partial class Module1
 
     internal static void ReleaseBgc(std.bgc* self)
     {
-        huk(self);
+        TidyStdContainer(self);
     }
 
     internal static void ReleaseBgd(std.bgd* self)
     {
-        huo(self);
+        TidyStdContainer(self);
     }
 
-    internal static void ReleaseBgf(std.bgf* self)
+    internal static void ReleaseTpPaletteList(std.TpPaletteList* self)
     {
-        huq(self);
+        TidyStdContainer(self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEqualAtlString(ATL.fy* str1, ATL.fy* str2)
+    internal static bool IsEqualAtlString(ATL.CStringT* str1, ATL.CStringT* str2)
     {
-        return jeu(str1, jet((ATL.no*)str2)) == 0;
+        return CompareAtlStringToChars(str1, AtlStringChars((ATL.CSimpleStringT*)str2)) == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEqualBftPointer(std.bft* self, std.bft* _Right)
+    internal static bool IsEqualReactorPtrListIterator(std.ReactorPtrListIterator* self, std.ReactorPtrListIterator* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
 
-    internal static std.bft* InitBftFromNode(std.bft* self, std.bfu* _Pnode, std.bgm* _Plist)
+    internal static std.ReactorPtrListIterator* InitReactorPtrListIteratorFromNode(std.ReactorPtrListIterator* self, std.ReactorPtrListNode* _Pnode, std.ReactorPtrListData* _Plist)
     {
-        *(std.bfu**)self = _Pnode;
+        *(std.ReactorPtrListNode**)self = _Pnode;
         return self;
     }
 
-    internal static IcadToolPaletteReactor* GetToolPaletteReactorThird(SizedBlob039* self)
+    internal static IcadToolPaletteReactor* GetToolPaletteReactorThird(ToolPaletteReactorPtr* self)
     {
         return *(IcadToolPaletteReactor**)self;
     }
 
-    internal static void NoOpDestroyBgmNode(std.bgm* self, std.bfu* _Ptr)
+    internal static void NoOpDestroyReactorPtrListNode(std.ReactorPtrListData* self, std.ReactorPtrListNode* _Ptr)
     {
     }
 
-    internal static std.bgn* AsBgnBase(std.bfs* self)
+    internal static std.ReactorPtrNodeAllocator* AsReactorPtrNodeAllocator(std.ReactorPtrList* self)
     {
-        return (std.bgn*)self;
+        return (std.ReactorPtrNodeAllocator*)self;
     }
 
     internal static std.oj* ReturnSameOjAllocator(std.oj* self, std.oj* _Al)
@@ -675,23 +675,23 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static std.bgn* AsBgnFromBgs(std.bgs* self)
+    internal static std.ReactorPtrNodeAllocator* AsReactorPtrNodeAllocatorFromBgs(std.bgs* self)
     {
-        return (std.bgn*)self;
+        return (std.ReactorPtrNodeAllocator*)self;
     }
 
-    internal static std.bfu* AllocateBfuArray(std.bgn* self, ulong _Count)
+    internal static std.ReactorPtrListNode* AllocateReactorPtrListNodes(std.ReactorPtrNodeAllocator* self, ulong _Count)
     {
         if (_Count > 768614336404564650UL)
         {
-            gaf();
+            ThrowBadArrayNewLength();
         }
 
         ulong size = _Count * 24UL;
         void* result;
         if (size >= 4096UL)
         {
-            result = gmp(size);
+            result = AllocateLargeAligned(size);
         }
         else if (size != 0UL)
         {
@@ -701,26 +701,26 @@ internal unsafe partial class Module1
         {
             result = null;
         }
-        return (std.bfu*)result;
+        return (std.ReactorPtrListNode*)result;
     }
 
-    internal static std.bgw* AsBgwBase(std.bgf* self)
+    internal static std.TpPaletteNodeAllocator* AsTpPaletteNodeAllocator(std.TpPaletteList* self)
     {
-        return (std.bgw*)self;
+        return (std.TpPaletteNodeAllocator*)self;
     }
 
-    internal static std.bgx* AllocateBgxArray(std.bgw* self, ulong _Count)
+    internal static std.TpPaletteListNode* AllocateTpPaletteListNodes(std.TpPaletteNodeAllocator* self, ulong _Count)
     {
         if (_Count > 121360158379668102UL)
         {
-            gaf();
+            ThrowBadArrayNewLength();
         }
 
         ulong size = _Count * 152UL;
         void* result;
         if (size >= 4096UL)
         {
-            result = gmp(size);
+            result = AllocateLargeAligned(size);
         }
         else if (size != 0UL)
         {
@@ -730,31 +730,31 @@ internal unsafe partial class Module1
         {
             result = null;
         }
-        return (std.bgx*)result;
+        return (std.TpPaletteListNode*)result;
     }
 
-    internal static std.bgw* AsBgwFromBhd(std.bhd* self)
+    internal static std.TpPaletteNodeAllocator* AsTpPaletteNodeAllocatorFromBhd(std.bhd* self)
     {
-        return (std.bgw*)self;
+        return (std.TpPaletteNodeAllocator*)self;
     }
 
-    internal static std.bfu** IdentityBfuPointer(std.bfu** _Val)
-    {
-        return _Val;
-    }
-
-    internal static void NoOpDestroyBfuPointer(std.bgn* allocator, std.bfu** _Ptr)
-    {
-    }
-
-    internal static SizedBlob039* IdentityBfr(SizedBlob039* _Val)
+    internal static std.ReactorPtrListNode** IdentityReactorPtrListNodePointer(std.ReactorPtrListNode** _Val)
     {
         return _Val;
     }
 
-    internal static std.bfu* SwapBfuPointers(std.bfu** _Val, std.bfu** _New_val)
+    internal static void NoOpDestroyReactorPtrListNodePointer(std.ReactorPtrNodeAllocator* allocator, std.ReactorPtrListNode** _Ptr)
     {
-        std.bfu* old = *_Val;
+    }
+
+    internal static ToolPaletteReactorPtr* IdentityToolPaletteReactorPtr(ToolPaletteReactorPtr* _Val)
+    {
+        return _Val;
+    }
+
+    internal static std.ReactorPtrListNode* SwapReactorPtrListNodePointers(std.ReactorPtrListNode** _Val, std.ReactorPtrListNode** _New_val)
+    {
+        std.ReactorPtrListNode* old = *_Val;
         *_Val = *_New_val;
         return old;
     }
@@ -764,22 +764,22 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void AssignBfuPointer(std.bfu** _Obj, std.bfu** source)
+    internal static void AssignReactorPtrListNodePointer(std.ReactorPtrListNode** _Obj, std.ReactorPtrListNode** source)
     {
         *_Obj = *source;
     }
 
-    internal static void DeallocateBfuNode(std.bgn* _Al, std.bfu* _Ptr)
+    internal static void DeallocateReactorPtrListNode(std.ReactorPtrNodeAllocator* _Al, std.ReactorPtrListNode* _Ptr)
     {
         delete(_Ptr, 24UL);
     }
 
-    internal static void AssignBgxPointer(std.bgx** _Obj, std.bgx** source)
+    internal static void AssignTpPaletteListNodePointer(std.TpPaletteListNode** _Obj, std.TpPaletteListNode** source)
     {
         *_Obj = *source;
     }
 
-    internal static void DeallocateBgxNode(std.bgw* _Al, std.bgx* _Ptr)
+    internal static void DeallocateTpPaletteListNode(std.TpPaletteNodeAllocator* _Al, std.TpPaletteListNode* _Ptr)
     {
         delete(_Ptr, 152UL);
     }
@@ -788,7 +788,7 @@ internal unsafe partial class Module1
     {
         if (_Count > 768614336404564650UL)
         {
-            gaf();
+            ThrowBadArrayNewLength();
         }
 
         return _Count * 24UL;
@@ -798,40 +798,40 @@ internal unsafe partial class Module1
     {
         if (_Count > 121360158379668102UL)
         {
-            gaf();
+            ThrowBadArrayNewLength();
         }
 
         return _Count * 152UL;
     }
 
-    internal static ulong MaxSizeBfs(std.bfs* self)
+    internal static ulong MaxSizeReactorPtrList(std.ReactorPtrList* self)
     {
         return 768614336404564650UL;
     }
 
-    internal static std.bgn* IdentityBgn(std.bgn* self)
+    internal static std.ReactorPtrNodeAllocator* IdentityReactorPtrNodeAllocator(std.ReactorPtrNodeAllocator* self)
     {
         return self;
     }
 
-    internal static std.bgw* IdentityBgw(std.bgw* self)
+    internal static std.TpPaletteNodeAllocator* IdentityTpPaletteNodeAllocator(std.TpPaletteNodeAllocator* self)
     {
         return self;
     }
 
-    internal static std.bgn* AsBgnFromBfs(std.bfs* self)
+    internal static std.ReactorPtrNodeAllocator* AsReactorPtrNodeAllocatorSecond(std.ReactorPtrList* self)
     {
-        return (std.bgn*)self;
+        return (std.ReactorPtrNodeAllocator*)self;
     }
 
-    internal static ulong MaxSizeBgn(std.bgn* allocator)
+    internal static ulong MaxSizeReactorPtrNodeAllocator(std.ReactorPtrNodeAllocator* allocator)
     {
         return 768614336404564650UL;
     }
 
-    internal static std.bgn* AsBgnFromBgsSecond(std.bgs* self)
+    internal static std.ReactorPtrNodeAllocator* AsReactorPtrNodeAllocatorFromBgsSecond(std.bgs* self)
     {
-        return (std.bgn*)self;
+        return (std.ReactorPtrNodeAllocator*)self;
     }
 
     internal static at.__l2.bex* IdentityBex(at.__l2.bex* _Arg)
@@ -839,7 +839,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static SizedBlob039* IdentityBfrArg(SizedBlob039* _Arg)
+    internal static ToolPaletteReactorPtr* IdentityToolPaletteReactorPtrArg(ToolPaletteReactorPtr* _Arg)
     {
         return _Arg;
     }
@@ -849,40 +849,40 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void* BfuPointerAsVoid(std.bfu** _It)
+    internal static void* ReactorPtrListNodePointerAsVoid(std.ReactorPtrListNode** _It)
     {
         return _It;
     }
 
-    internal static std.bfu** IdentityBfuArg(std.bfu** _Arg)
+    internal static std.ReactorPtrListNode** IdentityReactorPtrListNodeArg(std.ReactorPtrListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static void NoOpDestroyBfuArg(std.bfu** _Obj)
+    internal static void NoOpDestroyReactorPtrListNodeArg(std.ReactorPtrListNode** _Obj)
     {
     }
 
-    internal static std.bgx** IdentityBgxPointer(std.bgx** _Val)
+    internal static std.TpPaletteListNode** IdentityTpPaletteListNodePointer(std.TpPaletteListNode** _Val)
     {
         return _Val;
     }
 
-    internal static void* BgxPointerAsVoid(std.bgx** _It)
+    internal static void* TpPaletteListNodePointerAsVoid(std.TpPaletteListNode** _It)
     {
         return _It;
     }
 
-    internal static std.bgx** IdentityBgxArg(std.bgx** _Arg)
+    internal static std.TpPaletteListNode** IdentityTpPaletteListNodeArg(std.TpPaletteListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static void NoOpDestroyBgxArg(std.bgx** _Obj)
+    internal static void NoOpDestroyTpPaletteListNodeArg(std.TpPaletteListNode** _Obj)
     {
     }
 
-    internal static void AssignBfuHandle(std.bfu** _Obj, std.bfu** source)
+    internal static void AssignReactorPtrListNodeHandle(std.ReactorPtrListNode** _Obj, std.ReactorPtrListNode** source)
     {
         *_Obj = *source;
     }
@@ -914,7 +914,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static std.bfu** IdentityBfuHandle(std.bfu** _Arg)
+    internal static std.ReactorPtrListNode** IdentityReactorPtrListNodeHandle(std.ReactorPtrListNode** _Arg)
     {
         return _Arg;
     }
@@ -924,7 +924,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static ATL.fy* IdentityAtlString(ATL.fy* _Arg)
+    internal static ATL.CStringT* IdentityAtlString(ATL.CStringT* _Arg)
     {
         return _Arg;
     }
@@ -934,7 +934,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* BfrAsVoid(SizedBlob039* _It)
+    internal static void* ToolPaletteReactorPtrAsVoid(ToolPaletteReactorPtr* _It)
     {
         return _It;
     }
@@ -944,12 +944,12 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void* @new(ulong size, void* _Where, u.__clr_placement_new_t tag)
+    internal static void* @new(ulong size, void* _Where, PlacementTag6.__clr_placement_new_t tag)
     {
         return _Where;
     }
 
-    internal static void delete(void* block, void* where, u.__clr_placement_new_t tag)
+    internal static void delete(void* block, void* where, PlacementTag6.__clr_placement_new_t tag)
     {
     }
 
@@ -968,25 +968,25 @@ internal unsafe partial class Module1
         return (tagRECT*)self;
     }
 
-    internal static void RegisterShutdownHandlerZ()
+    internal static void RegisterShutdownHandler6()
     {
-        delegate*<void> handler = &hzp;
+        delegate*<void> handler = &ShutdownHandler6;
         _atexit_m(handler);
     }
 
-    internal static void ShutdownStaticsZ()
+    internal static void ShutdownStatics6()
     {
-        gef();
+        DestroyModuleStatics();
     }
 
     internal static CRuntimeClass* GetRuntimeClass()
     {
-        return jfr();
+        return GetThisClass();
     }
 
     internal static AFX_MSGMAP* GetDialogMessageMap(CMgdIcadToolPaletteDialog* self)
     {
-        return hzx();
+        return GetDialogThisMessageMap();
     }
 
     internal static ap.__l8.bjn* InitBjnFromPalette(ap.__l8.bjn* self, IcTpPalette** palette)
@@ -1017,7 +1017,7 @@ internal unsafe partial class Module1
         CPoint point
     )
     {
-        jfv((CIcadBaseToolPaletteDialog*)self, 1, point);
+        ShowContextMenu((CIcadBaseToolPaletteDialog*)self, 1, point);
     }
 
     internal static IcTpPalette* GetPaletteFromBjo(std.bjo* self)
@@ -1026,7 +1026,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEqualBjpNode(
+    internal static bool IsNotEqualBjp(
         std.bjp* self,
         std.bjp* _Right
     )
@@ -1035,7 +1035,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static string GetStringFromHandle(bfy* self)
+    internal static string GetStringFromHandle(StringSlot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         return (string)handle.Target;
@@ -1043,7 +1043,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static bfy* SetStringToHandle(bfy* self, string t)
+    internal static StringSlot* SetStringToHandle(StringSlot* self, string t)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Target = t;
@@ -1051,7 +1051,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static Uri GetUriFromHandle(bfz* self)
+    internal static Uri GetUriFromHandle(UriSlot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         return (Uri)handle.Target;
@@ -1059,7 +1059,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static bfz* SetUriToHandle(bfz* self, Uri t)
+    internal static UriSlot* SetUriToHandle(UriSlot* self, Uri t)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Target = t;
@@ -1067,7 +1067,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static Control GetControlFromHandle(bga* self)
+    internal static Control GetControlFromHandle(ControlSlot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         return (Control)handle.Target;
@@ -1075,7 +1075,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static bga* SetControlToHandle(bga* self, Control t)
+    internal static ControlSlot* SetControlToHandle(ControlSlot* self, Control t)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Target = t;
@@ -1083,7 +1083,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static Visual GetVisualFromHandle(bgb* self)
+    internal static Visual GetVisualFromHandle(VisualSlot* self)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         return (Visual)handle.Target;
@@ -1091,38 +1091,38 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static bgb* SetVisualToHandle(bgb* self, Visual t)
+    internal static VisualSlot* SetVisualToHandle(VisualSlot* self, Visual t)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(void**)self));
         handle.Target = t;
         return self;
     }
 
-    internal static void InsertPaletteIntoList(std.bgf* self, IcTpPalette* _Val)
+    internal static void InsertPaletteIntoList(std.TpPaletteList* self, IcTpPalette* _Val)
     {
-        ibp(self, *(std.bgx**)self, _Val);
+        InsertBefore(self, *(std.TpPaletteListNode**)self, _Val);
     }
 
-    internal static std.bjo* CopyBgfHead(std.bgf* self, std.bjo* iterator)
+    internal static std.bjo* CopyTpPaletteListHead(std.TpPaletteList* self, std.bjo* iterator)
     {
         *(void**)iterator = *(void**)self;
         return iterator;
     }
 
-    internal static std.bjo* InitBjoFromNode(std.bjo* self, std.bgx* node, std.bhp* list)
+    internal static std.bjo* InitBjoFromNode(std.bjo* self, std.TpPaletteListNode* node, std.TpPaletteListData* list)
     {
-        *(std.bgx**)self = node;
+        *(std.TpPaletteListNode**)self = node;
         return self;
     }
 
-    internal static std.bjp* InitBjpFromNode(std.bjp* self, std.bgx* node, std.bhp* list)
+    internal static std.bjp* InitBjpFromNode(std.bjp* self, std.TpPaletteListNode* node, std.TpPaletteListData* list)
     {
-        *(std.bgx**)self = node;
+        *(std.TpPaletteListNode**)self = node;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEqualBjpPointer(std.bjp* self, std.bjp* _Right)
+    internal static bool IsEqualBjp(std.bjp* self, std.bjp* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
@@ -1132,19 +1132,19 @@ internal unsafe partial class Module1
         return (IcTpPalette*)(*(byte**)self + 16);
     }
 
-    internal static std.bjr* InitBjrFromNode(std.bjr* self, std.bgx* _Pnode, std.bhp* _Plist)
+    internal static std.bjr* InitBjrFromNode(std.bjr* self, std.TpPaletteListNode* _Pnode, std.TpPaletteListData* _Plist)
     {
-        *(std.bgx**)self = _Pnode;
+        *(std.TpPaletteListNode**)self = _Pnode;
         return self;
     }
 
-    internal static std.bjo* InsertBjoAt(std.bgf* self, std.bjo* iterator, std.bgx* _Where)
+    internal static std.bjo* InsertBjoAt(std.TpPaletteList* self, std.bjo* iterator, std.TpPaletteListNode* _Where)
     {
-        *(std.bgx**)iterator = _Where;
+        *(std.TpPaletteListNode**)iterator = _Where;
         return iterator;
     }
 
-    internal static void NoOpDestroyBhpNode(std.bhp* self, std.bgx* _Ptr)
+    internal static void NoOpDestroyTpPaletteListNode(std.TpPaletteListData* self, std.TpPaletteListNode* _Ptr)
     {
     }
 
@@ -1160,12 +1160,12 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static std.bhp* IdentityBhp(std.bhp* _Val)
+    internal static std.TpPaletteListData* IdentityTpPaletteListData(std.TpPaletteListData* _Val)
     {
         return _Val;
     }
 
-    internal static std.bhp* IdentityBhpAlt(std.bhp* _Val)
+    internal static std.TpPaletteListData* IdentityTpPaletteListDataAlt(std.TpPaletteListData* _Val)
     {
         return _Val;
     }
@@ -1182,24 +1182,24 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEqualBjrNode(std.bjr* self, std.bjr* _Right)
+    internal static bool IsNotEqualBjr(std.bjr* self, std.bjr* _Right)
     {
         return *(void**)self != *(void**)_Right;
     }
 
-    internal static ulong MaxSizeBjo(std.bgf* self)
+    internal static ulong MaxSizeTpPaletteList(std.TpPaletteList* self)
     {
         return 121360158379668102UL;
     }
 
-    internal static std.bjz* InitBjzFromNode(std.bjz* self, std.bgx* node, std.bhp* list)
+    internal static std.bjz* InitBjzFromNode(std.bjz* self, std.TpPaletteListNode* node, std.TpPaletteListData* list)
     {
-        *(std.bgx**)self = node;
+        *(std.TpPaletteListNode**)self = node;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEqualBjrPointer(std.bjr* self, std.bjr* _Right)
+    internal static bool IsEqualBjr(std.bjr* self, std.bjr* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
@@ -1209,19 +1209,19 @@ internal unsafe partial class Module1
         return (IcTpPalette*)(*(byte**)self + 16);
     }
 
-    internal static std.bgw* AsBgwFromBgf(std.bgf* self)
+    internal static std.TpPaletteNodeAllocator* AsTpPaletteNodeAllocatorSecond(std.TpPaletteList* self)
     {
-        return (std.bgw*)self;
+        return (std.TpPaletteNodeAllocator*)self;
     }
 
-    internal static ulong MaxSizeBgw(std.bgw* allocator)
+    internal static ulong MaxSizeTpPaletteNodeAllocator(std.TpPaletteNodeAllocator* allocator)
     {
         return 121360158379668102UL;
     }
 
-    internal static std.bgw* AsBgwFromBhdSecond(std.bhd* self)
+    internal static std.TpPaletteNodeAllocator* AsTpPaletteNodeAllocatorFromBhdSecond(std.bhd* self)
     {
-        return (std.bgw*)self;
+        return (std.TpPaletteNodeAllocator*)self;
     }
 
     internal static void NoOpDestroyRange(std.bjo* _First, std.bjo* _Last)
@@ -1233,7 +1233,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void AssignBgxHandle(std.bgx** _Obj, std.bgx** source)
+    internal static void AssignTpPaletteListNodeHandle(std.TpPaletteListNode** _Obj, std.TpPaletteListNode** source)
     {
         *_Obj = *source;
     }
@@ -1243,14 +1243,14 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static std.bgx** IdentityBgxHandle(std.bgx** _Arg)
+    internal static std.TpPaletteListNode** IdentityTpPaletteListNodeHandle(std.TpPaletteListNode** _Arg)
     {
         return _Arg;
     }
 
     internal static void ReleaseBkc(std.bkc* self)
     {
-        icu(self);
+        TidyStdContainer(self);
     }
 
     internal static std.bkd* AsBkdBase(std.bkc* self)

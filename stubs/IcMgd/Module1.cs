@@ -16,15 +16,15 @@ internal unsafe partial class Module1
 
     internal static void odrxFree(void* p) => Host.Memory.Free(p);
 
-    internal static void* gmp(ulong size) => Host.Memory.Alloc(size);
+    internal static void* AllocateLargeAligned(ulong size) => Host.Memory.Alloc(size);
 
     // std::_Throw_bad_array_new_length
-    internal static void gaf() => throw new OutOfMemoryException("bad array new length");
+    internal static void ThrowBadArrayNewLength() => throw new OutOfMemoryException("bad array new length");
 
     // OdRefCounter increment (addref) and OdRxObject release.
-    internal static void jde(OdRefCounter* counter) => Interlocked.Increment(ref *(int*)counter);
+    internal static void AddRef(OdRefCounter* counter) => Interlocked.Increment(ref *(int*)counter);
 
-    internal static void jek(OdRxObject* obj) => Host.Objects.ReleaseObject(obj);
+    internal static void DestroyRxObject(OdRxObject* obj) => Host.Objects.ReleaseObject(obj);
 
     // CRT _atexit_m: the handlers run in reverse order when the process exits.
     internal static void _atexit_m(delegate*<void> handler)
@@ -38,17 +38,17 @@ internal unsafe partial class Module1
     }
 
     // The CRT's static-object destructor: the stand-in holds no native static objects.
-    internal static void gef()
+    internal static void DestroyModuleStatics()
     {
     }
 
     // ATL::CStringW GetString / Compare.
-    internal static char* jet(ATL.no* str) => *(char**)str;
+    internal static char* AtlStringChars(ATL.CSimpleStringT* str) => *(char**)str;
 
-    internal static int jeu(ATL.fy* str, char* psz) => string.CompareOrdinal(new string(*(char**)str), new string(psz));
+    internal static int CompareAtlStringToChars(ATL.CStringT* str, char* psz) => string.CompareOrdinal(new string(*(char**)str), new string(psz));
 
     // OdRxClass::create through the module's object factory: the stand-in has no Rx class registry.
-    internal static OdRxObject* hfj(IcMgdObjectFactoryBase* self, OdRxClass* protocolClass) => throw new NotSupportedException("The host stand-in has no Rx class registry");
+    internal static OdRxObject* CreateObjectFromFactory(IcMgdObjectFactoryBase* self, OdRxClass* protocolClass) => throw new NotSupportedException("The host stand-in has no Rx class registry");
 
     // Win32 and MFC of the tool-palette window, and the std::list machinery of its palettes and reactors.
     internal static long SendMessageW(HWND__* hWnd, uint msg, ulong wParam, long lParam) => throw new NotSupportedException(NoWindow);
@@ -57,33 +57,33 @@ internal unsafe partial class Module1
 
     internal static void* CreateRectRgn(int x1, int y1, int x2, int y2) => throw new NotSupportedException(NoWindow);
 
-    internal static int jev(CGdiObject* self, void* hObject) => throw new NotSupportedException(NoWindow);
+    internal static int AttachGdiObject(CGdiObject* self, void* hObject) => throw new NotSupportedException(NoWindow);
 
-    internal static void jfh(CWnd* self) => throw new NotSupportedException(NoWindow);
+    internal static void CWndDefault(CWnd* self) => throw new NotSupportedException(NoWindow);
 
-    internal static void jfv(CIcadBaseToolPaletteDialog* self, int flag, CPoint point) => throw new NotSupportedException(NoWindow);
+    internal static void ShowContextMenu(CIcadBaseToolPaletteDialog* self, int flag, CPoint point) => throw new NotSupportedException(NoWindow);
 
-    internal static CRuntimeClass* jfr() => throw new NotSupportedException(NoWindow);
+    internal static CRuntimeClass* GetThisClass() => throw new NotSupportedException(NoWindow);
 
-    internal static AFX_MSGMAP* hrx() => throw new NotSupportedException(NoWindow);
+    internal static AFX_MSGMAP* GetPaletteThisMessageMap() => throw new NotSupportedException(NoWindow);
 
-    internal static AFX_MSGMAP* hzx() => throw new NotSupportedException(NoWindow);
+    internal static AFX_MSGMAP* GetDialogThisMessageMap() => throw new NotSupportedException(NoWindow);
 
-    internal static void hll(std.bcl* self, std.bco* al) => throw new NotSupportedException(NoWindow);
+    internal static void TidyStdContainer(std.bcl* self, std.bco* al) => throw new NotSupportedException(NoWindow);
 
-    internal static std.bck* hmw(std.bco* al, std.bck* head, std.bcc* value) => throw new NotSupportedException(NoWindow);
+    internal static std.bck* BuyNode(std.bco* al, std.bck* head, std.bcc* value) => throw new NotSupportedException(NoWindow);
 
-    internal static void hvp(std.bfs* self, std.bfu* where, SizedBlob039* value) => throw new NotSupportedException(NoWindow);
+    internal static void InsertBefore(std.ReactorPtrList* self, std.ReactorPtrListNode* where, ToolPaletteReactorPtr* value) => throw new NotSupportedException(NoWindow);
 
-    internal static void hui(std.bfs* self) => throw new NotSupportedException(NoWindow);
+    internal static void TidyStdContainer(std.ReactorPtrList* self) => throw new NotSupportedException(NoWindow);
 
-    internal static void huk(std.bgc* self) => throw new NotSupportedException(NoWindow);
+    internal static void TidyStdContainer(std.bgc* self) => throw new NotSupportedException(NoWindow);
 
-    internal static void huo(std.bgd* self) => throw new NotSupportedException(NoWindow);
+    internal static void TidyStdContainer(std.bgd* self) => throw new NotSupportedException(NoWindow);
 
-    internal static void huq(std.bgf* self) => throw new NotSupportedException(NoWindow);
+    internal static void TidyStdContainer(std.TpPaletteList* self) => throw new NotSupportedException(NoWindow);
 
-    internal static void ibp(std.bgf* self, std.bgx* where, IcTpPalette* value) => throw new NotSupportedException(NoWindow);
+    internal static void InsertBefore(std.TpPaletteList* self, std.TpPaletteListNode* where, IcTpPalette* value) => throw new NotSupportedException(NoWindow);
 
-    internal static void icu(std.bkc* self) => throw new NotSupportedException(NoWindow);
+    internal static void TidyStdContainer(std.bkc* self) => throw new NotSupportedException(NoWindow);
 }

@@ -261,19 +261,19 @@ namespace std
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
-    internal struct bfs
+    internal struct ReactorPtrList
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
-    internal struct bft
+    internal struct ReactorPtrListIterator
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]
-    internal struct bfu
+    internal struct ReactorPtrListNode
     {
     }
 
@@ -291,19 +291,19 @@ namespace std
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
-    internal struct bgf
+    internal struct TpPaletteList
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
-    internal struct bgm
+    internal struct ReactorPtrListData
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
-    internal struct bgn
+    internal struct ReactorPtrNodeAllocator
     {
     }
 
@@ -321,13 +321,13 @@ namespace std
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
-    internal struct bgw
+    internal struct TpPaletteNodeAllocator
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 152)]
     [NativeCppClass]
-    internal struct bgx
+    internal struct TpPaletteListNode
     {
     }
 
@@ -339,7 +339,7 @@ namespace std
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
-    internal struct bhp
+    internal struct TpPaletteListData
     {
     }
 
@@ -446,13 +446,13 @@ namespace ATL
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
-    internal struct fy
+    internal struct CStringT
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
-    internal struct no
+    internal struct CSimpleStringT
     {
     }
 }

@@ -31,9 +31,9 @@ namespace LanlaZa.Windows
 				string result;
 				lock (this)
 				{
-					string result2 = NativeMethods.GetPageName(m_page);
+					string name = NativeMethods.GetPageName(m_page);
 					GC.KeepAlive(this);
-					result = result2;
+					result = name;
 				}
 				return result;
 			}

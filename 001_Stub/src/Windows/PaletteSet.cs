@@ -56,7 +56,7 @@ namespace LanlaZa.Windows
 
 		private PaletteSetBeginCloseEventHandler m_BeginCloseHandler;
 
-		private EventHandler m_pCloseEvent;
+		private EventHandler m_CloseHandler;
 
 		public event PaletteSetBeginCloseEventHandler BeginClose
 		{
@@ -73,9 +73,9 @@ namespace LanlaZa.Windows
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				bool num = m_BeginCloseHandler == null;
+				bool wasEmpty = m_BeginCloseHandler == null;
 				PaletteSetBeginCloseEventHandler paletteSetBeginCloseEventHandler = (m_BeginCloseHandler = (PaletteSetBeginCloseEventHandler)Delegate.Remove(m_BeginCloseHandler, value));
-				if (!num && paletteSetBeginCloseEventHandler == null && --intRefCount <= 0)
+				if (!wasEmpty && paletteSetBeginCloseEventHandler == null && --intRefCount <= 0)
 				{
 					RemoveReactors();
 				}
@@ -108,18 +108,18 @@ namespace LanlaZa.Windows
 			add
 			{
 				SetReactors();
-				if (m_pCloseEvent == null)
+				if (m_CloseHandler == null)
 				{
 					intRefCount++;
 				}
-				m_pCloseEvent = (EventHandler)Delegate.Combine(m_pCloseEvent, value);
+				m_CloseHandler = (EventHandler)Delegate.Combine(m_CloseHandler, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				bool num = m_pCloseEvent == null;
-				EventHandler pCloseEvent = (m_pCloseEvent = (EventHandler)Delegate.Remove(m_pCloseEvent, value));
-				if (!num && pCloseEvent == null && --intRefCount <= 0)
+				bool wasEmpty = m_CloseHandler == null;
+				EventHandler pCloseEvent = (m_CloseHandler = (EventHandler)Delegate.Remove(m_CloseHandler, value));
+				if (!wasEmpty && pCloseEvent == null && --intRefCount <= 0)
 				{
 					RemoveReactors();
 				}
@@ -129,7 +129,7 @@ namespace LanlaZa.Windows
 		[SpecialName]
 		protected void raise_Close(object sender, EventArgs e)
 		{
-			m_pCloseEvent?.Invoke(sender, e);
+			m_CloseHandler?.Invoke(sender, e);
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -211,20 +211,20 @@ namespace LanlaZa.Windows
 			ACDialogBarMngr* ptr = NativeMethods.GetDialogBarManager();
 			if (ptr != null)
 			{
-				ACDB_STATE aCDB_STATE = NativeMethods.GetDockState(ptr, (ACDialogBar*)GetPalette());
-				if (aCDB_STATE == ACDB_STATE.DockedLeft)
+				ACDB_STATE state = NativeMethods.GetDockState(ptr, (ACDialogBar*)GetPalette());
+				if (state == ACDB_STATE.DockedLeft)
 				{
 					m_dock = DockSides.Left;
 				}
-				else if (aCDB_STATE == ACDB_STATE.DockedTop)
+				else if (state == ACDB_STATE.DockedTop)
 				{
 					m_dock = DockSides.Top;
 				}
-				else if (aCDB_STATE == ACDB_STATE.DockedRight)
+				else if (state == ACDB_STATE.DockedRight)
 				{
 					m_dock = DockSides.Right;
 				}
-				else if (aCDB_STATE == ACDB_STATE.DockedBottom)
+				else if (state == ACDB_STATE.DockedBottom)
 				{
 					m_dock = DockSides.Bottom;
 				}
@@ -280,10 +280,7 @@ namespace LanlaZa.Windows
 			ACDialogBarMngr* ptr = NativeMethods.GetDialogBarManager();
 			if (ptr != null)
 			{
-				int activeOpacity = m_opacityRollover;
-				int num = m_opacity;
-				CMgdIcadToolPalette* pPalette = GetPalette();
-				NativeMethods.SetOpacity(ptr, (ACDialogBar*)pPalette, num, activeOpacity);
+				NativeMethods.SetOpacity(ptr, (ACDialogBar*)GetPalette(), m_opacity, m_opacityRollover);
 			}
 			GC.KeepAlive(this);
 		}
@@ -305,10 +302,9 @@ namespace LanlaZa.Windows
 			try
 			{
 				Palette[] array = new Palette[Count];
-				for (int index2 = 0; index2 < Count; index2++)
+				for (int i = 0; i < Count; i++)
 				{
-					Palette value = mobjPalettes[index2];
-					array[index2] = value;
+					array[i] = mobjPalettes[i];
 				}
 				if (items != null && index >= 0 && index <= items.Length - array.Length)
 				{
@@ -404,8 +400,7 @@ namespace LanlaZa.Windows
 				Monitor.Enter(this);
 				try
 				{
-					PaletteSetStyles paletteSetStyles = m_style;
-					result = paletteSetStyles;
+					result = m_style;
 				}
 				finally
 				{
@@ -420,59 +415,59 @@ namespace LanlaZa.Windows
 				try
 				{
 					m_style = value;
-					CMgdIcadToolPalette.MgdIcadToolPaletteStyle mgdIcadToolPaletteStyle = NativeMethods.GetPaletteStyle(GetPalette());
-					CMgdIcadToolPalette.MgdIcadToolPaletteStyle mgdIcadToolPaletteStyle2 = mgdIcadToolPaletteStyle;
+					CMgdIcadToolPalette.MgdIcadToolPaletteStyle style = NativeMethods.GetPaletteStyle(GetPalette());
+					CMgdIcadToolPalette.MgdIcadToolPaletteStyle oldStyle = style;
 					if (0 != (PaletteSetStyles.ShowPropertiesMenu & value))
 					{
-						mgdIcadToolPaletteStyle |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.HoriRoll | CMgdIcadToolPalette.MgdIcadToolPaletteStyle.VertRoll;
+						style |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.HoriRoll | CMgdIcadToolPalette.MgdIcadToolPaletteStyle.VertRoll;
 					}
 					else
 					{
-						mgdIcadToolPaletteStyle &= ~(CMgdIcadToolPalette.MgdIcadToolPaletteStyle.HoriRoll | CMgdIcadToolPalette.MgdIcadToolPaletteStyle.VertRoll);
+						style &= ~(CMgdIcadToolPalette.MgdIcadToolPaletteStyle.HoriRoll | CMgdIcadToolPalette.MgdIcadToolPaletteStyle.VertRoll);
 					}
 					if (0 != (PaletteSetStyles.ShowAutoHideButton & value))
 					{
-						mgdIcadToolPaletteStyle |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.VertDock;
+						style |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.VertDock;
 					}
 					else
 					{
-						mgdIcadToolPaletteStyle &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.VertDock;
+						style &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.VertDock;
 					}
 					if (0 != (PaletteSetStyles.ShowCloseButton & value))
 					{
-						mgdIcadToolPaletteStyle |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.HoriDock;
+						style |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.HoriDock;
 					}
 					else
 					{
-						mgdIcadToolPaletteStyle &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.HoriDock;
+						style &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.HoriDock;
 					}
 					if (0 != (PaletteSetStyles.ShowTabForSingle & value))
 					{
-						mgdIcadToolPaletteStyle |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.Floating;
+						style |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.Floating;
 					}
 					else
 					{
-						mgdIcadToolPaletteStyle &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.Floating;
+						style &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.Floating;
 					}
 					if (0 != (PaletteSetStyles.UsePaletteNameAsTitleForSingle & value))
 					{
-						mgdIcadToolPaletteStyle |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.Moveable;
+						style |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.Moveable;
 					}
 					else
 					{
-						mgdIcadToolPaletteStyle &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.Moveable;
+						style &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.Moveable;
 					}
 					if (0 != (PaletteSetStyles.NoTitleBar & value))
 					{
-						mgdIcadToolPaletteStyle &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.FixedSize;
+						style &= ~CMgdIcadToolPalette.MgdIcadToolPaletteStyle.FixedSize;
 					}
 					else
 					{
-						mgdIcadToolPaletteStyle |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.FixedSize;
+						style |= CMgdIcadToolPalette.MgdIcadToolPaletteStyle.FixedSize;
 					}
-					if (mgdIcadToolPaletteStyle != mgdIcadToolPaletteStyle2)
+					if (style != oldStyle)
 					{
-						NativeMethods.SetPaletteStyle(GetPalette(), mgdIcadToolPaletteStyle);
+						NativeMethods.SetPaletteStyle(GetPalette(), style);
 					}
 				}
 				finally
@@ -584,8 +579,7 @@ namespace LanlaZa.Windows
 					{
 						UpdateDock();
 					}
-					DockSides dockSides = m_dock;
-					result = dockSides;
+					result = m_dock;
 				}
 				finally
 				{
@@ -642,7 +636,7 @@ namespace LanlaZa.Windows
 				Monitor.Enter(this);
 				try
 				{
-					if ((uint)value <= 100u)
+					if ((uint)value <= MaxOpacity)
 					{
 						if (value != Opacity)
 						{
@@ -694,7 +688,7 @@ namespace LanlaZa.Windows
 				Monitor.Enter(this);
 				try
 				{
-					if ((uint)value <= 100u)
+					if ((uint)value <= MaxOpacity)
 					{
 						if (value != OpacityRollover)
 						{
