@@ -74,6 +74,17 @@ internal unsafe partial struct DbObjectPtr
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
+internal unsafe partial struct DbStubPtrArray
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    internal struct Buffer
+    {
+    }
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
 internal unsafe partial struct DbViewportPtr
 {
 }
@@ -324,17 +335,6 @@ internal unsafe partial struct NativeTensor
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
 internal unsafe partial struct NativeValve2
-{
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    [NativeCppClass]
-    internal struct Buffer
-    {
-    }
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-internal unsafe partial struct DbStubPtrArray
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
